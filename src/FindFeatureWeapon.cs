@@ -1,0 +1,10 @@
+public class FindFeatureWeapon : IFindFeature
+{ 
+	public sFindWeapon structure { get; protected set; }
+
+	public override void Setup (sIFindFeature structure)
+    {
+		// The cast throws InvalidCastException if given another feature's structure.
+		this.structure = (sFindWeapon)structure;
+	}
+}

@@ -1,0 +1,18 @@
+namespace GooglePlayGames.BasicApi.Quests
+{
+    /// <summary>
+    /// Values start at 1, so a zeroed MilestoneState names no state.
+    /// </summary>
+    public enum MilestoneState
+    {
+
+        NotStarted = 1,
+
+        NotCompleted = 2,
+
+        CompletedNotClaimed = 3,
+
+        Claimed = 4,
+
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public interface IAttentionChecker
+{
+    /// <summary>
+    /// Returns true when the implementer wants attention.
+    /// </summary>
+    bool IsAttention();
+}

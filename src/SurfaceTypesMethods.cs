@@ -1,0 +1,13 @@
+using System;
+using UnityEngine;
+
+internal static class SurfaceTypesMethods
+{
+	public static SurfaceTypes GetRandomType()
+	{
+		// Integer Range excludes 6, so the result is an enum value from 1 to 5 and value 0 is
+		// never picked.
+		int num = UnityEngine.Random.Range(1, 6);
+		return (SurfaceTypes)num;
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds no members; all behaviour, including Initialize, comes from IWishProcessor.
+/// </summary>
+public class WishProcessorFinder : IWishProcessor
+{
+}
