@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.Providers;
-using Extensions;
 
 /// <summary>
 /// Quest level: the win comes from the quest finishing, not from clearing the map.

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Assets.Scripts.Providers;
-using Extensions;
 
 public class Level20Setup : ILevelSetup
 {

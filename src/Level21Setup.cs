@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.Providers;
-using Extensions;
 
 public class Level21Setup : ILevelSetup
 {

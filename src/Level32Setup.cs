@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using SimpleDebugLogUnity;
 
 /// <summary>
 /// Level setup whose options, map events, terrain finds and village buildings are fixed by the

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using SimpleDebugLogUnity;
 
 /// <summary>
 /// Final level setup: instead of spawning enemies after the dialog, it ends the game.

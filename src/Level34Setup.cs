@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using SimpleDebugLogUnity;
 
 /// <summary>
 /// Level setup whose post-dialog hook spawns nothing, so this level starts with no enemies.

@@ -1,0 +1,337 @@
+// Stand-in for the Unity engine (not the engine itself): Vector2, Vector3, Quaternion, Color,
+// Bounds, Mathf and Random with Unity's meaning.
+using System;
+
+namespace UnityEngine
+{
+  public struct Vector2
+  {
+    public float x;
+    public float y;
+
+    public Vector2(float x, float y) {
+      this.x = x;
+      this.y = y;
+    }
+
+    public static Vector2 zero { get { return new Vector2(0f, 0f); } }
+    public static Vector2 one { get { return new Vector2(1f, 1f); } }
+    public static Vector2 up { get { return new Vector2(0f, 1f); } }
+    public static Vector2 down { get { return new Vector2(0f, -1f); } }
+    public static Vector2 left { get { return new Vector2(-1f, 0f); } }
+    public static Vector2 right { get { return new Vector2(1f, 0f); } }
+
+    public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
+
+    public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
+    public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
+    public static Vector2 operator -(Vector2 a) { return new Vector2(-a.x, -a.y); }
+    public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
+    public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
+    public static Vector2 operator /(Vector2 a, float d) { return new Vector2(a.x / d, a.y / d); }
+
+    // Unity compares with a tolerance (squared distance below 1e-10).
+    public static bool operator ==(Vector2 a, Vector2 b) {
+      float dx = a.x - b.x, dy = a.y - b.y;
+      return dx * dx + dy * dy < 9.99999944E-11f;
+    }
+
+    public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
+
+    public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
+    public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
+
+    public override bool Equals(object other) {
+      if (!(other is Vector2)) return false;
+      Vector2 o = (Vector2)other;
+      return x.Equals(o.x) && y.Equals(o.y);
+    }
+
+    public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2); }
+
+    public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
+  }
+
+  public struct Vector3
+  {
+    public float x;
+    public float y;
+    public float z;
+
+    public Vector3(float x, float y, float z) {
+      this.x = x;
+      this.y = y;
+      this.z = z;
+    }
+
+    public Vector3(float x, float y) : this(x, y, 0f) {
+    }
+
+    public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
+    public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } }
+    public static Vector3 up { get { return new Vector3(0f, 1f, 0f); } }
+    public static Vector3 down { get { return new Vector3(0f, -1f, 0f); } }
+    public static Vector3 left { get { return new Vector3(-1f, 0f, 0f); } }
+    public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
+    public static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } }
+    public static Vector3 back { get { return new Vector3(0f, 0f, -1f); } }
+
+    public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
+
+    public Vector3 normalized {
+      get {
+        float m = magnitude;
+        return m > 1E-05f ? this / m : zero;
+      }
+    }
+
+    public static float Distance(Vector3 a, Vector3 b) {
+      return (a - b).magnitude;
+    }
+
+    public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta) {
+      Vector3 d = target - current;
+      float m = d.magnitude;
+      if (m <= maxDistanceDelta || m == 0f) return target;
+      return current + d / m * maxDistanceDelta;
+    }
+
+    public static Vector3 Lerp(Vector3 a, Vector3 b, float t) {
+      t = Mathf.Clamp01(t);
+      return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
+    }
+
+    public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
+    public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
+    public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
+    public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
+    public static Vector3 operator *(float d, Vector3 a) { return new Vector3(a.x * d, a.y * d, a.z * d); }
+    public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
+
+    // Unity compares with a tolerance (squared distance below 1e-10).
+    public static bool operator ==(Vector3 a, Vector3 b) {
+      float dx = a.x - b.x, dy = a.y - b.y, dz = a.z - b.z;
+      return dx * dx + dy * dy + dz * dz < 9.99999944E-11f;
+    }
+
+    public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
+
+    public override bool Equals(object other) {
+      if (!(other is Vector3)) return false;
+      Vector3 o = (Vector3)other;
+      return x.Equals(o.x) && y.Equals(o.y) && z.Equals(o.z);
+    }
+
+    public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2); }
+
+    public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
+  }
+
+  public struct Quaternion
+  {
+    public float x;
+    public float y;
+    public float z;
+    public float w;
+
+    public Quaternion(float x, float y, float z, float w) {
+      this.x = x;
+      this.y = y;
+      this.z = z;
+      this.w = w;
+    }
+
+    public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
+
+    // Unity's order: about z, then x, then y.
+    public static Quaternion Euler(float x, float y, float z) {
+      Quaternion qx = Axis(1f, 0f, 0f, x), qy = Axis(0f, 1f, 0f, y), qz = Axis(0f, 0f, 1f, z);
+      return qy * qx * qz;
+    }
+
+    public static Quaternion Euler(Vector3 euler) {
+      return Euler(euler.x, euler.y, euler.z);
+    }
+
+    static Quaternion Axis(float ax, float ay, float az, float degrees) {
+      double h = degrees * Math.PI / 360.0;
+      float s = (float)Math.Sin(h);
+      return new Quaternion(ax * s, ay * s, az * s, (float)Math.Cos(h));
+    }
+
+    // Angles in [0, 360), as Unity gives them.
+    public Vector3 eulerAngles {
+      get {
+        double sx = 2.0 * (w * x - y * z);
+        if (sx > 1.0) sx = 1.0;
+        if (sx < -1.0) sx = -1.0;
+        double ax, ay, az;
+        if (Math.Abs(sx) > 0.999999) {
+          ax = Math.Asin(sx);
+          ay = Math.Atan2(-2.0 * (x * z - w * y), 1.0 - 2.0 * (y * y + z * z));
+          az = 0.0;
+        } else {
+          ax = Math.Asin(sx);
+          ay = Math.Atan2(2.0 * (x * z + w * y), 1.0 - 2.0 * (x * x + y * y));
+          az = Math.Atan2(2.0 * (x * y + w * z), 1.0 - 2.0 * (x * x + z * z));
+        }
+        return new Vector3(Deg(ax), Deg(ay), Deg(az));
+      }
+      set { this = Euler(value); }
+    }
+
+    static float Deg(double rad) {
+      double d = rad * 180.0 / Math.PI;
+      d %= 360.0;
+      if (d < 0) d += 360.0;
+      float f = (float)d;
+      return f >= 360f ? 0f : f;
+    }
+
+    public static Quaternion Inverse(Quaternion q) {
+      float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;
+      if (n == 0f) return identity;
+      return new Quaternion(-q.x / n, -q.y / n, -q.z / n, q.w / n);
+    }
+
+    public static Quaternion operator *(Quaternion a, Quaternion b) {
+      return new Quaternion(
+        a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
+        a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
+        a.w * b.z + a.z * b.w + a.x * b.y - a.y * b.x,
+        a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
+    }
+
+    public static Vector3 operator *(Quaternion q, Vector3 v) {
+      float x2 = q.x * 2f, y2 = q.y * 2f, z2 = q.z * 2f;
+      float xx = q.x * x2, yy = q.y * y2, zz = q.z * z2;
+      float xy = q.x * y2, xz = q.x * z2, yz = q.y * z2;
+      float wx = q.w * x2, wy = q.w * y2, wz = q.w * z2;
+      return new Vector3(
+        (1f - (yy + zz)) * v.x + (xy - wz) * v.y + (xz + wy) * v.z,
+        (xy + wz) * v.x + (1f - (xx + zz)) * v.y + (yz - wx) * v.z,
+        (xz - wy) * v.x + (yz + wx) * v.y + (1f - (xx + yy)) * v.z);
+    }
+
+    public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
+  }
+
+  public struct Color
+  {
+    public float r;
+    public float g;
+    public float b;
+    public float a;
+
+    public Color(float r, float g, float b, float a) {
+      this.r = r;
+      this.g = g;
+      this.b = b;
+      this.a = a;
+    }
+
+    public Color(float r, float g, float b) : this(r, g, b, 1f) {
+    }
+
+    public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
+    public static Color black { get { return new Color(0f, 0f, 0f, 1f); } }
+    public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
+    public static Color red { get { return new Color(1f, 0f, 0f, 1f); } }
+    public static Color green { get { return new Color(0f, 1f, 0f, 1f); } }
+    public static Color blue { get { return new Color(0f, 0f, 1f, 1f); } }
+    public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
+    public static Color yellow { get { return new Color(1f, 0.921568632f, 0.0156862754f, 1f); } }
+
+    public static bool operator ==(Color x, Color y) {
+      return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a;
+    }
+
+    public static bool operator !=(Color x, Color y) { return !(x == y); }
+
+    public override bool Equals(object other) {
+      return other is Color && this == (Color)other;
+    }
+
+    public override int GetHashCode() { return r.GetHashCode() ^ (g.GetHashCode() << 2) ^ (b.GetHashCode() >> 2) ^ (a.GetHashCode() >> 1); }
+
+    public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
+  }
+
+  public struct Bounds
+  {
+    public Vector3 center;
+    public Vector3 extents;
+
+    public Bounds(Vector3 center, Vector3 size) {
+      this.center = center;
+      extents = size * 0.5f;
+    }
+
+    public Vector3 size { get { return extents * 2f; } }
+    public Vector3 min { get { return center - extents; } }
+    public Vector3 max { get { return center + extents; } }
+  }
+
+  public static class Mathf
+  {
+    public const float PI = 3.14159274f;
+    public const float Infinity = float.PositiveInfinity;
+    public const float NegativeInfinity = float.NegativeInfinity;
+
+    public static float Abs(float f) { return Math.Abs(f); }
+    public static int Abs(int v) { return Math.Abs(v); }
+    public static float Sin(float f) { return (float)Math.Sin(f); }
+    public static float Cos(float f) { return (float)Math.Cos(f); }
+    public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
+    public static float Ceil(float f) { return (float)Math.Ceiling(f); }
+    public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
+    public static float Floor(float f) { return (float)Math.Floor(f); }
+    public static int FloorToInt(float f) { return (int)Math.Floor(f); }
+    // Halves go to the even number, as in Unity.
+    public static float Round(float f) { return (float)Math.Round(f); }
+    public static int RoundToInt(float f) { return (int)Math.Round(f); }
+    public static float Max(float a, float b) { return a > b ? a : b; }
+    public static int Max(int a, int b) { return a > b ? a : b; }
+    public static float Min(float a, float b) { return a < b ? a : b; }
+    public static int Min(int a, int b) { return a < b ? a : b; }
+
+    public static float Clamp(float value, float min, float max) {
+      if (value < min) return min;
+      if (value > max) return max;
+      return value;
+    }
+
+    public static int Clamp(int value, int min, int max) {
+      if (value < min) return min;
+      if (value > max) return max;
+      return value;
+    }
+
+    public static float Clamp01(float value) { return Clamp(value, 0f, 1f); }
+
+    public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
+  }
+
+  /// <summary>One System.Random behind Unity's Random; InitState reseeds it.</summary>
+  public static class Random
+  {
+    static System.Random rng = new System.Random();
+
+    public static void InitState(int seed) {
+      rng = new System.Random(seed);
+    }
+
+    // The max is excluded; equal bounds give min; with max below min the result is in (max, min].
+    public static int Range(int min, int max) {
+      if (max == min) return min;
+      if (max > min) return rng.Next(min, max);
+      return rng.Next(max + 1, min + 1);
+    }
+
+    // Both ends included.
+    public static float Range(float min, float max) {
+      double t = rng.Next(0, 16777217) / 16777216.0;
+      return (float)(min + (max - min) * t);
+    }
+  }
+}
