@@ -270,12 +270,10 @@ namespace UnityEngine
     static void ProcessLoads() {
       foreach (AsyncOperation op in pendingLoads.ToArray()) {
         if (!op.allowSceneActivation) {
-          op.progressField = 0.9f;
           continue;
         }
         pendingLoads.Remove(op);
         LoadNow(op.sceneName);
-        op.progressField = 1f;
         op.isDoneField = true;
       }
     }
@@ -399,14 +397,9 @@ namespace UnityEngine
   {
     internal string sceneName;
     internal bool isDoneField;
-    internal float progressField;
 
     public bool isDone {
       get { return isDoneField; }
-    }
-
-    public float progress {
-      get { return progressField; }
     }
 
     public bool allowSceneActivation { get; set; } = true;
@@ -524,7 +517,6 @@ namespace UnityEngine
     public static AsyncOperation UnloadUnusedAssets() {
       AsyncOperation op = new AsyncOperation();
       op.isDoneField = true;
-      op.progressField = 1f;
       return op;
     }
   }

@@ -15,13 +15,7 @@ namespace UnityEngine
     }
 
     public static Vector2 zero { get { return new Vector2(0f, 0f); } }
-    public static Vector2 one { get { return new Vector2(1f, 1f); } }
     public static Vector2 up { get { return new Vector2(0f, 1f); } }
-    public static Vector2 down { get { return new Vector2(0f, -1f); } }
-    public static Vector2 left { get { return new Vector2(-1f, 0f); } }
-    public static Vector2 right { get { return new Vector2(1f, 0f); } }
-
-    public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
 
     public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
     public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
@@ -64,17 +58,9 @@ namespace UnityEngine
       this.z = z;
     }
 
-    public Vector3(float x, float y) : this(x, y, 0f) {
-    }
-
     public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
     public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } }
     public static Vector3 up { get { return new Vector3(0f, 1f, 0f); } }
-    public static Vector3 down { get { return new Vector3(0f, -1f, 0f); } }
-    public static Vector3 left { get { return new Vector3(-1f, 0f, 0f); } }
-    public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
-    public static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } }
-    public static Vector3 back { get { return new Vector3(0f, 0f, -1f); } }
 
     public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
 
@@ -236,11 +222,6 @@ namespace UnityEngine
     public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
     public static Color black { get { return new Color(0f, 0f, 0f, 1f); } }
     public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
-    public static Color red { get { return new Color(1f, 0f, 0f, 1f); } }
-    public static Color green { get { return new Color(0f, 1f, 0f, 1f); } }
-    public static Color blue { get { return new Color(0f, 0f, 1f, 1f); } }
-    public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
-    public static Color yellow { get { return new Color(1f, 0.921568632f, 0.0156862754f, 1f); } }
 
     public static bool operator ==(Color x, Color y) {
       return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a;
@@ -274,21 +255,14 @@ namespace UnityEngine
 
   public static class Mathf
   {
-    public const float PI = 3.14159274f;
     public const float Infinity = float.PositiveInfinity;
-    public const float NegativeInfinity = float.NegativeInfinity;
 
     public static float Abs(float f) { return Math.Abs(f); }
     public static int Abs(int v) { return Math.Abs(v); }
     public static float Sin(float f) { return (float)Math.Sin(f); }
-    public static float Cos(float f) { return (float)Math.Cos(f); }
-    public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
     public static float Ceil(float f) { return (float)Math.Ceiling(f); }
     public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
-    public static float Floor(float f) { return (float)Math.Floor(f); }
-    public static int FloorToInt(float f) { return (int)Math.Floor(f); }
     // Halves go to the even number, as in Unity.
-    public static float Round(float f) { return (float)Math.Round(f); }
     public static int RoundToInt(float f) { return (int)Math.Round(f); }
     public static float Max(float a, float b) { return a > b ? a : b; }
     public static int Max(int a, int b) { return a > b ? a : b; }

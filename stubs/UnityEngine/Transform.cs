@@ -63,7 +63,7 @@ namespace UnityEngine
       old.parentField = null;
     }
 
-    public Transform root {
+    internal Transform root {
       get {
         Transform t = this;
         while (t.parentField != null) t = t.parentField;
@@ -122,7 +122,7 @@ namespace UnityEngine
       set { rotation = Quaternion.Euler(value); }
     }
 
-    public Vector3 lossyScale {
+    internal Vector3 lossyScale {
       get {
         if (parentField == null) return localScaleField;
         Vector3 p = parentField.lossyScale;
@@ -130,13 +130,13 @@ namespace UnityEngine
       }
     }
 
-    public Vector3 TransformPoint(Vector3 p) {
+    internal Vector3 TransformPoint(Vector3 p) {
       Vector3 local = localRotationField * new Vector3(p.x * localScaleField.x, p.y * localScaleField.y,
                                                        p.z * localScaleField.z) + localPositionField;
       return parentField == null ? local : parentField.TransformPoint(local);
     }
 
-    public Vector3 InverseTransformPoint(Vector3 p) {
+    internal Vector3 InverseTransformPoint(Vector3 p) {
       Vector3 q = parentField == null ? p : parentField.InverseTransformPoint(p);
       Vector3 r = Quaternion.Inverse(localRotationField) * (q - localPositionField);
       return new Vector3(Div(r.x, localScaleField.x), Div(r.y, localScaleField.y), Div(r.z, localScaleField.z));

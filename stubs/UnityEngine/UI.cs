@@ -44,11 +44,6 @@ namespace UnityEngine.UI
       set { textField = value ?? ""; }
     }
 
-    public int fontSize {
-      get { return fontSizeField; }
-      set { fontSizeField = value; }
-    }
-
     // A plain estimate: lines (explicit, and wrapped at the rect's width with characters half the font
     // size wide) times 1.15 font sizes.
     public float preferredHeight {
@@ -92,9 +87,6 @@ namespace UnityEngine.UI
   /// <summary>Lays nothing out.</summary>
   public class ContentSizeFitter : EventSystems.UIBehaviour
   {
-    public void SetLayoutHorizontal() {
-    }
-
     public void SetLayoutVertical() {
     }
   }
