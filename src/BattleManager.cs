@@ -11,7 +11,7 @@ public class BattleManager : MonoBehaviour {
   /// Both sides hit each other at once. A distance attack or an attacker caught in a web deals
   /// zero, e.g. attack 5 against defend 3 gives 2.
   /// </summary>
-  public void ProcessBattle(IMapWalker walker1, IMapWalker walker2, bool isDistanceAttack) {
+  public void ProcessBattle(IMapWalker walker1, IMapWalker walker2, bool isDistanceAttack = false) {
     int hurt1 = GetHurt(walker2.GetAttack(), walker1.GetDefend(), walker2.IsInWeb(), isDistanceAttack);
     // Walker1's counter-hit is never treated as distance.
     int hurt2 = GetHurt(walker1.GetAttack(), walker2.GetDefend(), walker1.IsInWeb(), false);

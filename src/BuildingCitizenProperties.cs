@@ -78,11 +78,11 @@ public class BuildingCitizenProperties : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// ADAM carrying a QuartzBomb shows the bomb's explosion value as attack, with no bonus marks.
+	/// The finder carrying a QuartzBomb shows the bomb's explosion value as attack, with no bonus marks.
 	/// </summary>
 	private void SetupAttack() {
 		if (
-			(troll.trollType == TrollTypes.ADAM) &&
+			(troll.trollType == TrollTypes.FINDER) &&
 			(troll.inventory.HasFind(FindKinds.QuartzBomb))
 		) {
 			attack.Setup(

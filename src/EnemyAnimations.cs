@@ -520,7 +520,7 @@ public class EnemyImageAnimationController : MonoBehaviour
 	/// </summary>
 	public void PlayDie()
 	{
-		if (GameManager.Instance.gameState == GameState.Game) {
+		if (GameManager.Instance.gameState == GameStates.PlayerTurn) {
 			ciller = ScreenManager.Instance.mapScreen.GetCurTroll ();
 		}
 
@@ -547,7 +547,7 @@ public class EnemyImageAnimationController : MonoBehaviour
 
 		MapManager.Instance.walkersManager.DestroyEnemy (enemy);
 
-		if (GameManager.Instance.gameState == GameState.Game) {
+		if (GameManager.Instance.gameState == GameStates.PlayerTurn) {
 			if (ciller != null) {
 				ScreenManager.Instance.mapScreen.ShowActionsIfSelected (ciller);
 			}

@@ -223,8 +223,8 @@ public class EnemyProperties
 		health = lEnemy.health;
 		isSlave = lEnemy.isSlave;
 		isStopped = lEnemy.isStopped;
-		// The stored master is a troll type, with TrollTypes.Null meaning no master.
-		master = lEnemy.master == (int) TrollTypes.Null  ? null : TrollsManager.Instance.GetTroll((TrollTypes)lEnemy.master);
+		// The stored master is a troll type, with TrollTypes.NONE meaning no master.
+		master = lEnemy.master == (int) TrollTypes.NONE  ? null : TrollsManager.Instance.GetTroll((TrollTypes)lEnemy.master);
 		delayChangeSector = lEnemy.changeSectorDelay;
 	}
 

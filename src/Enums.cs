@@ -403,6 +403,12 @@ public enum WalkerTypes
     PeasantMale,
     PeasantFemale,
     EvilWizard,
+    Peasant,
+    // Old names of Troll, still read where the walker is one of the player's trolls.
+    Gribler = Troll,
+    Mole = Troll,
+    Perun = Troll,
+    Trojan = Troll,
 }
 
 /// <summary>

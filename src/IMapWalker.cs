@@ -96,7 +96,7 @@ public class IMapWalker : MonoBehaviour
 	{
 	}
 
-	public virtual void ShowMovingMessage(PopUpMessageType type, int value, float delay)
+	public virtual void ShowMovingMessage(PopUpMessageType type, int value, float delay = 0f)
 	{
 		MapManager.Instance.popUpMessagesManager.CreatePopUpMessage(base.transform, type, value, delay);
 	}

@@ -38,4 +38,5 @@ public enum LevelTargetActions
     TakeSeed, // Выкопать зерно дерева
     StormDestroyed,
     TakeCrystal,// Взять кристалл
+    None,
 }

@@ -71,7 +71,7 @@ public class MapEvent
 
 	public string GetDescription(ITroll troll)
 	{
-		return script.GetDescription(troll);
+		return script.HasCustomDescription() ? script.GetDescription(troll) : Description;
 	}
 
 	public void Prepare()

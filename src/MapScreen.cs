@@ -109,7 +109,7 @@ public class MapScreen : DialogScreen {
         swipeController.CenterMap(go, AfterCenter);
     }
 
-    public void CenterMap(Vector3 target, Action AfterCenter) {
+    public void CenterMap(Vector3 target, Action AfterCenter = null) {
         swipeController.CenterMap(target, AfterCenter, false);
     }
 

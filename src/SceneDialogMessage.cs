@@ -48,9 +48,9 @@ public class SceneDialogMessage
 		this.emotion = emotion;
 	}
 
-	public SceneDialogMessage(SceneDialogPartyKinds partyKind, LocalStrings message, SceneDialogEmotions emotion, IMessageScript script, float scriptDelay, bool hideAfterShow)
+	public SceneDialogMessage(SceneDialogPartyKinds partyKind, LocalStrings message, SceneDialogEmotions emotion, IMessageScript script, float scriptDelay, bool removePreviousMessage)
 	{
-		this.hideAfterShow = hideAfterShow;
+		this.hideAfterShow = removePreviousMessage;
 		this.partyKind = partyKind;
 		this.message = message;
 		this.script = script;

@@ -16,7 +16,7 @@ public class SectorViewVillageWalkPlace : ISectorViewWalkPlace
 
 	public override Transform GetParentPlaceForWalker(IMapWalker walker)
 	{
-		if (walker.walkerType == MapWalberTypes.Troll)
+		if (walker.walkerType == WalkerTypes.Troll)
 		{
 			TrollWalker trollWalker = (TrollWalker)walker;
 			switch (trollWalker.troll.trollType)

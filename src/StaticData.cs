@@ -11,7 +11,8 @@ public enum ButtonStates
 
 public enum CellStates
 {
-	FREE, BUSY, BLOCKED, NEW_FIND, AVAILABLE, NOT_WORK, MENU_OPENED
+	FREE, BUSY, BLOCKED, NEW_FIND, AVAILABLE, NOT_WORK, MENU_OPENED,
+	ACTIVE = BLOCKED // a filled tree socket: drawn as treeBlocked and takes no more finds
 }
 
 public enum AchivKinds{

@@ -18,7 +18,7 @@ public class TrollAssets : MonoBehaviour
   this.troll = troll;
  }
 
- public Sprite GetSprite(int level, int mood, bool isDead)
+ public Sprite GetSprite(int level, int mood, bool isDead = false)
  {
   // Death takes precedence over mood. Only moods 1 to 3 have a sprite; any other mood returns
   // null.

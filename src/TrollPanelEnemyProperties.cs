@@ -23,8 +23,8 @@ public class TrollPanelEnemyProperties : MonoBehaviour
 	/// </summary>
 	public void Setup(Enemy enemy)
 	{
-		health.Setup(enemy.properties.health, enemy.properties.healthMax, on: false, scaleBattle: false, 0);
-		attack.Setup(enemy.properties.GetAttackWithBonus(), on: false, scaleBattle: false, 0);
+		health.Setup(enemy.properties.health, enemy.properties.healthMax, false, false, 0);
+		attack.Setup(enemy.properties.GetAttackWithBonus(), false, false, 0);
 		tName.text = enemy.properties.name;
 	}
 }

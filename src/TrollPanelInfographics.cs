@@ -49,7 +49,7 @@ public class TrollPanelInfographics : MonoBehaviour
 	private void UpdateTorch()
 	{
 		// The torch icon is always switched off regardless of the unit's state.
-		torch.Switch(on: false);
+		torch.Switch(false);
 	}
 
 	private void UpdateWeb()

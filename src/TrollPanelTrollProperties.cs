@@ -37,9 +37,9 @@ public class TrollPanelTrollProperties : MonoBehaviour
 
     void UpdateAttack()
     {
-        // A dwarf carrying a quartz bomb shows the bomb's explosion value instead of its own
+        // The finder carrying a quartz bomb shows the bomb's explosion value instead of its own
         // attack, with no bonus marks.
-        if (troll.trollType == TrollTypes.Dwarf && troll.inventory.HasFind(FindKinds.QuartzBomb))
+        if (troll.trollType == TrollTypes.FINDER && troll.inventory.HasFind(FindKinds.QuartzBomb))
         {
             attack.Setup(FindsManager.Instance.dictionary.GetSFindWeapon(FindKinds.QuartzBomb).explosion, false, false, 0);
         }

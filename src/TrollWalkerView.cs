@@ -219,7 +219,7 @@ public class TrollWalkerView : MonoBehaviour
     //---Clicks---
 
     public void ProcessSelectionOnMap(){
-		if(GameManager.Instance.gameState==GameStates.MAIN){
+		if(GameManager.Instance.gameState==GameStates.PlayerTurn){
             SoundManager.Instance.Play(troll.assets.soundVoicePress);
             ScreenManager.Instance.mapScreen.SelectTroll(troll);
         }

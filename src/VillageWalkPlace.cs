@@ -31,7 +31,7 @@ public class VillageWalkPlace : IWalkPlace
 	public override void AddWalker(IMapWalker walker)
 	{
 		// Non-troll walkers are ignored and never occupy the village.
-		if (walker.walkerType == MapWalberTypes.Troll)
+		if (walker.walkerType == WalkerTypes.Troll)
 		{
 			TrollWalker trollWalker = GetTrollWalker(walker);
 			walkers[trollWalker.troll.trollType] = trollWalker;
@@ -40,7 +40,7 @@ public class VillageWalkPlace : IWalkPlace
 
 	public override bool IsBusyForWalker(IMapWalker forWalker)
 	{
-		if (forWalker.walkerType == MapWalberTypes.Troll)
+		if (forWalker.walkerType == WalkerTypes.Troll)
 		{
 			TrollWalker trollWalker = GetTrollWalker(forWalker);
 			// Busy only when a troll of the same type already stands here.
@@ -51,7 +51,7 @@ public class VillageWalkPlace : IWalkPlace
 
 	public override void ClearWalker(IMapWalker walker)
 	{
-		if (walker.walkerType == MapWalberTypes.Troll)
+		if (walker.walkerType == WalkerTypes.Troll)
 		{
 			TrollWalker trollWalker = GetTrollWalker(walker);
 			walkers[trollWalker.troll.trollType] = null;
@@ -75,7 +75,7 @@ public class VillageWalkPlace : IWalkPlace
 
 	public override bool IsWalkerAtSector(IMapWalker forWalker)
 	{
-		if (forWalker.walkerType == MapWalberTypes.Troll)
+		if (forWalker.walkerType == WalkerTypes.Troll)
 		{
 			TrollWalker trollWalker = (TrollWalker)forWalker;
 			// ContainsKey guards troll types that have no slot, such as the princess, which report

@@ -76,6 +76,8 @@ public class lGameState
     public lWeather weather = new lWeather();
     [XmlElement("Quests")]
     public lQuests quests = new lQuests();
+    [XmlElement("TextQuest")]
+    public lTextQuest textQuest = new lTextQuest();
 
 
     public lGameState()
@@ -107,6 +109,7 @@ public class lGameState
         lInterface = ScreenManager.Instance.interfaceBlock.GetSaveStructure();
         
         quests = QuestManager.Instance.quests.GetLoadedStructure();
+        textQuest = TQManager.Instance.GetSaveStructure();
         achives = AchivManager.Instance.achivesContainer.GetLAchies();
         donate = DonateManager.Instance.GetSaveStructure();
         difSettings = DifficultManager.Instance.GetSaveStructure();

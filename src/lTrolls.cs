@@ -30,13 +30,13 @@ public class lTroll {
     public bool isFrozen;
 
     /// <summary>
-    /// Three more slots than the village inventory, all starting as Free.
+    /// Three more slots than the village inventory, all starting empty (None).
     /// </summary>
     public int[] inventory = new int[InventoryManager.CELLS_COUNT + 3];
 
     public lTroll() {
         for (int i = 0; i < inventory.Length; i++) {
-            inventory[i] = (int)FindKinds.Free;
+            inventory[i] = (int)FindKinds.None;
         }
         // Default position is Settings.radius on both axes.
         x = Settings.radius;

@@ -60,7 +60,15 @@ namespace UnityEngine
     public void Stop() {
     }
 
+    /// <summary>The last clip the game asked this source to play (nothing is heard).</summary>
+    public AudioClip lastPlayed { get; private set; }
+
     public void PlayOneShot(AudioClip clip) {
+      lastPlayed = clip;
+    }
+
+    public void PlayOneShot(AudioClip clip, float volumeScale) {
+      lastPlayed = clip;
     }
   }
 

@@ -1,0 +1,93 @@
+using UnityEngine;
+
+/// <summary>
+/// One action icon around a sector. It shows its action's sprite for the troll's state and, when
+/// tapped (TouchProcessor), runs the action or says why it can't.
+/// </summary>
+public class ActionView : MonoBehaviour {
+  [SerializeField]
+  private SpriteRenderer image;
+
+  private ActionViewAnimation animation;
+  private ActionViewBG bg;
+
+  public IAction action { get; private set; }
+
+  public void Initialize() {
+    action = GetComponent<IAction>();
+    animation = GetComponent<ActionViewAnimation>();
+    bg = GetComponent<ActionViewBG>();
+    if (image == null) {
+      image = GetComponentInChildren<SpriteRenderer>(true);
+    }
+
+    action.SetupType();
+    if (animation != null) {
+      animation.Initialize();
+    }
+    if (bg != null) {
+      bg.Initialize(action);
+    }
+  }
+
+  public void Setup(Sector sector) {
+    action.Setup(sector);
+  }
+
+  /// <summary>
+  /// The type is set up again, since a take action's type follows the find on the sector.
+  /// </summary>
+  public void ShowActionForTroll(ITroll troll) {
+    action.SetTroll(troll);
+    action.SetupType();
+    action.SetupState();
+    if (action.state == ActionStates.Hide) {
+      Hide();
+      return;
+    }
+    if (animation != null && animation.isMove) {
+      animation.Reset();
+    }
+    image.sprite = action.GetSpriteByState();
+    gameObject.SetActive(true);
+    if (bg != null) {
+      bg.UpdateView();
+    }
+  }
+
+  /// <summary>
+  /// While the press animation plays, the icon stays; the animation hides it when it ends.
+  /// </summary>
+  public void Hide() {
+    if (animation != null && animation.isMove) {
+      return;
+    }
+    gameObject.SetActive(false);
+  }
+
+  public void Reset() {
+    if (animation != null) {
+      animation.Reset();
+    }
+  }
+
+  public void ProcessTouch() {
+    if (action == null || !gameObject.activeInHierarchy || !GameManager.Instance.IsPlayerTurn()) {
+      return;
+    }
+    switch (action.state) {
+    case ActionStates.Allowed:
+      if (animation != null && animation.isNeedAimation) {
+        animation.Do();
+      }
+      action.Do();
+      break;
+    case ActionStates.NoPower:
+      ScreenManager.Instance.interfaceBlock.OpenModalDialog(LSM.S(LocalStrings.MESSAGE_Tired_h), LSM.S(LocalStrings.MESSAGE_Tired_d), null, false);
+      break;
+    case ActionStates.NoInstrument:
+      ScreenManager.Instance.interfaceBlock.OpenModalDialog(LSM.S(LocalStrings.MESSAGE_NoInstrument_h), LSM.S(LocalStrings.MESSAGE_NoInstrument_d), null, false);
+      break;
+    }
+  }
+}
