@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -23,7 +24,12 @@ public static class Program {
     EngineHost.Reset();
     MainScene.Register();
     EngineHost.LoadScene(MainScene.NAME);
-    return RunUntil(() => ScreenManager.Instance != null && ScreenManager.Instance.currentScreen == ScreenManager.Instance.mainMenuScreen);
+    HashSet<IManager> loaded = new HashSet<IManager>();
+    return RunUntil(() => {
+      foreach (IManager manager in MainScene.managers.GetComponentsInChildren<IManager>(true))
+        if (manager.isloaded && loaded.Add(manager)) Debug.Log("start: " + manager.GetType().Name + " initialised");
+      return ScreenManager.Instance != null && ScreenManager.Instance.currentScreen == ScreenManager.Instance.mainMenuScreen;
+    });
   }
 
   /// <summary>Steps frames until the condition holds; false if it never did within MAX_FRAMES.</summary>
