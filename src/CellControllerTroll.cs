@@ -38,6 +38,9 @@ public class CellControllerTroll : ICellController
     GetTroll().EatFind(find);
     Object.Destroy(find.gameObject);
     CheckState();
+    // On a living house's page the troll's new power and health show at once.
+    BuildingCitizenBlock block = GetComponentInParent<BuildingCitizenBlock>();
+    if (block != null) block.UpdateView();
   }
 
   public override void RemoveFind() {

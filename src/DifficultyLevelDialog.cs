@@ -34,6 +34,7 @@ public class DifficultyLevelDialog : MonoBehaviour
     {
         this.isNewGame = isNewGame;
         this.AfterClose = AfterClose;
+        confirmStartNewGame = false;
     }
 
     public void Initialize()

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Quest sectors: opens the quest dialog of the sector the troll researches and, once the quest's
-/// last event is done, reports QuestFinished to the level.
+/// last event is done, reports QuestFinished to the level and the quest's success to the
+/// achievements (Indiana).
 /// </summary>
 public class QuestManager : IManager {
   public static QuestManager Instance { get; private set; }
@@ -48,6 +49,7 @@ public class QuestManager : IManager {
       quests.Clear();
       sector.UpdateView();
       LevelManager.Instance.ProcessAction(LevelTargetActions.QuestFinished);
+      AchivManager.Instance.ProcessAction(AchivActions.QuestIsSucceed);
     }
     ScreenManager.Instance.mapScreen.UpdateTrollPanel();
   }

@@ -41,12 +41,37 @@ public static class Prefabs {
     { "EnemyWalkerBuilder/WizardEvil", new[] { typeof(EvilWizardWalker), typeof(Enemy) } },
   };
 
+  /// <summary>
+  /// Fields of a resource's first component that the prefab points at another of its own fields' objects:
+  /// the path, the field, the field whose object it holds.
+  /// </summary>
+  private static readonly string[,] innerLinks = {
+    // The changing view's progress bar: the winter one until Show picks the bar for the sector's surface.
+    { "SectorTerramorphingView/pathChangingPrefab", "curScale", "scaleWinter" },
+  };
+
   public static void Register(SceneFiller f) {
     foreach (KeyValuePair<string, Type[]> r in resources) {
       GameObject go = EngineHost.CreatePrefab(r.Key);
       foreach (Type t in r.Value) f.AddWithSiblings(go, t);
       foreach (MonoBehaviour m in go.GetComponents<MonoBehaviour>()) f.Fill(m);
+      for (int i = 0; i < innerLinks.GetLength(0); i++) {
+        if (innerLinks[i, 0] != r.Key) continue;
+        Component c = go.GetComponent(r.Value[0]);
+        SceneFiller.Link(c, innerLinks[i, 1], SceneFiller.Get(c, innerLinks[i, 2]));
+      }
+      if (r.Key == "SectorTerramorphingView/pathSelectPrefab") AddTerramorphChoices(f, go);
       Resources.Register(r.Key, go);
     }
+  }
+
+  /// <summary>The surfaces that the terrain choice offers a button for: those a snowed sector turns back into.</summary>
+  private static readonly SurfaceTypes[] terramorphChoices = {
+    SurfaceTypes.Field, SurfaceTypes.Forest, SurfaceTypes.Mountains, SurfaceTypes.River, SurfaceTypes.Desert
+  };
+
+  private static void AddTerramorphChoices(SceneFiller f, GameObject select) {
+    foreach (SurfaceTypes surface in terramorphChoices)
+      SceneFiller.Link(f.Create<TerramorphViewSectorButton>(surface.ToString(), select.transform), "surface", surface);
   }
 }

@@ -44,6 +44,42 @@ public static class Play {
     EngineHost.Step(count);
   }
 
+  /// <summary>
+  /// Takes the find up: pressed and held over it until the press turns into a drag (FindDrag's mouse
+  /// handlers, as the engine calls them).
+  /// </summary>
+  private static void Lift(Find find) {
+    find.gameObject.SendMessage("OnMouseDown");
+    for (int i = 0; i < 12; i++) {
+      find.gameObject.SendMessage("OnMouseOver");
+      Frames(1);
+    }
+  }
+
+  /// <summary>
+  /// Drags the find onto the cell: the engine stand-in has no physics, so the drop hands the find to the
+  /// cell as FindDrag's ray does when it meets one (CellsManager.FindIsDroppedOnCell).
+  /// </summary>
+  public static void Drag(Find find, Component cell) {
+    Lift(find);
+    CellsManager.Instance.FindIsDroppedOnCell(find, cell.GetComponent<ICellController>());
+    Frames(1);
+  }
+
+  /// <summary>Drags the find and lets it go where its ray meets no cell.</summary>
+  public static void DropOnNothing(Find find) {
+    Lift(find);
+    find.gameObject.SendMessage("OnMouseUp");
+    Frames(1);
+  }
+
+  /// <summary>A short tap on the find: pressed and released at once (its menu opens).</summary>
+  public static void Tap(Find find) {
+    find.gameObject.SendMessage("OnMouseDown");
+    find.gameObject.SendMessage("OnMouseUp");
+    Frames(1);
+  }
+
   /// <summary>Fails with what the game logged if anything went wrong in a frame.</summary>
   public static void NoErrors() {
     Assert.True(EngineHost.errors.Count == 0, string.Join("\n", EngineHost.errors));

@@ -169,7 +169,8 @@ namespace UnityEngine
   /// <summary>
   /// Keeps its parameters. A Set* that changes a value starts a state; after stateLength seconds of
   /// game time (times speed) the behaviours attached for that state get OnStateExit once. A state cut
-  /// short by another change exits at once.
+  /// short by another change exits at once. When its object becomes active with no state under way (a
+  /// parameter set meanwhile starts one), it plays the controller's default state (no parameter).
   /// </summary>
   public sealed class Animator : Behaviour
   {
@@ -231,6 +232,15 @@ namespace UnityEngine
       stateTime = 0f;
       stateParameter = name;
       stateValue = value;
+    }
+
+    /// <summary>The object became active: the default state starts unless a state is under way.</summary>
+    internal void OnObjectActivated() {
+      if (playing) return;
+      playing = true;
+      stateTime = 0f;
+      stateParameter = null;
+      stateValue = null;
     }
 
     static bool IsDefault(object v) {

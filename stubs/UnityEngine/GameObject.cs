@@ -95,6 +95,8 @@ namespace UnityEngine
         lastActive = now;
         foreach (Component c in components.ToArray()) {
           if (lastActive != now) break;
+          Animator animator = c as Animator;
+          if (animator != null && now && !animator.destroyed) animator.OnObjectActivated();
           MonoBehaviour mb = c as MonoBehaviour;
           if (mb == null || mb.destroyed) continue;
           if (now) mb.OnObjectActivated();

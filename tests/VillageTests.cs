@@ -1,0 +1,607 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The village as the player reaches it from the start: a building touched, its dialog used, finds
+/// dragged between the village's cells, the trolls' bags and the buildings' cells; the book of recipes.
+/// </summary>
+public class VillageTests {
+  static Building Building(BuildingTypes type) {
+    return WorldManager.Instance.village.GetBuilding(type);
+  }
+
+  static InterfaceCells VillageCells {
+    get { return ScreenManager.Instance.interfaceBlock.cells; }
+  }
+
+  static ModalDialog Modal {
+    get { return Play.Find<ModalDialog>(); }
+  }
+
+  /// <summary>
+  /// A new game played into the given level: its scene dialog read through and the messages closed. The
+  /// dice are fixed, so that the enemies walk the same way on every run.
+  /// </summary>
+  static void StartAt(int level) {
+    Play.Start();
+    Random.InitState(11);
+    Play.NewGame();
+    FinishDialog();
+    if (level > 0) {
+      LevelManager.Instance.SetupLevel(level);
+      ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
+      Play.Frames(5);
+      FinishDialog();
+      Play.Frames(60);
+      CloseMessages();
+    }
+  }
+
+  static void FinishDialog() {
+    for (int i = 0; i < 100 && DialogManager.Instance.isActiveDialog; i++) {
+      Play.Find<SceneDialogView>().ShowNextMessage();
+      Play.Frames(20);
+    }
+    CloseMessages();
+  }
+
+  /// <summary>Closes the windows that the player closes before going on: messages, the donation offer.</summary>
+  static void CloseMessages() {
+    for (int i = 0; i < 20 && Modal.IsOpened(); i++) {
+      Modal.Close();
+      Play.Frames(2);
+    }
+    if (Play.Find<DonateDialog>().IsActiveDialog()) {
+      Play.Find<DonateDialog>().Close();
+      Play.Frames(2);
+    }
+  }
+
+  /// <summary>From the village, a touch on the building (its touch area shows only while it is on).</summary>
+  static T Open<T>(BuildingTypes type) where T : BuildingScreenDialog {
+    CloseMessages();
+    ScreenManager.Instance.interfaceBlock.OpenVillage();
+    Play.Frames(2);
+    BuildingTouch touch = Building(type).GetComponentInChildren<BuildingTouch>();
+    Assert.True(touch != null, type + " can't be touched");
+    touch.OnMouseUp();
+    Play.Frames(2);
+    Assert.IsAssignableFrom<T>(ScreenManager.Instance.currentScreen);
+    return (T)ScreenManager.Instance.currentScreen;
+  }
+
+  /// <summary>Finds that the player has brought to the village, lying in its cells.</summary>
+  static void Stock(params FindKinds[] kinds) {
+    int n = 0;
+    foreach (FindKinds kind in kinds) {
+      while (VillageCells.GetCells()[n].GetFind() != null) n++;
+      VillageCells.CreateFind(kind, n);
+    }
+  }
+
+  static Find InVillage(FindKinds kind) {
+    CellController cell = VillageCells.GetCells().FirstOrDefault(c => c.GetFind() != null && c.GetFind().kind == kind);
+    return cell == null ? null : cell.GetFind();
+  }
+
+  static CellController FreeVillageCell() {
+    return VillageCells.GetCells().First(c => c.IsFree());
+  }
+
+  static int CountInVillage(FindKinds kind) {
+    return VillageCells.GetCells().Count(c => c.GetFind() != null && c.GetFind().kind == kind);
+  }
+
+  /// <summary>Drags from the village's cells the finds that the dialog's upgrade cells ask for.</summary>
+  static void Upgrade(Component dialog) {
+    foreach (CellControllerUpgrade cell in dialog.GetComponentsInChildren<CellControllerUpgrade>()) {
+      Play.Drag(InVillage(cell.requFind), cell);
+    }
+    Play.Frames(60);
+  }
+
+  /// <summary>Back in the village, the clock ends the turn (confirmed); then the enemies' turn and the moon play out.</summary>
+  static void EndTurn() {
+    CloseMessages();
+    ScreenManager.Instance.interfaceBlock.OpenVillage();
+    Play.Frames(2);
+    Play.Find<ClockView>().OnMouseUp();
+    // The trolls that could still move: the player confirms.
+    if (Modal.IsOpened()) Modal.Accept();
+    Assert.False(GameManager.Instance.IsPlayerTurn());
+    for (int k = 0; k < 100 && !GameManager.Instance.IsPlayerTurn(); k++) Play.Frames(10);
+    Assert.True(GameManager.Instance.IsPlayerTurn(), "the enemies' turn did not end");
+    for (int k = 0; k < 100 && Play.Find<ClockView>().isMove; k++) Play.Frames(5);
+    CloseMessages();
+  }
+
+  [Theory]
+  [InlineData(BuildingTypes.BARRACKS)]
+  [InlineData(BuildingTypes.WORKSHOP)]
+  [InlineData(BuildingTypes.FARM)]
+  [InlineData(BuildingTypes.MARKET)]
+  [InlineData(BuildingTypes.WALL)]
+  [InlineData(BuildingTypes.TREE)]
+  public void ABuildingOpensOnATouchExplainsItselfOnceAndBackLeadsToTheVillage(BuildingTypes type) {
+    StartAt(10);
+    BuildingScreenDialog dialog = Open<BuildingScreenDialog>(type);
+    Assert.True(Modal.IsOpened(), "the first visit explains the building");
+    Assert.True(Building(type).isLearnOpened);
+    CloseMessages();
+
+    dialog.ProcessBackButton();
+    Play.Frames(2);
+    Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
+    Assert.False(dialog.gameObject.activeSelf);
+
+    Open<BuildingScreenDialog>(type);
+    Assert.False(Modal.IsOpened());
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void ABuildingThatIsOffCantBeTouched() {
+    StartAt(0);
+    Assert.False(Building(BuildingTypes.MARKET).isOn);
+    Assert.Null(Building(BuildingTypes.MARKET).GetComponentInChildren<BuildingTouch>());
+    Assert.NotNull(Building(BuildingTypes.FINDERS).GetComponentInChildren<BuildingTouch>());
+  }
+
+  [Theory]
+  [InlineData(BuildingTypes.FINDERS)]
+  [InlineData(BuildingTypes.BARRACKS)]
+  [InlineData(BuildingTypes.SCOUTS)]
+  public void ALivingHouseShowsItsCitizenAndUpgradesWithTheFindsItAsksFor(BuildingTypes type) {
+    StartAt(10);
+    ITroll troll = Building(type).livingRoom.GetTroll();
+    BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(type);
+    CloseMessages();
+
+    BuildingCitizenBlock citizen = dialog.GetComponentInChildren<BuildingCitizenBlock>();
+    Assert.Same(troll, citizen.troll);
+    Assert.Equal(troll.GetInvAvSize(), citizen.GetComponentsInChildren<CellControllerTrollInventory>().Count(c => c.state != CellStates.BLOCKED));
+    int perks = TrollsManager.Instance.GetTrollSettings(troll.trollType).actions.Count(a => MapManager.Instance.actionDictionary.GetSAction(a).isPerk);
+    Assert.True(perks > 0);
+    Assert.Equal(perks, citizen.GetComponentsInChildren<BuildingCitizenPerk>().Length);
+    Assert.Contains(citizen.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text == troll.parameters.health + "/" + troll.parameters.healthMax);
+
+    IBuildingUpgrade upgrade = Building(type).upgrade;
+    Stock(upgrade.GetRequirements(0, 0), upgrade.GetRequirements(0, 1), upgrade.GetRequirements(0, 2));
+    dialog.ShowUpgrade();
+    Assert.False(citizen.gameObject.activeSelf);
+    object nextLevel = SceneFiller.Get(SceneFiller.Get(dialog.GetComponentInChildren<BuildingUpgradeBlock>(), "nextLevelView"), "bonus");
+    UnityEngine.UI.Text nextHealth = (UnityEngine.UI.Text)SceneFiller.Get(SceneFiller.Get(nextLevel, "health"), "text");
+    Assert.Equal(TrollsManager.Instance.GetTrollSettings(troll.trollType).health[1].ToString(), nextHealth.text);
+    Upgrade(dialog);
+
+    Assert.Equal(1, Building(type).GetLevel());
+    Assert.Equal(1, troll.parameters.level);
+    Assert.Equal(0, VillageCells.GetCells().Count(c => c.GetFind() != null));
+    Assert.Equal(new[] { upgrade.GetRequirements(1, 0), upgrade.GetRequirements(1, 1), upgrade.GetRequirements(1, 2) },
+                 dialog.GetComponentsInChildren<CellControllerUpgrade>().Select(c => c.requFind));
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void AnUpgradeCellTakesOnlyTheFindItAsksFor() {
+    StartAt(10);
+    Stock(FindKinds.Stone);
+    BuildingWallDialog dialog = Open<BuildingWallDialog>(BuildingTypes.WALL);
+    CloseMessages();
+    CellControllerUpgrade cell = dialog.GetComponentsInChildren<CellControllerUpgrade>()[0];
+    Assert.Equal(FindKinds.Wood, cell.requFind);
+
+    Play.Drag(InVillage(FindKinds.Stone), cell);
+
+    Assert.Equal(1, CountInVillage(FindKinds.Stone));
+    Assert.Equal(CellStates.FREE, cell.state);
+    Assert.Equal(0, Building(BuildingTypes.WALL).GetLevel());
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void TheTreeGrowsOnAPearlHealsTheTrollsAndOpensTheHousesNextLevels() {
+    StartAt(10);
+    BuildingUpgradeFinders finders = (BuildingUpgradeFinders)Building(BuildingTypes.FINDERS).upgrade;
+    Building(BuildingTypes.FINDERS).SetLevel(2);
+    Assert.False(finders.IsAvNextLevel());
+    ITroll warrior = TrollsManager.Instance.warrior;
+    warrior.parameters.Hurt(1, false);
+    int hurt = warrior.parameters.health;
+    Stock(FindKinds.Pearl);
+
+    BuildingTreeDialog dialog = Open<BuildingTreeDialog>(BuildingTypes.TREE);
+    CloseMessages();
+    CellControllerTree[] sockets = dialog.GetComponentsInChildren<CellControllerTree>();
+    Assert.Equal(3, sockets.Length);
+    Play.Drag(InVillage(FindKinds.Pearl), sockets[0]);
+
+    Assert.Equal(1, Building(BuildingTypes.TREE).GetLevel());
+    Assert.Null(InVillage(FindKinds.Pearl));
+    Assert.Equal(new[] { CellStates.ACTIVE, CellStates.FREE, CellStates.FREE }, sockets.Select(s => s.state));
+    Assert.True(warrior.parameters.health > hurt);
+    Assert.True(Modal.IsOpened(), "the tree tells what it gives");
+    Assert.True(finders.IsAvNextLevel());
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void AHouseWhoseNextLevelWaitsForTheTreeShowsWhyInsteadOfItsUpgrade() {
+    StartAt(10);
+    Building(BuildingTypes.SCOUTS).SetLevel(2);
+    BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.SCOUTS);
+    CloseMessages();
+
+    dialog.ShowUpgrade();
+
+    Assert.True(Modal.IsOpened());
+    Assert.True(dialog.GetComponentInChildren<BuildingCitizenBlock>().gameObject.activeSelf);
+    Assert.Null(dialog.GetComponentInChildren<BuildingUpgradeBlock>());
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void AFarmPlantsASeedGrowsItOverTurnsAndTheHarvestIsTaken() {
+    StartAt(10);
+    Stock(FindKinds.Board, FindKinds.Grass, FindKinds.Acorn, FindKinds.Acorn);
+    BuildingFarmDialog dialog = Open<BuildingFarmDialog>(BuildingTypes.FARM);
+    CloseMessages();
+    Assert.Empty(dialog.GetComponentsInChildren<BuildingFarmGarden>());
+    Upgrade(dialog);
+    Assert.Equal(1, Building(BuildingTypes.FARM).GetLevel());
+
+    dialog.ShowFarm();
+    BuildingFarmGarden[] gardens = dialog.GetComponentsInChildren<BuildingFarmGarden>(true);
+    Assert.Equal(1, gardens.Count(g => g.GetComponentInChildren<CellControllerFarmSeed>() != null));
+    Play.Drag(InVillage(FindKinds.Acorn), gardens[0].GetComponentInChildren<CellControllerFarmSeed>());
+    Assert.Equal(0, CountInVillage(FindKinds.Acorn));
+    Assert.Null(gardens[0].GetComponentInChildren<CellControllerFarmSeed>());
+
+    for (int turn = 1; turn < Settings.farmGrowTime; turn++) EndTurn();
+    Assert.False(Building(BuildingTypes.FARM).IsAttention());
+    EndTurn();
+    Assert.True(Building(BuildingTypes.FARM).IsAttention());
+
+    dialog = Open<BuildingFarmDialog>(BuildingTypes.FARM);
+    Assert.False(Building(BuildingTypes.FARM).IsAttention());
+    CellControllerFarmProduce produce = gardens[0].GetComponentInChildren<CellControllerFarmProduce>();
+    Assert.Equal(FindKinds.Acorn, produce.GetFind().kind);
+    Assert.Equal(FindKinds.Acorn, gardens[0].GetComponentInChildren<CellControllerFarmSeed>().GetFind().kind);
+    Play.Drag(produce.GetFind(), FreeVillageCell());
+    Assert.True(produce.IsFree());
+    Assert.Equal(1, CountInVillage(FindKinds.Acorn));
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void AFarmSeedCellTakesSeedsOnly() {
+    StartAt(10);
+    Building(BuildingTypes.FARM).SetLevel(1);
+    Stock(FindKinds.Board);
+    BuildingFarmDialog dialog = Open<BuildingFarmDialog>(BuildingTypes.FARM);
+    CloseMessages();
+    CellControllerFarmSeed seed = dialog.GetComponentInChildren<CellControllerFarmSeed>();
+
+    Play.Drag(InVillage(FindKinds.Board), seed);
+
+    Assert.True(seed.IsFree());
+    Assert.Equal(1, CountInVillage(FindKinds.Board));
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void AMarketTradesWhenThePlayersSideOfTheScalesWeighsEnough() {
+    StartAt(10);
+    Stock(FindKinds.Wood, FindKinds.Sapphire);
+    BuildingMarketDialog dialog = Open<BuildingMarketDialog>(BuildingTypes.MARKET);
+    CloseMessages();
+    BuildingMarketPage page = dialog.GetComponentInChildren<BuildingMarketPage>();
+    CellController[] offers = page.GetComponentInChildren<BuildingMarketAvailableCells>().GetComponentsInChildren<CellController>();
+    CellController[] market = page.GetComponentInChildren<BuildingMarketTradingCells>().GetComponentsInChildren<CellController>();
+    CellController[] player = page.GetComponentInChildren<BuildingMarketPlayerCells>().GetComponentsInChildren<CellController>();
+    BuildingMarketScales scales = page.GetComponentInChildren<BuildingMarketScales>();
+    Assert.Equal(2, offers.Count(c => c.GetFind() != null));
+    Assert.Equal(BuildingMarketScaleStates.NoGoods, scales.state);
+
+    Find goods = offers[0].GetFind();
+    Play.Drag(goods, FreeVillageCell());
+    Assert.Same(goods, offers[0].GetFind());
+    Play.Drag(goods, market[0]);
+    Play.Drag(InVillage(FindKinds.Wood), player[0]);
+    Assert.Equal(BuildingMarketScaleStates.MarketWin, scales.state);
+    page.Trade();
+    Assert.Same(goods, market[0].GetFind());
+
+    Play.Drag(player[0].GetFind(), FreeVillageCell());
+    Play.Drag(InVillage(FindKinds.Sapphire), player[0]);
+    Play.Frames(1);
+    Assert.Equal(BuildingMarketScaleStates.PlayerWin, scales.state);
+    page.Trade();
+
+    Assert.Same(goods, player[0].GetFind());
+    Assert.Equal(FindKinds.Sapphire, market[0].GetFind().kind);
+    Play.Drag(goods, FreeVillageCell());
+    Assert.True(player[0].IsFree());
+    Assert.Same(goods, InVillage(goods.kind));
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void AWorkshopCraftsARecipeFromItsComponentsAndKeepsFindsInItsChest() {
+    StartAt(10);
+    Stock(FindKinds.Wood, FindKinds.Stone, FindKinds.Board, FindKinds.Stone, FindKinds.Wood, FindKinds.Rope);
+    BuildingWorkshopDialog dialog = Open<BuildingWorkshopDialog>(BuildingTypes.WORKSHOP);
+    CloseMessages();
+    Assert.Null(dialog.GetComponentInChildren<BuildingWorkshopCraftPage>());
+    Upgrade(dialog);
+    Assert.True(Building(BuildingTypes.WORKSHOP).upgrade.IsFunctional());
+
+    dialog.ShowCraft();
+    BuildingWorkshopCraftTable table = dialog.GetComponentInChildren<BuildingWorkshopCraftTable>();
+    CellControllerRecipe[] cells = table.GetComponentsInChildren<CellControllerRecipe>();
+    Play.Drag(InVillage(FindKinds.Stone), cells[0]);
+    table.Craft();
+    Play.Frames(60);
+    Assert.Equal(FindKinds.Stone, cells[0].GetFind().kind);
+
+    Play.Drag(InVillage(FindKinds.Wood), cells[1]);
+    SpriteRenderer preview = (SpriteRenderer)SceneFiller.Get(SceneFiller.Get(table, "craftImage"), "findImage");
+    Assert.Same(FindsManager.Instance.GetFindSprite(FindKinds.StoneAxe), preview.sprite);
+    table.Craft();
+    Play.Frames(60);
+    Assert.Equal(FindKinds.StoneAxe, cells[0].GetFind().kind);
+    Assert.True(cells[1].IsFree());
+
+    BuildingWorkshopChestPage[] pages = dialog.GetComponentsInChildren<BuildingWorkshopChestPage>(true);
+    Assert.True(pages[0].gameObject.activeInHierarchy);
+    Play.Drag(InVillage(FindKinds.Rope), pages[0].GetComponentInChildren<CellController>());
+    Assert.Equal(FindKinds.Rope, pages[0].GetComponentInChildren<CellController>().GetFind().kind);
+    dialog.GetComponentInChildren<WorkshopChestTabs>().Next();
+    Assert.False(pages[0].gameObject.activeInHierarchy);
+    Assert.True(pages[1].gameObject.activeInHierarchy);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void AWallUpgradeTakesTheNextAttackOnTheVillage() {
+    StartAt(10);
+    Stock(FindKinds.Wood, FindKinds.Wood, FindKinds.Wood);
+    BuildingWallDialog dialog = Open<BuildingWallDialog>(BuildingTypes.WALL);
+    CloseMessages();
+    Upgrade(dialog);
+    Assert.Equal(1, Building(BuildingTypes.WALL).GetLevel());
+    dialog.CloseToVillage();
+    Play.Frames(2);
+
+    WorldManager.Instance.village.ProcessEnemyAttack(null);
+
+    Assert.Equal(0, Building(BuildingTypes.WALL).GetLevel());
+    Assert.Equal(FindKinds.Wood, Building(BuildingTypes.WALL).upgradeView.GetComponentInChildren<CellControllerUpgrade>(true).requFind);
+    Assert.True(Modal.IsOpened());
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void ThePrincessHouseTakesNoFinds() {
+    StartAt(26);
+    BuildingPrincessDialog dialog = Open<BuildingPrincessDialog>(BuildingTypes.PRINCESS);
+    CloseMessages();
+    Assert.True(Building(BuildingTypes.PRINCESS).upgrade.IsMaxLevel());
+    Assert.All(dialog.GetComponentsInChildren<CellControllerUpgrade>(true), c => Assert.Equal(CellStates.BLOCKED, c.state));
+    dialog.ShowPrincessPage();
+    Assert.Null(dialog.GetComponentInChildren<BuildingUpgradeBlock>());
+    dialog.CloseToVillage();
+    Play.Frames(2);
+    Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void TheCinemaUpgradesTheVillageStepByStep() {
+    StartAt(0);
+    new GameObject("cinema").AddComponent<BuildingUpgradeCinema>();
+    Play.Frames(30);
+    Assert.Equal(1, Building(BuildingTypes.FINDERS).GetLevel());
+    Assert.Equal(0, Building(BuildingTypes.BARRACKS).GetLevel());
+    Play.Frames(900);
+    Assert.Equal(3, Building(BuildingTypes.WORKSHOP).GetLevel());
+    Assert.Equal(2, Building(BuildingTypes.MARKET).GetLevel());
+    Assert.Equal(1, Building(BuildingTypes.PRINCESS).GetLevel());
+    Assert.False(Building(BuildingTypes.FINDERS).buildingView.IsAvTrollAtHomeMarker());
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void AFindIsDraggedFromABagToTheVillageAndBack() {
+    StartAt(10);
+    ITroll finder = TrollsManager.Instance.finder;
+    finder.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(FindKinds.Wood));
+    BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.FINDERS);
+    CloseMessages();
+    CellControllerTrollInventory[] bag = dialog.GetComponentsInChildren<CellControllerTrollInventory>();
+    Find wood = bag[0].GetFind();
+
+    Play.Drag(wood, VillageCells.GetCells()[4]);
+    Assert.Same(wood, VillageCells.GetCells()[4].GetFind());
+    Assert.Equal(0, finder.inventory.GetFindsCount());
+
+    Play.Drag(wood, bag[7]);
+    Assert.Same(wood, finder.inventory.GetFind(7));
+    Assert.True(VillageCells.GetCells()[4].IsFree());
+
+    Play.DropOnNothing(wood);
+    Assert.Same(wood, bag[7].GetFind());
+
+    dialog.CloseToVillage();
+    Play.Frames(2);
+    Assert.Same(wood, finder.inventory.GetFind(7));
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void FindsInTheVillageSwapPlaces() {
+    StartAt(0);
+    Stock(FindKinds.Wood, FindKinds.Stone);
+    Find wood = InVillage(FindKinds.Wood);
+    Find stone = InVillage(FindKinds.Stone);
+    Play.Drag(wood, stone.cell);
+    Assert.Same(wood, VillageCells.GetCells()[1].GetFind());
+    Assert.Same(stone, VillageCells.GetCells()[0].GetFind());
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void ATrollEatsAFindDroppedOnItsPortraitAndItsHungerShowsIt() {
+    StartAt(10);
+    ITroll warrior = TrollsManager.Instance.warrior;
+    warrior.parameters.DecreasePower(warrior.parameters.power);
+    int attack = warrior.parameters.attack;
+    Stock(FindKinds.PotionAttack, FindKinds.Wood, FindKinds.Cowberry);
+    BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.BARRACKS);
+    CloseMessages();
+    CellControllerTroll portrait = dialog.GetComponentInChildren<CellControllerTroll>();
+    RectTransform hunger = (RectTransform)((Component)SceneFiller.Get(dialog.GetComponentInChildren<BuildingCitizenHunger>(), "line")).transform;
+    float hungry = hunger.anchoredPosition.x;
+
+    Play.Drag(InVillage(FindKinds.Wood), portrait);
+    Assert.Equal(1, CountInVillage(FindKinds.Wood));
+
+    Play.Drag(InVillage(FindKinds.Cowberry), portrait);
+    Assert.Null(InVillage(FindKinds.Cowberry));
+    Assert.Equal(1, warrior.parameters.power);
+    Assert.True(hunger.anchoredPosition.x > hungry);
+
+    Play.Drag(InVillage(FindKinds.PotionAttack), portrait);
+    Assert.True(warrior.parameters.attack > attack);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void AFindDroppedFromItsMenuIsGoneAfterTheConfirmation() {
+    StartAt(0);
+    Stock(FindKinds.Wood);
+    Find wood = InVillage(FindKinds.Wood);
+    Play.Tap(wood);
+    FindMenu menu = Play.Find<FindMenu>();
+    Assert.True(menu.gameObject.activeInHierarchy);
+    Assert.Equal(CellStates.MENU_OPENED, wood.cell.state);
+
+    FindMenuItemDrop drop = menu.GetComponentInChildren<FindMenuItemDrop>();
+    drop.OnMouseDown();
+    drop.OnMouseUp();
+    Assert.NotNull(InVillage(FindKinds.Wood));
+    Modal.Accept();
+    Play.Frames(2);
+
+    Assert.Null(InVillage(FindKinds.Wood));
+    Assert.False(menu.gameObject.activeInHierarchy);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void TheBookOpensFromTheInterfaceItsTabsAndPagesTurnAndAFindsPageOpens() {
+    StartAt(10);
+    ScreenManager.Instance.interfaceBlock.OpenBook();
+    Play.Frames(2);
+    BookOfRecipesDialog book = ScreenManager.Instance.bookOfRecipes;
+    Assert.Same(book, ScreenManager.Instance.currentScreen);
+
+    Bookmark weapons = book.GetComponentsInChildren<Bookmark>().First(b => b.GetFindType() == FindTypes.WEAPON);
+    weapons.OnMouseUp();
+    BookContentsFind[] shown = book.GetComponentsInChildren<BookContentsFind>();
+    Assert.NotEmpty(shown);
+    BookContentsPageSelector pages = book.GetComponentInChildren<BookContentsPageSelector>();
+    int count = FindsManager.Instance.dictionary.GetFindKinds(FindTypes.WEAPON, LevelManager.Instance.curLevel.num).Count;
+    Assert.Equal((count + shown.Length - 1) / shown.Length, pages.pagesCount);
+    Assert.True(pages.pagesCount > 1);
+
+    pages.Right();
+    Assert.Equal(2, pages.currentPage);
+    pages.Left();
+    Assert.Equal(1, pages.currentPage);
+
+    book.GetComponentsInChildren<BookContentsFind>()[0].OnMouseUp();
+    BookPage page = book.GetComponentInChildren<BookPage>();
+    Assert.NotNull(page);
+    Assert.Null(book.GetComponentInChildren<BookContents>());
+
+    book.CloseDialog();
+    Play.Frames(2);
+    Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void TheBookOpensOnAFindsPageFromTheFindsMenuAndGoesBackToTheBuilding() {
+    StartAt(10);
+    Stock(FindKinds.Bow);
+    BuildingWallDialog wall = Open<BuildingWallDialog>(BuildingTypes.WALL);
+    CloseMessages();
+    Play.Tap(InVillage(FindKinds.Bow));
+    FindMenuItemOpenBook open = Play.Find<FindMenu>().GetComponentInChildren<FindMenuItemOpenBook>();
+    open.OnMouseDown();
+    open.OnMouseUp();
+    Play.Frames(2);
+
+    BookOfRecipesDialog book = ScreenManager.Instance.bookOfRecipes;
+    Assert.Same(book, ScreenManager.Instance.currentScreen);
+    BookPage page = book.GetComponentInChildren<BookPage>();
+    Assert.Same(FindsManager.Instance.GetFindSprite(FindKinds.Bow), ((SpriteRenderer)SceneFiller.Get(page, "findImage")).sprite);
+    SpriteRenderer[] recipe = ((SpriteRenderer[])SceneFiller.Get(page, "recipeImages")).Where(r => r.gameObject.activeSelf).ToArray();
+    Assert.Equal(new[] { FindKinds.Board, FindKinds.Rope }.Select(FindsManager.Instance.GetFindSprite), recipe.Select(r => r.sprite));
+
+    book.CloseDialog();
+    Play.Frames(2);
+    Assert.Same(wall, ScreenManager.Instance.currentScreen);
+
+    wall.GetComponentInChildren<CellControllerUpgrade>().OnMouseUp();
+    Play.Frames(2);
+    Assert.Same(book, ScreenManager.Instance.currentScreen);
+    Assert.Same(FindsManager.Instance.GetFindSprite(FindKinds.Wood), ((SpriteRenderer)SceneFiller.Get(page, "findImage")).sprite);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void ABookNotYetOpenToThePlayerOnlyTellsAboutTheFind() {
+    StartAt(0);
+    Assert.False(LevelManager.Instance.IsAvBookOfRecipes());
+    Stock(FindKinds.Wood);
+    Play.Tap(InVillage(FindKinds.Wood));
+    FindMenuItemOpenBook open = Play.Find<FindMenu>().GetComponentInChildren<FindMenuItemOpenBook>();
+    open.OnMouseDown();
+    open.OnMouseUp();
+    Play.Frames(2);
+    Assert.NotSame(ScreenManager.Instance.bookOfRecipes, ScreenManager.Instance.currentScreen);
+    Assert.True(Modal.IsOpened());
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void TheWorkshopsBookButtonOpensTheBookAndItGoesBackToTheWorkshop() {
+    StartAt(10);
+    Building(BuildingTypes.WORKSHOP).SetLevel(1);
+    BuildingWorkshopDialog dialog = Open<BuildingWorkshopDialog>(BuildingTypes.WORKSHOP);
+    CloseMessages();
+    dialog.GetComponentInChildren<ButtonBookController>().OnMouseUp();
+    Play.Frames(2);
+    Assert.Same(ScreenManager.Instance.bookOfRecipes, ScreenManager.Instance.currentScreen);
+    ScreenManager.Instance.bookOfRecipes.CloseDialog();
+    Play.Frames(2);
+    Assert.Same(dialog, ScreenManager.Instance.currentScreen);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void ACitizensBonusIsNotHadWithoutPaying() {
+    StartAt(10);
+    BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.FINDERS);
+    CloseMessages();
+    dialog.GetComponentInChildren<CitizenDonateView>().Buy();
+    Assert.True(Modal.IsOpened());
+    Modal.Accept();
+    Play.Frames(5);
+    Assert.False(DonateManager.Instance.IsAnyDonatePurchaseOfflineCheck());
+    Play.NoErrors();
+  }
+}
