@@ -1,0 +1,418 @@
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public class ExtrasTests {
+  /// <summary>
+  /// Enters a level through the game's own setup of it, as the end of the level before does: the dialog
+  /// open before is played out first, then the new level's dialog is played to its end.
+  /// </summary>
+  private static void EnterLevel(int num, bool closeModals = true) {
+    PlayDialog();
+    LevelManager.Instance.SetupLevel(num);
+    ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
+    PlayDialog(closeModals);
+  }
+
+  /// <summary>Taps through the scene dialog that is open, if any, waits for what follows it and closes the messages.</summary>
+  private static void PlayDialog(bool closeModals = true) {
+    Play.Frames(5);
+    SceneDialogView dialog = Play.Find<SceneDialogView>();
+    for (int i = 0; i < 100 && DialogManager.Instance.isActiveDialog; i++) {
+      dialog.ShowNextMessage();
+      Play.Frames(2);
+    }
+    Play.Frames(80);
+    if (closeModals) CloseModals();
+  }
+
+  /// <summary>Closes the messages the game shows, as the player taps them away.</summary>
+  private static void CloseModals() {
+    ModalDialog modal = Play.Find<ModalDialog>();
+    for (int i = 0; i < 20 && modal.IsOpened(); i++) {
+      modal.Close();
+      Play.Frames(2);
+    }
+  }
+
+  private static TQQuest Quest() {
+    return (TQQuest)typeof(TQManager).GetField("quest", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(TQManager.Instance);
+  }
+
+  /// <summary>Taps the quest's action button that shows this action, then the result page's Next.</summary>
+  private static void Choose(TQActionKinds action) {
+    TQScreen screen = ScreenManager.Instance.tqScreen;
+    TQActionView[] shown = screen.GetComponentsInChildren<TQActionView>()
+      .Where(v => v.GetComponentInParent<TQSceneViewActPars>() != null).ToArray();
+    int index = Quest().curScene.GetActions().IndexOf(action);
+    Assert.True(index >= 0, action + " is not offered in " + Quest().curScene.GetType().Name);
+    Assert.Equal(Quest().curScene.GetActions().Count, shown.Length);
+    shown[index].OnClick();
+    Play.Frames(20);
+    screen.GetComponentInChildren<TQSceneViewActRes>().OnNextClick();
+    Play.Frames(20);
+  }
+
+  /// <summary>How many icons of the player's parameter the quest's page shows lit.</summary>
+  private static int ShownPar(string par) {
+    TQSceneViewActPars pars = ScreenManager.Instance.tqScreen.GetComponentInChildren<TQSceneViewActPars>();
+    TQPlayerParsView view = (TQPlayerParsView)SceneFiller.Get(pars, par);
+    Sprite lit = (Sprite)SceneFiller.Get(view, "active");
+    return ((SpriteRenderer[])SceneFiller.Get(view, "values")).Count(r => r.sprite == lit);
+  }
+
+  private static void NextInterlude() {
+    ScreenManager.Instance.tqScreen.GetComponentInChildren<TQInterludeView>().OnNextClick();
+    Play.Frames(20);
+  }
+
+  [Fact]
+  public void TextQuestLevelPlaysQuestOneToItsEndAndUploadsItsAchievementOnce() {
+    Play.Start();
+    Play.NewGame();
+    EnterLevel(17);
+    Assert.True(TQManager.Instance.isActiveQuest);
+    Assert.Same(ScreenManager.Instance.tqScreen, ScreenManager.Instance.currentScreen);
+    Assert.IsType<TQ_Q1S0_intro>(Quest().curScene);
+    NextInterlude();
+    Assert.IsType<TQ_Q1S1_torture>(Quest().curScene);
+    Choose(TQActionKinds.Q1S1A1_LookAround);
+    Assert.True(Quest().player.IsFind(TQFindKinds.HealthPotion));
+    Choose(TQActionKinds.Q1S1A0_Wait);
+    Choose(TQActionKinds.Q1S1A4_GivePotion);
+    Assert.Equal(2, Quest().player.props.attack);
+    Assert.Equal(2, ShownPar("attack"));
+    Assert.Equal(1, ShownPar("health"));
+    Choose(TQActionKinds.Q1S2A_AttackSword);
+    Choose(TQActionKinds.Q1S5A_LookAround);
+    Choose(TQActionKinds.Q1S5A_GiveAcorn);
+    Choose(TQActionKinds.Q1S5A_AskForFight);
+    Choose(TQActionKinds.Q1S5A_AttackGuardPrisonOpen);
+    Choose(TQActionKinds.Q1S6A_LookAround);
+    Choose(TQActionKinds.Q1S6A_ThrowStoneToWebWithGriblers);
+    Choose(TQActionKinds.Q1S7A_AskForCrystal);
+    Choose(TQActionKinds.Q1S7A_AgreeToRiddles);
+    Choose(TQActionKinds.Q1S7A_Answer_WisdomOfAncestors);
+    Assert.IsType<TQ_Q1S8_final>(Quest().curScene);
+    int level = LevelManager.Instance.curLevel.num;
+    Choose(TQActionKinds.Q1S8A_TakeCrystal);
+    Play.Frames(80);
+    Assert.False(TQManager.Instance.isActiveQuest);
+    Assert.Equal(level + 1, LevelManager.Instance.curLevel.num);
+    Assert.True(TrollsManager.Instance.scout.inventory.HasFind(FindKinds.WinterSpiderCoat));
+    Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
+    // The quest's achievement is uploaded once, and not again with the turns after it.
+    Assert.Equal(new[] { "ACHIEVEMENT_ID_DIPLOMAT" }, Uploads());
+    PlayDialog();
+    EndTurn();
+    Assert.Equal(new[] { "ACHIEVEMENT_ID_DIPLOMAT" }, Uploads());
+    Play.NoErrors();
+  }
+
+  /// <summary>What the platform's game service was sent.</summary>
+  private static string[] Uploads() {
+    return ((StoreServicesGP)ServicesManager.Instance.GetManager()).service.unlockedAchievements.ToArray();
+  }
+
+  [Fact]
+  public void TextQuestDeathRestartsAndThirdDeathMaySkipForAPearl() {
+    Play.Start();
+    Play.NewGame();
+    EnterLevel(17);
+    for (int death = 1; death <= 3; death++) {
+      NextInterlude();
+      Assert.Equal(1, Quest().player.props.health);
+      Choose(TQActionKinds.Q1S1A2_Cry_NoHealth);
+      Assert.IsType<TQ_Q1S_Death>(Quest().curScene);
+      Assert.Equal(0, Quest().player.props.health);
+      Assert.Equal(death == 3, Quest().curScene.GetActions().Contains(TQActionKinds.Q1SDeathA_Skip));
+      if (death < 3) {
+        Choose(TQActionKinds.Q1SDeathA_Next);
+        Assert.IsType<TQ_Q1S0_intro>(Quest().curScene);
+      }
+    }
+    Choose(TQActionKinds.Q1SDeathA_Skip);
+    Play.Frames(80);
+    Assert.False(TQManager.Instance.isActiveQuest);
+    Assert.True(TrollsManager.Instance.scout.inventory.HasFind(FindKinds.Pearl));
+    Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void TextQuestProgressIsSavedAndResumedAfterARestart() {
+    string data = Play.Start();
+    Play.NewGame();
+    EnterLevel(17);
+    NextInterlude();
+    Choose(TQActionKinds.Q1S1A1_LookAround);
+    Choose(TQActionKinds.Q1S1A0_Wait);
+    Choose(TQActionKinds.Q1S1A4_GivePotion);
+    Assert.IsType<TQ_Q1S2_guard>(Quest().curScene);
+    ScreenManager.Instance.tqScreen.ProcessBackButton();
+    Play.Frames(60);
+    Assert.Same(ScreenManager.Instance.mainMenuScreen, ScreenManager.Instance.currentScreen);
+    GameManager.Instance.OnApplicationPause(true);
+
+    Play.Start(data);
+    ScreenManager.Instance.mainMenuScreen.Continue();
+    Play.Frames(30);
+    ScreenManager.Instance.interfaceBlock.OpenSceneDialog();
+    PlayDialog();
+    Assert.Same(ScreenManager.Instance.tqScreen, ScreenManager.Instance.currentScreen);
+    Assert.IsType<TQ_Q1S2_guard>(Quest().curScene);
+    Assert.True(Quest().player.IsFind(TQFindKinds.Sword));
+    Assert.Equal(2, Quest().player.props.attack);
+    Choose(TQActionKinds.Q1S2A_AttackSword);
+    Assert.IsType<TQ_Q1S5_prison_outside>(Quest().curScene);
+    Play.NoErrors();
+  }
+
+  /// <summary>Opens the map and selects the troll on its panel, as the player taps it.</summary>
+  private static void SelectOnMap(ITroll troll) {
+    ScreenManager.Instance.interfaceBlock.OpenMap();
+    Play.Frames(30);
+    TrollPanelTroll slot = ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelTroll>(true).First(t => t.GetTroll() == troll);
+    slot.OnMouseDown();
+    Play.Frames(10);
+  }
+
+  private static ActionView ShownAction<T>(System.Func<Sector, bool> where) where T : IAction {
+    return EngineHost.rootObjects.SelectMany(r => r.GetComponentsInChildren<ActionView>())
+      .FirstOrDefault(v => v.action is T && v.action.state == ActionStates.Allowed && where(v.action.sector));
+  }
+
+  /// <summary>The level as if it named only this map event (its setup's own list, cut down).</summary>
+  private static void AllowOnlyEvent(MapEventTypes e) {
+    ILevelSetup setup = (ILevelSetup)typeof(Level).GetField("levelSetup", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LevelManager.Instance.curLevel);
+    setup.avMapEvents = new System.Collections.Generic.List<MapEventTypes> { e };
+  }
+
+  private static readonly FindKinds[] treasures = {
+    FindKinds.GoldenCoin, FindKinds.GoldBar, FindKinds.Sapphire, FindKinds.GoldenNecklace, FindKinds.GoldenNecklaceWithSapphire
+  };
+
+  [Fact]
+  public void MapEventFiresOnASectorAndDoesItsEffect() {
+    Play.Start();
+    Play.NewGame();
+    EnterLevel(5);
+    AllowOnlyEvent(MapEventTypes.Treasure);
+    ITroll scout = TrollsManager.Instance.scout;
+    SelectOnMap(scout);
+    ActionView go = ShownAction<ActionGo>(s => s.resource.IsEmtpy() && !s.walkPlace.IsFog());
+    Assert.NotNull(go);
+    Sector sector = go.action.sector;
+    sector.resource.SetFindKind(FindKinds.Question);
+    go.ProcessTouch();
+    Play.Frames(30);
+    Assert.Same(sector, scout.walker.sector);
+    MapEventView view = Play.Find<MapEventView>();
+    Assert.True(view.gameObject.activeSelf);
+    Assert.False(sector.resource.IsMapEvent());
+    view.GetComponentInChildren<MapEventCardView>().OnClick();
+    Play.Frames(60);
+    view.BGPress();
+    Play.Frames(60);
+    Assert.False(view.gameObject.activeSelf);
+    Assert.Contains(treasures, k => scout.inventory.HasFind(k));
+    Play.NoErrors();
+  }
+
+  private static int StumpsAround(Sector sector) {
+    return MapManager.Instance.sectorsStructure.GetNeighbours(sector, 1)
+      .Count(s => s != null && s.walkPlace.GetEnemy() != null && s.walkPlace.GetEnemy().properties.kind == EnemyKinds.Stump);
+  }
+
+  [Fact]
+  public void MapEventMarksAppearDayByDayOnlyWhereTheLevelAllowsEventsAndUpToTheirLimit() {
+    Play.Start();
+    Play.NewGame();
+    PlayDialog();
+    for (int day = 0; day < 60; day++) MapEventsManager.Instance.ProcessTurn();
+    Assert.Empty(Marks());
+
+    EnterLevel(5);
+    AllowOnlyEvent(MapEventTypes.StrengthTree);
+    // Each day a mark comes with MARK_PROB percent: after 60 days the limit is reached but for a chance of about 1e-7.
+    for (int day = 0; day < 60; day++) MapEventsManager.Instance.ProcessTurn();
+    Sector[] marks = Marks();
+    Assert.Equal(MapEventsDictionary.MAX_MARKS, marks.Length);
+    Assert.All(marks, s => Assert.Contains(s.surface.surfaceType, new[] { SurfaceTypes.Forest, SurfaceTypes.Field, SurfaceTypes.River }));
+    Assert.All(marks, s => Assert.Null(s.walkPlace.walker));
+    Play.NoErrors();
+  }
+
+  private static Sector[] Marks() {
+    return MapManager.Instance.sectorsStructure.GetAllSectors().Where(s => s != null && s.resource.IsMapEvent()).ToArray();
+  }
+
+  [Fact]
+  public void QuestSectorQuestIsOpenedAndAnswered() {
+    string data = Play.Start();
+    Play.NewGame();
+    EnterLevel(27);
+    MapQuest quest = QuestManager.Instance.quests.GetQuest(SurfaceTypes.QuestAcademy);
+    Assert.Equal(4, quest.GetEventsCount());
+    Sector academy = MapManager.Instance.sectorsStructure.GetAllSectors().First(s => s != null && s.surface.surfaceType == SurfaceTypes.QuestAcademy);
+    ITroll scout = TrollsManager.Instance.scout;
+    scout.SetupPosition(academy);
+    SelectOnMap(scout);
+    ActionView research = ShownAction<ActionResearchQuest>(s => s == academy);
+    Assert.NotNull(research);
+    int power = scout.parameters.power;
+    int stumps = StumpsAround(academy);
+    research.ProcessTouch();
+    Play.Frames(10);
+    QuestSectorDialog dialog = Play.Find<QuestSectorDialog>();
+    Assert.True(dialog.gameObject.activeSelf);
+    Assert.Equal(System.Math.Max(0, power - 5), scout.parameters.power);
+    Assert.Equal(4, dialog.GetComponentsInChildren<QuestSectorDialogCard>().Length);
+    dialog.GetComponentInChildren<QuestSectorDialogCard>().OnClick();
+    Play.Frames(120);
+    Assert.True(dialog.isCardShowed);
+    dialog.BGPress();
+    Play.Frames(60);
+    Assert.False(dialog.gameObject.activeSelf);
+    Assert.Equal(3, quest.GetEventsCount());
+    Assert.Equal(MapEventTypes.FindMace, quest.GetNexEvent());
+    Assert.Equal(stumps + 1, StumpsAround(academy));
+    Play.NoErrors();
+
+    // The quest goes on from where it was after a restart.
+    GameManager.Instance.OnApplicationPause(true);
+    Play.Start(data);
+    Assert.Equal(new[] { MapEventTypes.FindMace, MapEventTypes.Slug, MapEventTypes.FindScroll },
+      QuestManager.Instance.quests.GetQuest(SurfaceTypes.QuestAcademy).GetEvents());
+  }
+
+  [Fact]
+  public void QuestSectorsLastEventFinishesTheQuestAndTheLevel() {
+    Play.Start();
+    Play.NewGame();
+    EnterLevel(27);
+    Sector academy = MapManager.Instance.sectorsStructure.GetAllSectors().First(s => s != null && s.surface.surfaceType == SurfaceTypes.QuestAcademy);
+    ITroll scout = TrollsManager.Instance.scout;
+    scout.SetupPosition(academy);
+    QuestSectorDialog dialog = Play.Find<QuestSectorDialog>();
+    for (int visit = 4; visit >= 1; visit--) {
+      // Each visit of the sector (ActionResearchQuest) shows one card a remaining event.
+      QuestManager.Instance.OpenQuestDialog(academy);
+      Play.Frames(10);
+      Assert.Equal(visit, dialog.GetComponentsInChildren<QuestSectorDialogCard>().Length);
+      dialog.GetComponentInChildren<QuestSectorDialogCard>().OnClick();
+      Play.Frames(120);
+      dialog.BGPress();
+      Play.Frames(60);
+    }
+    Assert.True(scout.inventory.HasFind(FindKinds.Mace));
+    Assert.True(scout.inventory.HasFind(FindKinds.Scroll));
+    Assert.False(QuestManager.Instance.quests.IsQuest(SurfaceTypes.QuestAcademy));
+    Assert.Equal(28, LevelManager.Instance.curLevel.num);
+    Assert.Equal(new[] { "ACHIEVEMENT_ID_INDIANA" }, Uploads());
+    Play.NoErrors();
+  }
+
+  /// <summary>Presses the clock and waits until the player's next turn, as the player does.</summary>
+  private static void EndTurn() {
+    ClockView clock = ScreenManager.Instance.interfaceBlock.GetClock();
+    Assert.True(Program.RunUntil(() => GameManager.Instance.IsPlayerTurn() && !clock.isMove), "the turn is not the player's");
+    clock.OnMouseUp();
+    ModalDialog confirm = Play.Find<ModalDialog>();
+    if (confirm.IsOpened()) confirm.Accept();
+    Play.Frames(2);
+    Assert.True(Program.RunUntil(() => GameManager.Instance.IsPlayerTurn() && !clock.isMove), "the turn did not come back");
+    CloseModals();
+  }
+
+  [Fact]
+  public void WeatherWorsensByTheDifficultysDaysAndAGrantedWishImprovesIt() {
+    Play.Start();
+    Play.NewGame(DifKinds.Hard);
+    EnterLevel(28);
+    WeatherState weather = WeatherManager.Instance.weather;
+    Assert.Equal(WeatherTypes.Clouds, weather.weatherType);
+    Assert.NotEqual(FindKinds.None, WeatherManager.Instance.wishes.wish);
+    int days = DifficultManager.Instance.difLevel.daysUntillBadWeatherMax;
+    for (int day = 1; day < days; day++) {
+      EndTurn();
+    }
+    Assert.Equal(WeatherTypes.Clouds, weather.weatherType);
+    EndTurn();
+    Assert.Equal(WeatherTypes.Storm, weather.weatherType);
+    Assert.Equal(-1, weather.GetStepBuff());
+
+    // The scout brings the wish (a new one with the new weather) to the wizard and talks to him.
+    FindKinds wish = WeatherManager.Instance.wishes.wish;
+    Enemy wizard = MapManager.Instance.walkersManager.GetEnemyManager().GetEnemies().First(e => e.properties.kind == EnemyKinds.WizardEvil);
+    Sector place = MapManager.Instance.sectorsStructure.GetNeighbours(wizard.walker.sector, 1)
+      .First(s => s != null && s.walkPlace.walker == null && !s.storm.isStorm && s.surface.surfaceType != SurfaceTypes.Village);
+    ITroll scout = TrollsManager.Instance.scout;
+    scout.SetupPosition(place);
+    scout.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(wish));
+    SelectOnMap(scout);
+    ShownAction<ActionTalk>(s => s == wizard.walker.sector).ProcessTouch();
+    Play.Frames(30);
+    CloseModals();
+    Assert.Equal(WeatherTypes.Clouds, weather.weatherType);
+    Assert.Equal(days, weather.daysUntillBadWeather);
+    Assert.False(scout.inventory.HasFind(wish));
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void PaidLevelStaysClosedWhileUnpaid() {
+    Play.Start();
+    Play.NewGame();
+    EnterLevel(10, false);
+    DonateDialog dialog = Play.Find<DonateDialog>();
+    Assert.True(DonateManager.Instance.isActiveDialog);
+    dialog.Help1();
+    Play.Frames(30);
+    Assert.True(DonateManager.Instance.isActiveDialog);
+    Assert.False(Play.Find<ModalDialog>().IsOpened());
+    dialog.Close();
+    Play.Frames(60);
+    Assert.False(DonateManager.Instance.isActiveDialog);
+    EndTurn();
+    EndTurn();
+    Assert.Equal(10, LevelManager.Instance.curLevel.num);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void DonationFailsUnpaidAndGoesThroughOnceBought() {
+    try {
+      string data = Play.Start();
+      Play.NewGame();
+      PlayDialog();
+      ScreenManager.Instance.interfaceBlock.OpenDonate();
+      Play.Frames(30);
+      DonateDialog dialog = Play.Find<DonateDialog>();
+      Assert.True(DonateManager.Instance.isActiveDialog);
+      dialog.Help1();
+      Play.Frames(30);
+      Assert.True(DonateManager.Instance.isActiveDialog);
+      Assert.False(Play.Find<ModalDialog>().IsOpened());
+      Assert.False(DonateManager.Instance.IsAnyDonatePurchaseOfflineCheck());
+      Assert.False(DonateManager.Instance.GetSaveStructure().isDonated);
+
+      PurchaseManager.MarkBoughtForTest(DonateKeysGP.premium);
+      dialog.Help1();
+      Play.Frames(60);
+      Assert.False(DonateManager.Instance.isActiveDialog);
+      Assert.True(Play.Find<ModalDialog>().IsOpened());
+      Assert.True(DonateManager.Instance.GetSaveStructure().isDonated);
+      CloseModals();
+
+      // The purchase was saved: the game started again knows it with the store forgetting it.
+      PurchaseManager.ClearBoughtForTest();
+      Play.Start(data);
+      Assert.True(DonateManager.Instance.IsAnyDonatePurchaseOfflineCheck());
+      Play.NoErrors();
+    } finally {
+      PurchaseManager.ClearBoughtForTest();
+    }
+  }
+}
