@@ -250,6 +250,8 @@ public class TurnTests {
       Assert.Equal(Enemies.GetSEnemy(kind).health, enemy.properties.health);
       Assert.True(enemy.gameObject.activeInHierarchy, kind + " is not shown");
       Assert.Equal(PlaceOf(at, enemy.walker), enemy.transform.position);
+      bool peaceful = kind == EnemyKinds.PeasantMale || kind == EnemyKinds.PeasantFemale || kind == EnemyKinds.Trader || kind == EnemyKinds.WizardEvil;
+      if (!peaceful) Assert.True(TrollsManager.Instance.warrior.walker.IsOpponentForWalker(enemy.walker), kind + " can't be fought");
     }
     Assert.Equal(n, Enemies.GetEnemiesCount());
 

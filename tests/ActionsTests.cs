@@ -1,0 +1,422 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+/// <summary>
+/// The trolls' actions on the map, played from the start as a player does: a troll is selected on its panel,
+/// the icon of an action on a sector's actions panel is tapped, then frames run. Cases are set up through the
+/// game's own calls (a find or a web put on a sector, an enemy created by the walkers manager).
+/// </summary>
+public class ActionsTests {
+
+  /// <summary>
+  /// A new game, its opening dialog read through, and the map opened from the interface. From level 2 on
+  /// the clock ends turns; a later level is set up as a finished one sets up the next.
+  /// </summary>
+  static void OnMap(DifKinds kind = DifKinds.Norm, int level = 0) {
+    Play.Start();
+    Play.NewGame(kind);
+    if (level > 0) {
+      ReadDialog();
+      LevelManager.Instance.SetupLevel(level);
+      ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
+    }
+    ReadDialog();
+    ScreenManager.Instance.interfaceBlock.OpenMap();
+    Play.Frames(5);
+  }
+
+  static void ReadDialog() {
+    for (int i = 0; i < 60 && DialogManager.Instance.isActiveDialog; i++) {
+      Play.Find<SceneDialogView>().ShowNextMessage();
+      Play.Frames(20);
+    }
+    CloseMessages();
+  }
+
+  static ITroll Select(TrollTypes type) {
+    TrollPanelTroll slot = ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelTroll>(true).First(t => t.GetTroll().trollType == type);
+    slot.OnMouseDown();
+    Play.Frames(5);
+    return slot.GetTroll();
+  }
+
+  /// <summary>The icon of that action shown on the sector, or null.</summary>
+  static ActionView Icon<T>(Sector sector) where T : IAction {
+    return sector.view.GetComponentsInChildren<ActionView>(false).FirstOrDefault(v => v.action is T);
+  }
+
+  /// <summary>Every action icon shown on the map.</summary>
+  static IEnumerable<ActionView> Icons() {
+    return MapManager.Instance.sectorsStructure.GetAllSectors().SelectMany(s => s.view.GetComponentsInChildren<ActionView>(false));
+  }
+
+  /// <summary>A tap on the icon, as the map's touch hands it on, then frames.</summary>
+  static void Tap(ActionView icon, int frames = 60) {
+    icon.GetComponent<TouchProcessor>().OnTouch();
+    Play.Frames(frames);
+  }
+
+  static Enemy PutEnemy(Sector sector, EnemyKinds kind) {
+    MapManager.Instance.walkersManager.CreateEnemy(sector, kind);
+    sector.UpdateView();
+    return sector.walkPlace.GetEnemy();
+  }
+
+  /// <summary>The first sector around the troll that matches.</summary>
+  static Sector Near(ITroll troll, System.Func<Sector, bool> which) {
+    return MapManager.Instance.sectorsStructure.GetNeighbours(troll.walker.sector).FirstOrDefault(which);
+  }
+
+  /// <summary>A find put in the troll's bag, as a take does.</summary>
+  static void Give(ITroll troll, FindKinds kind) {
+    troll.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(kind));
+    troll.UpdateView();
+  }
+
+  /// <summary>The text of the message shown, or null.</summary>
+  static string Message() {
+    ModalDialog modal = Play.Find<ModalDialog>();
+    return modal.IsOpened() ? ((UnityEngine.UI.Text)SceneFiller.Get(modal, "text")).text : null;
+  }
+
+  static void CloseMessages() {
+    ModalDialog modal = Play.Find<ModalDialog>();
+    for (int i = 0; i < 10 && modal.IsOpened(); i++) {
+      modal.Close();
+      Play.Frames(2);
+    }
+  }
+
+  /// <summary>The clock pressed (and the prompt about trolls that can still move accepted), then the enemies' turn played out.</summary>
+  static void EndTurn() {
+    Play.Find<ClockView>().OnMouseUp();
+    ModalDialog modal = Play.Find<ModalDialog>();
+    if (modal.IsOpened()) modal.Accept();
+    for (int i = 0; i < 3000 && !(GameManager.Instance.IsPlayerTurn() && !Play.Find<ClockView>().isMove); i++) Play.Frames(1);
+    Play.Frames(5);
+    CloseMessages();
+  }
+
+  [Fact]
+  public void GoMovesAndGoingIntoFogOrResearchingClearsIt() {
+    OnMap();
+    ITroll finder = Select(TrollTypes.FINDER);
+    Sector to = Near(finder, s => Icon<ActionGo>(s) != null);
+    Tap(Icon<ActionGo>(to));
+    Assert.Same(to, finder.walker.sector);
+    Assert.Same(finder.walker, to.walkPlace.walker);
+    Assert.Equal(1, finder.parameters.power);
+
+    Sector fog = Near(finder, s => Icon<ActionGoToFog>(s) != null);
+    Tap(Icon<ActionGoToFog>(fog));
+    Assert.False(fog.walkPlace.IsFog());
+    Assert.Same(fog, finder.walker.sector);
+    Assert.Equal(0, finder.parameters.power);
+
+    ITroll scout = Select(TrollTypes.SCOUT);
+    Tap(Icon<ActionGo>(to));
+    Sector dark = Near(scout, s => Icon<ActionResearch>(s) != null);
+    Tap(Icon<ActionResearch>(dark));
+    Assert.False(dark.walkPlace.IsFog());
+    Assert.NotSame(dark, scout.walker.sector);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void BlowsShotsAndBombsHurtByTheParametersAndAKilledEnemyLeavesTheMap() {
+    OnMap();
+    Sector lair = Near(TrollsManager.Instance.warrior, s => s.walkPlace.walker == null);
+    Enemy spider = PutEnemy(lair, EnemyKinds.Spider);
+    int health = spider.properties.health;
+
+    ITroll warrior = Select(TrollTypes.WARRIOR);
+    int warriorHealth = warrior.parameters.health;
+    Tap(Icon<ActionAttack>(lair), 200);
+    Assert.Equal(health - warrior.parameters.attack, spider.properties.health);
+    Assert.Equal(warriorHealth - (spider.properties.GetAttackWithBonus() - warrior.parameters.defend), warrior.parameters.health);
+    health = spider.properties.health;
+
+    ITroll scout = TrollsManager.Instance.scout;
+    Give(scout, FindKinds.Bow);
+    Select(TrollTypes.SCOUT);
+    int scoutHealth = scout.parameters.health;
+    Tap(Icon<ActionBow>(lair), 200);
+    Assert.Equal(health - scout.parameters.attack, spider.properties.health);
+    Assert.Equal(scoutHealth, scout.parameters.health);
+    Assert.Equal(1, scout.parameters.power);
+
+    ITroll finder = TrollsManager.Instance.finder;
+    Give(finder, FindKinds.QuartzBomb);
+    Select(TrollTypes.FINDER);
+    Tap(Icon<ActionBomb>(lair), 300);
+    Assert.False(finder.inventory.HasFind(FindKinds.QuartzBomb));
+    Assert.True(spider == null);
+    Assert.Null(lair.walkPlace.walker);
+    Assert.DoesNotContain(spider, MapManager.Instance.walkersManager.GetEnemyManager().GetEnemies());
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void TakePutsTheFindInTheBag() {
+    OnMap();
+    ITroll finder = Select(TrollTypes.FINDER);
+    Sector field = Near(finder, s => Icon<ActionGo>(s) != null);
+    Tap(Icon<ActionGo>(field));
+    field.resource.SetFindKind(FindKinds.Blueberry);
+    field.UpdateView();
+    Select(TrollTypes.FINDER);
+    ActionView take = Icon<ActionTake>(field);
+    Assert.Equal(ActionTypes.Hand, take.action.actionType);
+    Tap(take);
+    Assert.True(finder.inventory.HasFind(FindKinds.Blueberry));
+    Assert.True(field.resource.IsEmtpy());
+    Assert.Equal(0, finder.parameters.power);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void TalkSlavesAPeasantAndExchangeHandsAFindToATrollNextDoor() {
+    OnMap();
+    ITroll finder = Select(TrollTypes.FINDER);
+    Sector next = Near(finder, s => Icon<ActionGo>(s) != null);
+    Tap(Icon<ActionGo>(next));
+
+    ITroll scout = Select(TrollTypes.SCOUT);
+    Give(scout, FindKinds.Rope);
+    Tap(Icon<ActionExchange>(next));
+    TrollPanelExchangeCell cell = ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelExchangeCell>(false)
+      .First(c => (int)SceneFiller.Get(c, "numCell") == 0);
+    cell.OnMouseUp();
+    Play.Frames(10);
+    Assert.True(finder.inventory.HasFind(FindKinds.Rope));
+    Assert.False(scout.inventory.HasFind(FindKinds.Rope));
+    Assert.Equal(1, scout.parameters.power);
+    CloseMessages();
+
+    Sector home = Near(scout, s => s != next && s.walkPlace.walker == null && !s.walkPlace.IsFog());
+    Enemy peasant = PutEnemy(home, EnemyKinds.PeasantMale);
+    Select(TrollTypes.SCOUT);
+    Tap(Icon<ActionTalk>(home));
+    Assert.True(peasant.properties.isSlave);
+    Assert.Same(scout, peasant.properties.master);
+    Assert.Equal(0, scout.parameters.power);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void HealingAndRemovingWebFreeTheTrolls() {
+    OnMap();
+    ITroll finder = Select(TrollTypes.FINDER);
+    Sector next = Near(finder, s => Icon<ActionGo>(s) != null);
+    Tap(Icon<ActionGo>(next));
+    Sector trap = Near(finder, s => Icon<ActionGoToFog>(s) != null);
+    trap.walkPlace.Web();
+    Tap(Icon<ActionGoToFog>(trap), 120);
+    Assert.True(finder.parameters.isWeb);
+
+    ITroll scout = Select(TrollTypes.SCOUT);
+    Tap(Icon<ActionGo>(next), 120);
+    Tap(Icon<ActionRemWeb>(trap), 120);
+    Assert.False(finder.parameters.isWeb);
+
+    ITroll warrior = TrollsManager.Instance.warrior;
+    warrior.Hurt(1, false);
+    Give(warrior, FindKinds.StoneOfHealing);
+    Select(TrollTypes.WARRIOR);
+    Tap(Icon<ActionHill>(warrior.walker.sector));
+    Assert.Equal(warrior.parameters.healthMax, warrior.parameters.health);
+
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void APrincessWithAScrollTurnsSnowBackIntoTheChosenLand() {
+    OnMap(DifKinds.Norm, 2);
+    WorldManager.Instance.village.SwitchBuilding(BuildingTypes.PRINCESS, true);
+    ITroll princess = TrollsManager.Instance.princess;
+    Sector snow = MapManager.Instance.sectorsStructure.GetAllSectors().First(s => s.surface.surfaceType == SurfaceTypes.Snow && s.walkPlace.walker == null);
+    princess.walker.SetSector(snow);
+    Give(princess, FindKinds.Scroll);
+    ScreenManager.Instance.mapScreen.UpdateView();
+    Select(TrollTypes.PRINCESS);
+    Tap(Icon<ActionTransform>(snow));
+    TerramorphViewSectorButton field = snow.view.GetComponentsInChildren<TerramorphViewSectorButton>(false)
+      .First(b => (SurfaceTypes)SceneFiller.Get(b, "surface") == SurfaceTypes.Field);
+    field.OnClick();
+    Play.Frames(30);
+    Assert.True(snow.changeSurfaceProcessor.isChanging);
+    for (int turn = 0; turn < 3; turn++) EndTurn();
+    Play.Frames(200);
+    Assert.Equal(SurfaceTypes.Field, snow.surface.surfaceType);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void ExploringAQuestSectorOpensItsDialog() {
+    OnMap();
+    ITroll finder = Select(TrollTypes.FINDER);
+    Sector academy = Near(finder, s => Icon<ActionGo>(s) != null);
+    academy.Setup(SurfaceTypes.QuestAcademy);
+    QuestManager.Instance.quests.StartQuest(SurfaceTypes.QuestAcademy);
+    academy.UpdateView();
+    Select(TrollTypes.FINDER);
+    Tap(Icon<ActionGo>(academy));
+    Tap(Icon<ActionResearchQuest>(academy));
+    Assert.True(Play.Find<QuestSectorDialog>().gameObject.activeInHierarchy);
+    Assert.Equal(0, finder.parameters.power);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void TiredWebbedFrozenOrFullTrollsAreRefused() {
+    OnMap();
+    ITroll finder = Select(TrollTypes.FINDER);
+    Tap(Icon<ActionGo>(Near(finder, s => Icon<ActionGo>(s) != null)));
+    Tap(Icon<ActionGo>(Near(finder, s => Icon<ActionGo>(s) != null)));
+    Assert.Equal(0, finder.parameters.power);
+    ActionView tired = Icon<ActionGo>(Near(finder, s => Icon<ActionGo>(s) != null));
+    Assert.Equal(ActionStates.NoPower, tired.action.state);
+    Assert.Same(MapManager.Instance.actionDictionary.GetSAction(ActionTypes.Go).spriteOff, ((UnityEngine.SpriteRenderer)SceneFiller.Get(tired, "image")).sprite);
+    Sector at = finder.walker.sector;
+    Tap(tired);
+    Assert.Same(at, finder.walker.sector);
+    Assert.Equal(LangManager.I.S(LocalStrings.MESSAGE_Tired_d), Message());
+    CloseMessages();
+
+    ITroll warrior = Select(TrollTypes.WARRIOR);
+    Sector field = Near(warrior, s => Icon<ActionGo>(s) != null && s.walkPlace.walker == null);
+    Tap(Icon<ActionGo>(field));
+    while (!warrior.inventory.IsFull()) Give(warrior, FindKinds.Rope);
+    field.resource.SetFindKind(FindKinds.Blueberry);
+    field.UpdateView();
+    Select(TrollTypes.WARRIOR);
+    Tap(Icon<ActionTake>(field));
+    Assert.Equal(LangManager.I.S(LocalStrings.MESSAGE_NoSpaceInBag_d), Message());
+    Assert.False(warrior.inventory.HasFind(FindKinds.Blueberry));
+    Assert.Equal(FindKinds.Blueberry, field.resource.findKind);
+    CloseMessages();
+
+    ITroll scout = TrollsManager.Instance.scout;
+    scout.parameters.Web();
+    scout.parameters.IncreasePower(2);
+    Select(TrollTypes.SCOUT);
+    Assert.Empty(Icons());
+    scout.parameters.FreeFromWeb(null);
+    scout.parameters.Froze();
+    scout.parameters.IncreasePower(2);
+    Select(TrollTypes.SCOUT);
+    Assert.Empty(Icons());
+    Play.NoErrors();
+  }
+
+  [Theory]
+  [InlineData(DifKinds.Norm, true)]
+  [InlineData(DifKinds.Hard, false)]
+  public void ATrollKilledInAFightComesBackAtTheWeekTurnUnlessTheGameIsHard(DifKinds kind, bool back) {
+    OnMap(kind, 2);
+    Sector lair = Near(TrollsManager.Instance.warrior, s => s.walkPlace.walker == null);
+    PutEnemy(lair, EnemyKinds.Scorpion);
+    ITroll warrior = Select(TrollTypes.WARRIOR);
+    Tap(Icon<ActionAttack>(lair), 200);
+    Assert.True(warrior.parameters.isDead);
+    Assert.Same(MapManager.Instance.sectorsStructure.GetCentralSector(), warrior.walker.sector);
+    for (int day = WorldManager.Instance.worldTime.dayOfWeek; day <= 7; day++) EndTurn();
+    Assert.Equal(1, WorldManager.Instance.worldTime.dayOfWeek);
+    Assert.Equal(back, !warrior.parameters.isDead);
+  }
+
+  [Fact]
+  public void AFireballHurtsAndStopsTheEnemy() {
+    OnMap();
+    WorldManager.Instance.village.SwitchBuilding(BuildingTypes.PRINCESS, true);
+    ITroll princess = TrollsManager.Instance.princess;
+    Sector lair = Near(princess, s => s.walkPlace.walker == null);
+    Enemy spider = PutEnemy(lair, EnemyKinds.Spider);
+    int health = spider.properties.health;
+    Give(princess, FindKinds.MagicWand);
+    ScreenManager.Instance.mapScreen.UpdateView();
+    Select(TrollTypes.PRINCESS);
+    Tap(Icon<ActionFireball>(lair), 200);
+    Assert.Equal(health - princess.parameters.attack, spider.properties.health);
+    Assert.True(spider.properties.isStopped);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void OnlyATrollCarryingTheQuartzAxeHurtsWinterella() {
+    OnMap();
+    ITroll scout = TrollsManager.Instance.scout;
+    Sector lair = Near(scout, s => s.walkPlace.walker == null);
+    Enemy winterella = PutEnemy(lair, EnemyKinds.Winterella);
+    int health = winterella.properties.health;
+    Give(scout, FindKinds.Bow);
+    Select(TrollTypes.SCOUT);
+    Tap(Icon<ActionBow>(lair), 200);
+    Assert.Equal(health, winterella.properties.health);
+    Assert.Equal(LangManager.I.S(LocalStrings.MESSAGE_WinterellaAttackFail_d), Message());
+    CloseMessages();
+
+    Give(scout, FindKinds.QuartzAxe);
+    Select(TrollTypes.SCOUT);
+    Tap(Icon<ActionBow>(lair), 200);
+    Assert.Equal(health - scout.parameters.attack, winterella.properties.health);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void ANewGameBuildsTheMapAroundTheVillageWithItsNeighboursAndResources() {
+    Play.Start();
+    Play.NewGame();
+    SectorsStructure map = MapManager.Instance.sectorsStructure;
+    Sector village = map.GetCentralSector();
+    Assert.Equal(SurfaceTypes.Village, village.surface.surfaceType);
+    List<Sector> ring = map.GetNeighbours(village);
+    Assert.Equal(6, ring.Distinct().Count());
+    foreach (Sector s in ring) {
+      Assert.Equal(1, s.position.radius);
+      Assert.Contains(village, map.GetNeighbours(s));
+    }
+    LevelManager.Instance.SetupNextLevel();
+    foreach (Sector s in map.GetAllSectors()) {
+      Assert.Same(s, map.GetSector(s.position.x, s.position.y));
+      Assert.Same(s, s.view.sector);
+      Assert.Equal(s.position.radius > 1, s.walkPlace.IsFog());
+      int[,] table = LevelManager.Instance.curLevel.GetResourcesProbs(s.surface.surfaceType);
+      Assert.Equal(Enumerable.Range(0, table.Length / 2).Select(i => (FindKinds)table[i, 0]).OrderBy(k => k),
+        s.resourceSpawn.availableResources.Keys.OrderBy(k => k));
+    }
+    Assert.Contains(map.GetAllSectors(), s => s.resourceSpawn.availableResources.Count > 0);
+  }
+
+  [Fact]
+  public void ASectorIsSavedToItsRecordAndReadBackWithTheGame() {
+    string data = Play.Start();
+    Play.NewGame();
+    Sector s = MapManager.Instance.sectorsStructure.GetAllSectors().First(x => x.position.radius == 2 && x.walkPlace.walker == null);
+    s.resource.SetFindKind(FindKinds.Rope);
+    s.walkPlace.ClearFog();
+    s.walkPlace.Web();
+    s.storm.StartStorm();
+    s.storm.Hurt();
+    s.changeSurfaceProcessor.StartChange(SurfaceTypes.River);
+    GameManager.Instance.Save();
+
+    Play.Start(data);
+    Sector back = MapManager.Instance.sectorsStructure.GetSector(s.position.x, s.position.y);
+    Assert.NotSame(s, back);
+    Assert.Equal(s.surface.surfaceType, back.surface.surfaceType);
+    Assert.Equal(s.surface.imageNum, back.surface.imageNum);
+    Assert.Equal(FindKinds.Rope, back.resource.findKind);
+    Assert.Equal(SectorStates.IsKnown, back.walkPlace.state);
+    Assert.True(back.walkPlace.isWeb);
+    Assert.Equal(2, back.storm.live);
+    Assert.True(back.storm.isStorm);
+    Assert.True(back.changeSurfaceProcessor.isChanging);
+    Assert.Equal(SurfaceTypes.River, back.changeSurfaceProcessor.newSurface);
+    Assert.Equal(s.changeSurfaceProcessor.stepsTillChange, back.changeSurfaceProcessor.stepsTillChange);
+    Assert.Equal(s.position.radius, back.position.radius);
+    Assert.Equal(s.walkPlace.walkPrice, back.walkPlace.walkPrice);
+    Play.NoErrors();
+  }
+}
