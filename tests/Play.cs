@@ -17,6 +17,8 @@ public static class Play {
     }
     Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath);
     Assert.True(Program.StartGame(), "the main menu did not open");
+    // The same dice every run, so that a failure comes back when the test is run again.
+    UnityEngine.Random.InitState(7);
     return dataPath;
   }
 
