@@ -130,6 +130,10 @@ public abstract class IWalkPlace {
 
   #region Trap and torch
 
+  public void Trap() {
+    isTrap = true;
+  }
+
   public void CatchInTrap() {
     isTrap = false;
   }

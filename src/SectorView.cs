@@ -88,6 +88,10 @@ public class SectorView : MonoBehaviour {
     return bg;
   }
 
+  public SectorTorchView GetTorch() {
+    return torch;
+  }
+
   public Vector3 GetLocalPosition() {
     return transform.localPosition;
   }

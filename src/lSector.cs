@@ -36,7 +36,7 @@ public class lSector {
   [XmlAttribute("isTrap")]
   public bool isTrap;
   [XmlAttribute("torch")]
-  public int torch;
+  public int torch = (int)FindKinds.None;
 
   [XmlAttribute("isStorm")]
   public bool isStorm;

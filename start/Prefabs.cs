@@ -61,6 +61,7 @@ public static class Prefabs {
         SceneFiller.Link(c, innerLinks[i, 1], SceneFiller.Get(c, innerLinks[i, 2]));
       }
       if (r.Key == "SectorTerramorphingView/pathSelectPrefab") AddTerramorphChoices(f, go);
+      if (r.Key == "SectorTorchView/pathSelectPrefab") AddTorchChoices(f, go);
       Resources.Register(r.Key, go);
     }
   }
@@ -73,5 +74,11 @@ public static class Prefabs {
   private static void AddTerramorphChoices(SceneFiller f, GameObject select) {
     foreach (SurfaceTypes surface in terramorphChoices)
       SceneFiller.Link(f.Create<TerramorphViewSectorButton>(surface.ToString(), select.transform), "surface", surface);
+  }
+
+  /// <summary>The torch choice holds a button for each torch the torch action lights.</summary>
+  private static void AddTorchChoices(SceneFiller f, GameObject select) {
+    foreach (FindKinds torch in new[] { FindKinds.Torch, FindKinds.TorchCrystal })
+      SceneFiller.Link(f.Create<SectorTorchSelectTorch>(torch.ToString(), select.transform), "find", torch);
   }
 }

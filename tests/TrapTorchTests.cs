@@ -1,0 +1,116 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+/// <summary>
+/// The princess's trap and the scout's torch, played from the start: a troll is selected on its panel, the
+/// action's icon on a sector's actions panel is tapped, then frames run.
+/// </summary>
+public class TrapTorchTests {
+  /// <summary>A new game, its dialog read through, a later level set up as a finished one sets up the next, the map opened.</summary>
+  static void OnMap(int level) {
+    Play.Start();
+    Play.NewGame();
+    ReadDialog();
+    if (level > 0) {
+      LevelManager.Instance.SetupLevel(level);
+      ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
+      ReadDialog();
+    }
+    ScreenManager.Instance.interfaceBlock.OpenMap();
+    Play.Frames(5);
+  }
+
+  static void ReadDialog() {
+    for (int i = 0; i < 60 && DialogManager.Instance.isActiveDialog; i++) {
+      Play.Find<SceneDialogView>().ShowNextMessage();
+      Play.Frames(20);
+    }
+    Play.Frames(60);
+    ModalDialog modal = Play.Find<ModalDialog>();
+    for (int i = 0; i < 10 && modal.IsOpened(); i++) {
+      modal.Close();
+      Play.Frames(2);
+    }
+  }
+
+  /// <summary>The find put in the troll's bag, then the troll selected on its panel.</summary>
+  static ITroll Give(TrollTypes type, FindKinds kind) {
+    ITroll troll = TrollsManager.Instance.GetTroll(type);
+    troll.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(kind));
+    troll.UpdateView();
+    ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelTroll>(true).First(t => t.GetTroll() == troll).OnMouseDown();
+    Play.Frames(5);
+    return troll;
+  }
+
+  static ActionView Icon<T>(Sector sector) where T : IAction {
+    return sector.view.GetComponentsInChildren<ActionView>(false).FirstOrDefault(v => v.action is T);
+  }
+
+  static void Tap(ActionView icon) {
+    icon.GetComponent<TouchProcessor>().OnTouch();
+    Play.Frames(60);
+  }
+
+  static List<Sector> Around(Sector sector) {
+    return MapManager.Instance.sectorsStructure.GetNeighbours(sector);
+  }
+
+  static void EndTurn() {
+    Play.Find<ClockView>().OnMouseUp();
+    if (Play.Find<ModalDialog>().IsOpened()) Play.Find<ModalDialog>().Accept();
+    for (int i = 0; i < 3000 && !(GameManager.Instance.IsPlayerTurn() && !Play.Find<ClockView>().isMove); i++) Play.Frames(1);
+    Play.Frames(5);
+  }
+
+  [Fact]
+  public void ATrapThePrincessSetsCatchesAnEnemyAndFinishesLevel25() {
+    OnMap(24);
+    ITroll princess = Give(TrollTypes.PRINCESS, FindKinds.Trap);
+    Sector village = princess.walker.sector;
+
+    // A scorpion two sectors off the village in a line: the trap stands on its one way there.
+    SurfaceTypes[] ground = { SurfaceTypes.Field, SurfaceTypes.Forest, SurfaceTypes.Desert, SurfaceTypes.Mountains };
+    Sector trap = null, lair = null;
+    foreach (Sector t in Around(village).Where(s => Icon<ActionTrap>(s) != null && ground.Contains(s.surface.surfaceType))) {
+      lair = Around(t).FirstOrDefault(e => e != village && !Around(village).Contains(e) && e.walkPlace.walker == null
+        && ground.Contains(e.surface.surfaceType) && Around(e).Count(n => Around(village).Contains(n)) == 1);
+      if (lair != null) {
+        trap = t;
+        break;
+      }
+    }
+    Tap(Icon<ActionTrap>(trap));
+    Assert.True(trap.walkPlace.isTrap);
+    Assert.True(trap.view.GetComponentInChildren<TrapView>(true).gameObject.activeSelf, "the trap is not shown");
+    Assert.False(princess.inventory.HasFind(FindKinds.Trap));
+    Assert.Equal(1, princess.parameters.power);
+
+    MapManager.Instance.walkersManager.CreateEnemy(lair, EnemyKinds.Scorpion);
+    EndTurn();
+
+    Assert.False(trap.walkPlace.isTrap);
+    Assert.Equal(25, LevelManager.Instance.curLevel.num);
+    Play.NoErrors();
+  }
+
+  [Fact]
+  public void ATorchLitOnTheScoutsSectorClearsTheFogAround() {
+    OnMap(0);
+    ITroll scout = Give(TrollTypes.SCOUT, FindKinds.Torch);
+    Assert.Null(Icon<ActionTorch>(scout.walker.sector));
+    Sector at = Around(scout.walker.sector).First(s => Icon<ActionGo>(s) != null && Around(s).Any(n => n.walkPlace.IsFog()));
+    Tap(Icon<ActionGo>(at));
+    int power = scout.parameters.power;
+    Tap(Icon<ActionTorch>(at));
+    at.view.GetComponentsInChildren<SectorTorchSelectTorch>().First(b => b.name == "Torch").OnClick();
+    Play.Frames(60);
+
+    Assert.Equal(FindKinds.Torch, at.walkPlace.torch);
+    Assert.DoesNotContain(Around(at), s => s.walkPlace.IsFog());
+    Assert.False(scout.inventory.HasFind(FindKinds.Torch));
+    Assert.Equal(power - 1, scout.parameters.power);
+    Play.NoErrors();
+  }
+}
