@@ -36,12 +36,16 @@ public class WalkersManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Reports the kill to the level goals after removal, so each destroy counts once.
+	/// Reports the kill to the level goals and the achievements after removal, so each destroy
+	/// counts once.
 	/// </summary>
 	public void DestroyEnemy(Enemy enemy)
 	{
 		enemiesManager.DestroyEnemy(enemy);
 		LevelManager.Instance.ProcessAction(LevelTargetActions.EnemyDestroed);
+		AchivManager.Instance.ProcessAction(AchivActions.EnemyIsKilled);
+		if (enemy.properties.kind == EnemyKinds.SnowSpider)
+			AchivManager.Instance.ProcessAction(AchivActions.SnowSpiderIsWinned);
 	}
 
 	public void DestroyDen(Den den)

@@ -158,6 +158,21 @@ public class ActionsTests {
   }
 
   [Fact]
+  public void KillingTheSnowSpiderOnItsLevelReachesItsAchievement() {
+    OnMap(DifKinds.Norm, 9);
+    ITroll finder = Select(TrollTypes.FINDER);
+    Sector lair = Near(finder, s => s.walkPlace.walker == null);
+    PutEnemy(lair, EnemyKinds.SnowSpider);
+    Give(finder, FindKinds.QuartzBomb);
+    Select(TrollTypes.FINDER);
+    Tap(Icon<ActionBomb>(lair), 300);
+    Play.Frames(60);
+    Assert.Null(lair.walkPlace.walker);
+    Assert.Contains("ACHIEVEMENT_ID_SPIDER_WINNER", ((StoreServicesGP)ServicesManager.Instance.GetManager()).service.unlockedAchievements);
+    Play.NoErrors();
+  }
+
+  [Fact]
   public void TakePutsTheFindInTheBag() {
     OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
