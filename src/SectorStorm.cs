@@ -3,7 +3,6 @@
 /// view then plays its death (StormViewAnimation reads live 3 down to 0).
 /// </summary>
 public class SectorStorm {
-  private const int liveMax = 3;
 
   private Sector sector;
 
@@ -17,11 +16,6 @@ public class SectorStorm {
   public void Setup(lSector loadedSector) {
     isStorm = loadedSector.isStorm;
     live = loadedSector.stormLive;
-  }
-
-  public void StartStorm() {
-    isStorm = true;
-    live = liveMax;
   }
 
   public void Hurt() {

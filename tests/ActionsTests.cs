@@ -412,7 +412,7 @@ public class ActionsTests {
     s.resource.SetFindKind(FindKinds.Rope);
     s.walkPlace.ClearFog();
     s.walkPlace.Web();
-    s.storm.StartStorm();
+    s.storm.Setup(new lSector { isStorm = true, stormLive = 3 });
     s.storm.Hurt();
     s.changeSurfaceProcessor.StartChange(SurfaceTypes.River);
     GameManager.Instance.Save();
