@@ -41,7 +41,7 @@ public class MapEventsDictionary {
   private static readonly FindKinds[] TREASURES = {
     FindKinds.GoldenCoin, FindKinds.GoldBar, FindKinds.Sapphire, FindKinds.GoldenNecklace, FindKinds.GoldenNecklaceWithSapphire
   };
-  private static readonly EnemyKinds[] PETS = {
+  public static readonly EnemyKinds[] PETS = {
     EnemyKinds.Ant, EnemyKinds.Bee, EnemyKinds.Spider, EnemyKinds.Scorpion
   };
 
