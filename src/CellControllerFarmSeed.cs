@@ -4,7 +4,7 @@ using UnityEngine;
 /// Seed cell of a garden plot. A seed dropped into it is planted; GrowFind only places a find
 /// (the harvest, or a loaded game) without planting it.
 /// </summary>
-public class CellControllerFarmSeed : ICellController
+public class CellControllerFarmSeed : CellController
 {
   BuildingFarmGarden garden;
 
@@ -28,13 +28,6 @@ public class CellControllerFarmSeed : ICellController
     return cellPlace.IsFree() && f.seed != null;
   }
 
-  public override void CheckState() {
-    if (state == CellStates.BLOCKED)  state = CellStates.BLOCKED;
-    else if (cellPlace.IsFree())      SetState(CellStates.FREE);
-    else if (IsOpenedMenu())          SetState(CellStates.MENU_OPENED);
-    else                              SetState(CellStates.BUSY);
-  }
-
   /// <summary>
   /// A find coming back to this cell (a dropped drag) is only put back, not planted.
   /// </summary>
@@ -47,12 +40,6 @@ public class CellControllerFarmSeed : ICellController
   }
 
   public void GrowFind(Find find) {
-    cellPlace.PlaceFind(find);
-    CheckState();
-  }
-
-  public override void RemoveFind() {
-    cellPlace.RemoveFind();
-    CheckState();
+    base.PlaceFind(find);
   }
 }
