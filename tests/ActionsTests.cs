@@ -31,7 +31,7 @@ public class ActionsTests {
       Play.Find<SceneDialogView>().ShowNextMessage();
       Play.Frames(20);
     }
-    CloseMessages();
+    Play.CloseMessages();
   }
 
   static ITroll Select(TrollTypes type) {
@@ -41,20 +41,9 @@ public class ActionsTests {
     return slot.GetTroll();
   }
 
-  /// <summary>The icon of that action shown on the sector, or null.</summary>
-  static ActionView Icon<T>(Sector sector) where T : IAction {
-    return sector.view.GetComponentsInChildren<ActionView>(false).FirstOrDefault(v => v.action is T);
-  }
-
   /// <summary>Every action icon shown on the map.</summary>
   static IEnumerable<ActionView> Icons() {
     return MapManager.Instance.sectorsStructure.GetAllSectors().SelectMany(s => s.view.GetComponentsInChildren<ActionView>(false));
-  }
-
-  /// <summary>A tap on the icon, as the map's touch hands it on, then frames.</summary>
-  static void Tap(ActionView icon, int frames = 60) {
-    icon.GetComponent<TouchProcessor>().OnTouch();
-    Play.Frames(frames);
   }
 
   static Enemy PutEnemy(Sector sector, EnemyKinds kind) {
@@ -80,14 +69,6 @@ public class ActionsTests {
     return modal.IsOpened() ? ((UnityEngine.UI.Text)SceneFiller.Get(modal, "text")).text : null;
   }
 
-  static void CloseMessages() {
-    ModalDialog modal = Play.Find<ModalDialog>();
-    for (int i = 0; i < 10 && modal.IsOpened(); i++) {
-      modal.Close();
-      Play.Frames(2);
-    }
-  }
-
   /// <summary>The clock pressed (and the prompt about trolls that can still move accepted), then the enemies' turn played out.</summary>
   static void EndTurn() {
     Play.Find<ClockView>().OnMouseUp();
@@ -95,29 +76,29 @@ public class ActionsTests {
     if (modal.IsOpened()) modal.Accept();
     for (int i = 0; i < 3000 && !(GameManager.Instance.IsPlayerTurn() && !Play.Find<ClockView>().isMove); i++) Play.Frames(1);
     Play.Frames(5);
-    CloseMessages();
+    Play.CloseMessages();
   }
 
   [Fact]
   public void GoMovesAndGoingIntoFogOrResearchingClearsIt() {
     OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
-    Sector to = Near(finder, s => Icon<ActionGo>(s) != null);
-    Tap(Icon<ActionGo>(to));
+    Sector to = Near(finder, s => Play.Icon<ActionGo>(s) != null);
+    Play.Tap(Play.Icon<ActionGo>(to));
     Assert.Same(to, finder.walker.sector);
     Assert.Same(finder.walker, to.walkPlace.walker);
     Assert.Equal(1, finder.parameters.power);
 
-    Sector fog = Near(finder, s => Icon<ActionGoToFog>(s) != null);
-    Tap(Icon<ActionGoToFog>(fog));
+    Sector fog = Near(finder, s => Play.Icon<ActionGoToFog>(s) != null);
+    Play.Tap(Play.Icon<ActionGoToFog>(fog));
     Assert.False(fog.walkPlace.IsFog());
     Assert.Same(fog, finder.walker.sector);
     Assert.Equal(0, finder.parameters.power);
 
     ITroll scout = Select(TrollTypes.SCOUT);
-    Tap(Icon<ActionGo>(to));
-    Sector dark = Near(scout, s => Icon<ActionResearch>(s) != null);
-    Tap(Icon<ActionResearch>(dark));
+    Play.Tap(Play.Icon<ActionGo>(to));
+    Sector dark = Near(scout, s => Play.Icon<ActionResearch>(s) != null);
+    Play.Tap(Play.Icon<ActionResearch>(dark));
     Assert.False(dark.walkPlace.IsFog());
     Assert.NotSame(dark, scout.walker.sector);
     Play.NoErrors();
@@ -132,7 +113,7 @@ public class ActionsTests {
 
     ITroll warrior = Select(TrollTypes.WARRIOR);
     int warriorHealth = warrior.parameters.health;
-    Tap(Icon<ActionAttack>(lair), 200);
+    Play.Tap(Play.Icon<ActionAttack>(lair), 200);
     Assert.Equal(health - warrior.parameters.attack, spider.properties.health);
     Assert.Equal(warriorHealth - (spider.properties.GetAttackWithBonus() - warrior.parameters.defend), warrior.parameters.health);
     health = spider.properties.health;
@@ -141,7 +122,7 @@ public class ActionsTests {
     Give(scout, FindKinds.Bow);
     Select(TrollTypes.SCOUT);
     int scoutHealth = scout.parameters.health;
-    Tap(Icon<ActionBow>(lair), 200);
+    Play.Tap(Play.Icon<ActionBow>(lair), 200);
     Assert.Equal(health - scout.parameters.attack, spider.properties.health);
     Assert.Equal(scoutHealth, scout.parameters.health);
     Assert.Equal(1, scout.parameters.power);
@@ -149,7 +130,7 @@ public class ActionsTests {
     ITroll finder = TrollsManager.Instance.finder;
     Give(finder, FindKinds.QuartzBomb);
     Select(TrollTypes.FINDER);
-    Tap(Icon<ActionBomb>(lair), 300);
+    Play.Tap(Play.Icon<ActionBomb>(lair), 300);
     Assert.False(finder.inventory.HasFind(FindKinds.QuartzBomb));
     Assert.True(spider == null);
     Assert.Null(lair.walkPlace.walker);
@@ -165,7 +146,7 @@ public class ActionsTests {
     PutEnemy(lair, EnemyKinds.SnowSpider);
     Give(finder, FindKinds.QuartzBomb);
     Select(TrollTypes.FINDER);
-    Tap(Icon<ActionBomb>(lair), 300);
+    Play.Tap(Play.Icon<ActionBomb>(lair), 300);
     Play.Frames(60);
     Assert.Null(lair.walkPlace.walker);
     Assert.Contains("ACHIEVEMENT_ID_SPIDER_WINNER", ((StoreServicesGP)ServicesManager.Instance.GetManager()).service.unlockedAchievements);
@@ -176,14 +157,14 @@ public class ActionsTests {
   public void TakePutsTheFindInTheBag() {
     OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
-    Sector field = Near(finder, s => Icon<ActionGo>(s) != null);
-    Tap(Icon<ActionGo>(field));
+    Sector field = Near(finder, s => Play.Icon<ActionGo>(s) != null);
+    Play.Tap(Play.Icon<ActionGo>(field));
     field.resource.SetFindKind(FindKinds.Blueberry);
     field.UpdateView();
     Select(TrollTypes.FINDER);
-    ActionView take = Icon<ActionTake>(field);
+    ActionView take = Play.Icon<ActionTake>(field);
     Assert.Equal(ActionTypes.Hand, take.action.actionType);
-    Tap(take);
+    Play.Tap(take);
     Assert.True(finder.inventory.HasFind(FindKinds.Blueberry));
     Assert.True(field.resource.IsEmtpy());
     Assert.Equal(0, finder.parameters.power);
@@ -194,12 +175,12 @@ public class ActionsTests {
   public void TalkSlavesAPeasantAndExchangeHandsAFindToATrollNextDoor() {
     OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
-    Sector next = Near(finder, s => Icon<ActionGo>(s) != null);
-    Tap(Icon<ActionGo>(next));
+    Sector next = Near(finder, s => Play.Icon<ActionGo>(s) != null);
+    Play.Tap(Play.Icon<ActionGo>(next));
 
     ITroll scout = Select(TrollTypes.SCOUT);
     Give(scout, FindKinds.Rope);
-    Tap(Icon<ActionExchange>(next));
+    Play.Tap(Play.Icon<ActionExchange>(next));
     TrollPanelExchangeCell cell = ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelExchangeCell>(false)
       .First(c => (int)SceneFiller.Get(c, "numCell") == 0);
     cell.OnMouseUp();
@@ -207,12 +188,12 @@ public class ActionsTests {
     Assert.True(finder.inventory.HasFind(FindKinds.Rope));
     Assert.False(scout.inventory.HasFind(FindKinds.Rope));
     Assert.Equal(1, scout.parameters.power);
-    CloseMessages();
+    Play.CloseMessages();
 
     Sector home = Near(scout, s => s != next && s.walkPlace.walker == null && !s.walkPlace.IsFog());
     Enemy peasant = PutEnemy(home, EnemyKinds.PeasantMale);
     Select(TrollTypes.SCOUT);
-    Tap(Icon<ActionTalk>(home));
+    Play.Tap(Play.Icon<ActionTalk>(home));
     Assert.True(peasant.properties.isSlave);
     Assert.Same(scout, peasant.properties.master);
     Assert.Equal(0, scout.parameters.power);
@@ -223,23 +204,23 @@ public class ActionsTests {
   public void HealingAndRemovingWebFreeTheTrolls() {
     OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
-    Sector next = Near(finder, s => Icon<ActionGo>(s) != null);
-    Tap(Icon<ActionGo>(next));
-    Sector trap = Near(finder, s => Icon<ActionGoToFog>(s) != null);
+    Sector next = Near(finder, s => Play.Icon<ActionGo>(s) != null);
+    Play.Tap(Play.Icon<ActionGo>(next));
+    Sector trap = Near(finder, s => Play.Icon<ActionGoToFog>(s) != null);
     trap.walkPlace.Web();
-    Tap(Icon<ActionGoToFog>(trap), 120);
+    Play.Tap(Play.Icon<ActionGoToFog>(trap), 120);
     Assert.True(finder.parameters.isWeb);
 
     ITroll scout = Select(TrollTypes.SCOUT);
-    Tap(Icon<ActionGo>(next), 120);
-    Tap(Icon<ActionRemWeb>(trap), 120);
+    Play.Tap(Play.Icon<ActionGo>(next), 120);
+    Play.Tap(Play.Icon<ActionRemWeb>(trap), 120);
     Assert.False(finder.parameters.isWeb);
 
     ITroll warrior = TrollsManager.Instance.warrior;
     warrior.Hurt(1, false);
     Give(warrior, FindKinds.StoneOfHealing);
     Select(TrollTypes.WARRIOR);
-    Tap(Icon<ActionHill>(warrior.walker.sector));
+    Play.Tap(Play.Icon<ActionHill>(warrior.walker.sector));
     Assert.Equal(warrior.parameters.healthMax, warrior.parameters.health);
 
     Play.NoErrors();
@@ -255,7 +236,7 @@ public class ActionsTests {
     Give(princess, FindKinds.Scroll);
     ScreenManager.Instance.mapScreen.UpdateView();
     Select(TrollTypes.PRINCESS);
-    Tap(Icon<ActionTransform>(snow));
+    Play.Tap(Play.Icon<ActionTransform>(snow));
     TerramorphViewSectorButton field = snow.view.GetComponentsInChildren<TerramorphViewSectorButton>(false)
       .First(b => (SurfaceTypes)SceneFiller.Get(b, "surface") == SurfaceTypes.Field);
     field.OnClick();
@@ -271,13 +252,13 @@ public class ActionsTests {
   public void ExploringAQuestSectorOpensItsDialog() {
     OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
-    Sector academy = Near(finder, s => Icon<ActionGo>(s) != null);
+    Sector academy = Near(finder, s => Play.Icon<ActionGo>(s) != null);
     academy.Setup(SurfaceTypes.QuestAcademy);
     QuestManager.Instance.quests.StartQuest(SurfaceTypes.QuestAcademy);
     academy.UpdateView();
     Select(TrollTypes.FINDER);
-    Tap(Icon<ActionGo>(academy));
-    Tap(Icon<ActionResearchQuest>(academy));
+    Play.Tap(Play.Icon<ActionGo>(academy));
+    Play.Tap(Play.Icon<ActionResearchQuest>(academy));
     Assert.True(Play.Find<QuestSectorDialog>().gameObject.activeInHierarchy);
     Assert.Equal(0, finder.parameters.power);
     Play.NoErrors();
@@ -287,30 +268,30 @@ public class ActionsTests {
   public void TiredWebbedFrozenOrFullTrollsAreRefused() {
     OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
-    Tap(Icon<ActionGo>(Near(finder, s => Icon<ActionGo>(s) != null)));
-    Tap(Icon<ActionGo>(Near(finder, s => Icon<ActionGo>(s) != null)));
+    Play.Tap(Play.Icon<ActionGo>(Near(finder, s => Play.Icon<ActionGo>(s) != null)));
+    Play.Tap(Play.Icon<ActionGo>(Near(finder, s => Play.Icon<ActionGo>(s) != null)));
     Assert.Equal(0, finder.parameters.power);
-    ActionView tired = Icon<ActionGo>(Near(finder, s => Icon<ActionGo>(s) != null));
+    ActionView tired = Play.Icon<ActionGo>(Near(finder, s => Play.Icon<ActionGo>(s) != null));
     Assert.Equal(ActionStates.NoPower, tired.action.state);
     Assert.Same(MapManager.Instance.actionDictionary.GetSAction(ActionTypes.Go).spriteOff, ((UnityEngine.SpriteRenderer)SceneFiller.Get(tired, "image")).sprite);
     Sector at = finder.walker.sector;
-    Tap(tired);
+    Play.Tap(tired);
     Assert.Same(at, finder.walker.sector);
     Assert.Equal(LangManager.I.S(LocalStrings.MESSAGE_Tired_d), Message());
-    CloseMessages();
+    Play.CloseMessages();
 
     ITroll warrior = Select(TrollTypes.WARRIOR);
-    Sector field = Near(warrior, s => Icon<ActionGo>(s) != null && s.walkPlace.walker == null);
-    Tap(Icon<ActionGo>(field));
+    Sector field = Near(warrior, s => Play.Icon<ActionGo>(s) != null && s.walkPlace.walker == null);
+    Play.Tap(Play.Icon<ActionGo>(field));
     while (!warrior.inventory.IsFull()) Give(warrior, FindKinds.Rope);
     field.resource.SetFindKind(FindKinds.Blueberry);
     field.UpdateView();
     Select(TrollTypes.WARRIOR);
-    Tap(Icon<ActionTake>(field));
+    Play.Tap(Play.Icon<ActionTake>(field));
     Assert.Equal(LangManager.I.S(LocalStrings.MESSAGE_NoSpaceInBag_d), Message());
     Assert.False(warrior.inventory.HasFind(FindKinds.Blueberry));
     Assert.Equal(FindKinds.Blueberry, field.resource.findKind);
-    CloseMessages();
+    Play.CloseMessages();
 
     ITroll scout = TrollsManager.Instance.scout;
     scout.parameters.Web();
@@ -333,7 +314,7 @@ public class ActionsTests {
     Sector lair = Near(TrollsManager.Instance.warrior, s => s.walkPlace.walker == null);
     PutEnemy(lair, EnemyKinds.Scorpion);
     ITroll warrior = Select(TrollTypes.WARRIOR);
-    Tap(Icon<ActionAttack>(lair), 200);
+    Play.Tap(Play.Icon<ActionAttack>(lair), 200);
     Assert.True(warrior.parameters.isDead);
     Assert.Same(MapManager.Instance.sectorsStructure.GetCentralSector(), warrior.walker.sector);
     for (int day = WorldManager.Instance.worldTime.dayOfWeek; day <= 7; day++) EndTurn();
@@ -352,7 +333,7 @@ public class ActionsTests {
     Give(princess, FindKinds.MagicWand);
     ScreenManager.Instance.mapScreen.UpdateView();
     Select(TrollTypes.PRINCESS);
-    Tap(Icon<ActionFireball>(lair), 200);
+    Play.Tap(Play.Icon<ActionFireball>(lair), 200);
     Assert.Equal(health - princess.parameters.attack, spider.properties.health);
     Assert.True(spider.properties.isStopped);
     Play.NoErrors();
@@ -367,14 +348,14 @@ public class ActionsTests {
     int health = winterella.properties.health;
     Give(scout, FindKinds.Bow);
     Select(TrollTypes.SCOUT);
-    Tap(Icon<ActionBow>(lair), 200);
+    Play.Tap(Play.Icon<ActionBow>(lair), 200);
     Assert.Equal(health, winterella.properties.health);
     Assert.Equal(LangManager.I.S(LocalStrings.MESSAGE_WinterellaAttackFail_d), Message());
-    CloseMessages();
+    Play.CloseMessages();
 
     Give(scout, FindKinds.QuartzAxe);
     Select(TrollTypes.SCOUT);
-    Tap(Icon<ActionBow>(lair), 200);
+    Play.Tap(Play.Icon<ActionBow>(lair), 200);
     Assert.Equal(health - scout.parameters.attack, winterella.properties.health);
     Play.NoErrors();
   }

@@ -103,16 +103,11 @@ public class ExtrasTests {
     Assert.True(TrollsManager.Instance.scout.inventory.HasFind(FindKinds.WinterSpiderCoat));
     Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
     // The quest's achievement is uploaded once, and not again with the turns after it.
-    Assert.Equal(new[] { "ACHIEVEMENT_ID_DIPLOMAT" }, Uploads());
+    Assert.Equal(new[] { "ACHIEVEMENT_ID_DIPLOMAT" }, Play.Uploads());
     PlayDialog();
     EndTurn();
-    Assert.Equal(new[] { "ACHIEVEMENT_ID_DIPLOMAT" }, Uploads());
+    Assert.Equal(new[] { "ACHIEVEMENT_ID_DIPLOMAT" }, Play.Uploads());
     Play.NoErrors();
-  }
-
-  /// <summary>What the platform's game service was sent.</summary>
-  private static string[] Uploads() {
-    return ((StoreServicesGP)ServicesManager.Instance.GetManager()).service.unlockedAchievements.ToArray();
   }
 
   [Fact]
@@ -310,7 +305,7 @@ public class ExtrasTests {
     Assert.True(scout.inventory.HasFind(FindKinds.Scroll));
     Assert.False(QuestManager.Instance.quests.IsQuest(SurfaceTypes.QuestAcademy));
     Assert.Equal(28, LevelManager.Instance.curLevel.num);
-    Assert.Equal(new[] { "ACHIEVEMENT_ID_INDIANA" }, Uploads());
+    Assert.Equal(new[] { "ACHIEVEMENT_ID_INDIANA" }, Play.Uploads());
     Play.NoErrors();
   }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -80,6 +81,41 @@ public static class Play {
     find.gameObject.SendMessage("OnMouseDown");
     find.gameObject.SendMessage("OnMouseUp");
     Frames(1);
+  }
+
+  /// <summary>Closes the messages the game shows, as the player taps them away.</summary>
+  public static void CloseMessages() {
+    ModalDialog modal = Find<ModalDialog>();
+    for (int i = 0; i < 10 && modal.IsOpened(); i++) {
+      modal.Close();
+      Frames(2);
+    }
+  }
+
+  /// <summary>Taps the open scene dialog on to its end, waits for what follows it and closes the messages.</summary>
+  public static void ReadDialog() {
+    for (int i = 0; i < 60 && DialogManager.Instance.isActiveDialog; i++) {
+      Find<SceneDialogView>().ShowNextMessage();
+      Frames(20);
+    }
+    Frames(60);
+    CloseMessages();
+  }
+
+  /// <summary>The icon of that action shown on the sector, or null.</summary>
+  public static ActionView Icon<T>(Sector sector) where T : IAction {
+    return sector.view.GetComponentsInChildren<ActionView>(false).FirstOrDefault(v => v.action is T);
+  }
+
+  /// <summary>A tap on the icon, as the map's touch hands it on, then frames.</summary>
+  public static void Tap(ActionView icon, int frames = 60) {
+    icon.GetComponent<TouchProcessor>().OnTouch();
+    Frames(frames);
+  }
+
+  /// <summary>What the platform's game service was sent.</summary>
+  public static string[] Uploads() {
+    return ((StoreServicesGP)ServicesManager.Instance.GetManager()).service.unlockedAchievements.ToArray();
   }
 
   /// <summary>Fails with what the game logged if anything went wrong in a frame.</summary>

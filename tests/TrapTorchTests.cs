@@ -11,27 +11,14 @@ public class TrapTorchTests {
   static void OnMap(int level) {
     Play.Start();
     Play.NewGame();
-    ReadDialog();
+    Play.ReadDialog();
     if (level > 0) {
       LevelManager.Instance.SetupLevel(level);
       ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
-      ReadDialog();
+      Play.ReadDialog();
     }
     ScreenManager.Instance.interfaceBlock.OpenMap();
     Play.Frames(5);
-  }
-
-  static void ReadDialog() {
-    for (int i = 0; i < 60 && DialogManager.Instance.isActiveDialog; i++) {
-      Play.Find<SceneDialogView>().ShowNextMessage();
-      Play.Frames(20);
-    }
-    Play.Frames(60);
-    ModalDialog modal = Play.Find<ModalDialog>();
-    for (int i = 0; i < 10 && modal.IsOpened(); i++) {
-      modal.Close();
-      Play.Frames(2);
-    }
   }
 
   /// <summary>The find put in the troll's bag, then the troll selected on its panel.</summary>
@@ -42,15 +29,6 @@ public class TrapTorchTests {
     ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelTroll>(true).First(t => t.GetTroll() == troll).OnMouseDown();
     Play.Frames(5);
     return troll;
-  }
-
-  static ActionView Icon<T>(Sector sector) where T : IAction {
-    return sector.view.GetComponentsInChildren<ActionView>(false).FirstOrDefault(v => v.action is T);
-  }
-
-  static void Tap(ActionView icon) {
-    icon.GetComponent<TouchProcessor>().OnTouch();
-    Play.Frames(60);
   }
 
   static List<Sector> Around(Sector sector) {
@@ -73,7 +51,7 @@ public class TrapTorchTests {
     // A scorpion two sectors off the village in a line: the trap stands on its one way there.
     SurfaceTypes[] ground = { SurfaceTypes.Field, SurfaceTypes.Forest, SurfaceTypes.Desert, SurfaceTypes.Mountains };
     Sector trap = null, lair = null;
-    foreach (Sector t in Around(village).Where(s => Icon<ActionTrap>(s) != null && ground.Contains(s.surface.surfaceType))) {
+    foreach (Sector t in Around(village).Where(s => Play.Icon<ActionTrap>(s) != null && ground.Contains(s.surface.surfaceType))) {
       lair = Around(t).FirstOrDefault(e => e != village && !Around(village).Contains(e) && e.walkPlace.walker == null
         && ground.Contains(e.surface.surfaceType) && Around(e).Count(n => Around(village).Contains(n)) == 1);
       if (lair != null) {
@@ -81,7 +59,7 @@ public class TrapTorchTests {
         break;
       }
     }
-    Tap(Icon<ActionTrap>(trap));
+    Play.Tap(Play.Icon<ActionTrap>(trap));
     Assert.True(trap.walkPlace.isTrap);
     Assert.True(trap.view.GetComponentInChildren<TrapView>(true).gameObject.activeSelf, "the trap is not shown");
     Assert.False(princess.inventory.HasFind(FindKinds.Trap));
@@ -99,11 +77,11 @@ public class TrapTorchTests {
   public void ATorchLitOnTheScoutsSectorClearsTheFogAround() {
     OnMap(0);
     ITroll scout = Give(TrollTypes.SCOUT, FindKinds.Torch);
-    Assert.Null(Icon<ActionTorch>(scout.walker.sector));
-    Sector at = Around(scout.walker.sector).First(s => Icon<ActionGo>(s) != null && Around(s).Any(n => n.walkPlace.IsFog()));
-    Tap(Icon<ActionGo>(at));
+    Assert.Null(Play.Icon<ActionTorch>(scout.walker.sector));
+    Sector at = Around(scout.walker.sector).First(s => Play.Icon<ActionGo>(s) != null && Around(s).Any(n => n.walkPlace.IsFog()));
+    Play.Tap(Play.Icon<ActionGo>(at));
     int power = scout.parameters.power;
-    Tap(Icon<ActionTorch>(at));
+    Play.Tap(Play.Icon<ActionTorch>(at));
     at.view.GetComponentsInChildren<SectorTorchSelectTorch>().First(b => b.name == "Torch").OnClick();
     Play.Frames(60);
 
