@@ -40,10 +40,15 @@ public static class MainScene {
     filler = f;
 
     Camera camera = new GameObject("Main Camera").AddComponent<Camera>();
-    camera.orthographicSize = 5f;
-    camera.aspect = 16f / 9f;
+    camera.orthographicSize = Settings.cameraBaseSize;
+    camera.aspect = Settings.cameraBaseAspect;
     Camera.main = camera;
     f.Share(camera);
+    // The camera controller's shake moves the camera itself, 10 units a second.
+    f.Share(camera.gameObject.AddComponent<Shake>());
+    f.Set("Shake.speed", () => 10f);
+    // A troll's message bubble stays up 3 seconds.
+    f.Set("BuildingCitizenMessageView.showTimeBase", () => 3f);
 
     f.Add(typeof(LoadingScreen), "Loading", null);
 
@@ -76,7 +81,8 @@ public static class MainScene {
     foreach (GameObject root in EngineHost.rootObjects) f.FillTree(root);
     // The interface stands on the main canvas over the screens, where the cells manager finds the village's cells.
     f.GetShared<ScreenManager>().interfaceBlock.transform.SetParent(canvas.transform);
-    LinkTrolls(f);
+    LinkTrolls(f, dialogs);
+    SizeBorders();
     // The donation manager shows the interface's donation dialog.
     SceneFiller.Link(f.GetShared<DonateManager>(), "donateDialog", SceneFiller.Get(f.GetShared<ScreenManager>().interfaceBlock, "donateDialog"));
     LinkActions(f);
@@ -259,8 +265,8 @@ public static class MainScene {
   private static readonly Type[] actionTypes = ConcreteSubclasses(typeof(IAction)).ToArray();
 
   /// <summary>
-  /// The sector's actions panel prefab: each icon holds its action beside it, its press animation swings the
-  /// icon's own image, and a tap on it calls its touch handler.
+  /// The sector's actions panel prefab: each icon holds its action beside it and its press animation swings the
+  /// icon's own image.
   /// </summary>
   private static void LinkActions(SceneFiller f) {
     SectorActionsPrefab panel = (SectorActionsPrefab)SceneFiller.Get(f.GetShared<PrefabManager>(), "actionsPrefab");
@@ -269,9 +275,6 @@ public static class MainScene {
       views[i].gameObject.name = actionTypes[i].Name;
       f.Fill(views[i].gameObject.AddComponent(actionTypes[i]));
       SceneFiller.Link(views[i].GetComponent<ActionViewAnimation>(), "_transform", views[i].transform);
-      TouchProcessor touch = views[i].gameObject.AddComponent<TouchProcessor>();
-      SceneFiller.Link(touch, "OnTouchMethod", "ProcessTouch");
-      SceneFiller.Link(touch, "onTouchTarget", views[i].gameObject);
     }
   }
 
@@ -285,13 +288,15 @@ public static class MainScene {
   }
 
   /// <summary>The panels, houses and walkers that the scene points at each of the four trolls.</summary>
-  private static void LinkTrolls(SceneFiller f) {
+  private static void LinkTrolls(SceneFiller f, DialogScreen[] dialogs) {
     TrollsManager trolls = f.GetShared<TrollsManager>();
     ITroll[] all = { trolls.finder, trolls.warrior, trolls.scout, trolls.princess };
     SceneFiller.Link(managers.GetComponentInChildren<TrollWalkersManager>(true), "walkers", all.Select(t => t.walker).ToArray());
     foreach (TrollPanelTrolls panel in canvas.GetComponentsInChildren<TrollPanelTrolls>(true)) {
       TrollPanelTroll[] slots = (TrollPanelTroll[])SceneFiller.Get(panel, "trolls");
       for (int i = 0; i < slots.Length; i++) SceneFiller.Link(slots[i], "troll", all[i]);
+      // A slot's house button opens its own troll's living house (the princess's house is no living house: her slot keeps the filler's).
+      for (int i = 0; i < 3; i++) SceneFiller.Link(slots[i], "houseDialog", dialogs[i]);
       // The scene starts the panel on its first slot (Level10Setup shows that slot's actions unasked).
       SceneFiller.Link(panel, "currentTroll", slots[0]);
     }
@@ -302,6 +307,16 @@ public static class MainScene {
     // Each troll belongs to its house in the village (the princess to hers).
     string[] homes = { "buildingFinder", "buildingBarracks", "buildingScout", "buildingPrincess" };
     for (int i = 0; i < homes.Length; i++) all[i].building = (Building)SceneFiller.Get(village, homes[i]);
+  }
+
+  /// <summary>
+  /// The camera's borders frame the map: Settings.radius rings of sectors around the village, each as big as
+  /// the sector's art, laid out as SectorViewBuilder does (a row 2r apart, rows 1.5R apart).
+  /// </summary>
+  private static void SizeBorders() {
+    SectorViewBG bg = ((SectorView)SceneFiller.Get(canvas.GetComponentInChildren<SectorViewBuilder>(true), "sectorPrefab")).GetBG();
+    canvas.GetComponentInChildren<CameraBordersController>(true).GetComponent<BoxCollider2D>().size =
+      new Vector2((2 * Settings.radius + 1) * bg.GetWidth(), (1.5f * Settings.radius + 1) * bg.GetHeight());
   }
 
   public static IEnumerable<Type> ConcreteSubclasses(Type type) {

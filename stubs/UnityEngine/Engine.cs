@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (not the engine itself): the frame loop for the host (EngineHost),
-// coroutines, Time, Application with scene loading, Resources, QualitySettings, Debug and Input.
+// coroutines, Time, Application with scene loading, Resources, QualitySettings, Debug and Input
+// (the mouse and keys that the host sets).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,7 +19,12 @@ namespace UnityEngine
     /// <summary>Every error logged (Debug.LogError and exceptions thrown inside engine messages).</summary>
     public static readonly List<string> errors = new List<string>();
 
+    /// <summary>Where the host puts the mouse, in screen pixels (Input.mousePosition).</summary>
+    public static Vector3 mousePosition;
+
     internal static double time;
+    internal static KeyCode keyDown;
+    static KeyCode keyPressed;
     internal static int building;
     internal static long frame;
     internal static readonly List<GameObject> objects = new List<GameObject>();
@@ -87,6 +93,8 @@ namespace UnityEngine
 
     /// <summary>One frame: time, Start where due, Update, coroutines, animators, scene loads, destroys.</summary>
     public static void Step() {
+      keyDown = keyPressed;
+      keyPressed = KeyCode.None;
       frame++;
       time += deltaTime;
       Time.time = (float)time;
@@ -117,6 +125,12 @@ namespace UnityEngine
 
       ProcessLoads();
       ProcessDestroyQueue();
+      keyDown = KeyCode.None;
+    }
+
+    /// <summary>Presses the key for the next frame: Input.GetKeyDown reports it during that frame.</summary>
+    public static void PressKey(KeyCode key) {
+      keyPressed = key;
     }
 
     public static void Step(int frames) {
@@ -142,6 +156,8 @@ namespace UnityEngine
       Time.time = 0f;
       Time.deltaTime = deltaTime;
       Camera.mainField = null;
+      mousePosition = Vector3.zero;
+      keyPressed = KeyCode.None;
       QualitySettings.level = 0;
       Application.loadedLevelName = "";
     }
@@ -527,11 +543,11 @@ namespace UnityEngine
     Escape = 27
   }
 
-  /// <summary>No input arrives: no mouse movement, no touches, no keys.</summary>
+  /// <summary>The mouse stands where the host put it and a key is down in the frame the host pressed it for; no touches.</summary>
   public static class Input
   {
     public static Vector3 mousePosition {
-      get { return Vector3.zero; }
+      get { return EngineHost.mousePosition; }
     }
 
     public static int touchCount {
@@ -539,7 +555,7 @@ namespace UnityEngine
     }
 
     public static bool GetKeyDown(KeyCode key) {
-      return false;
+      return key == EngineHost.keyDown;
     }
   }
 }
