@@ -54,7 +54,32 @@ public class DenEnemyCreator : MonoBehaviour
 
     private bool IsAllowedEnemyGeneration()
     {
-        return EnemyChildsCreator.IsAllowedEnemyGeneration(den.properties.enemyKind, den.properties.maxSpawnCount);
+        if (MapManager.Instance.walkersManager.IsAllowedEnemyGeneration()
+            && GetEnemyCount(den.properties.enemyKind) < GetMaxSpawnCount())
+        {
+            return true;
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Never below 1: maxSpawnCount 2 with bonus -3 still allows one.
+    /// </summary>
+    private int GetMaxSpawnCount()
+    {
+        var a = den.properties.maxSpawnCount + DifficultManager.Instance.difLevel.enemyMaxCountBonusCurType;
+        return a < 1 ? 1 : a;
+    }
+
+    /// <summary>
+    /// Slave enemies do not count toward the spawn limit.
+    /// </summary>
+    private int GetEnemyCount(EnemyKinds kind)
+    {
+        var curEnemies = MapManager.Instance.walkersManager.GetEnemyManager().GetEnemies();
+        var enemiesTypeCur = curEnemies.Where(e => e.properties.kind == kind && !e.properties.isSlave);
+        return enemiesTypeCur.Count();
+
     }
 
     private void GenerateEnemy()
@@ -62,13 +87,41 @@ public class DenEnemyCreator : MonoBehaviour
         Sector sector = GetSectorForEnemy();
         if (sector!= null)
         {
-            EnemyChildsCreator.CreateEnemy(den.walker.sector, sector, den.properties.enemyKind);
+            MapManager.Instance.walkersManager.CreateEnemy(sector, den.properties.enemyKind);
+            var enemy = sector.walkPlace.GetEnemy();
+            // The enemy is placed at the den first, so the move animation starts from the den.
+            enemy.walker.PlaceAtSectorTransform(den.walker.sector);
+            enemy.walker.SetSector(sector);
+            enemy.animations.PlayGoToSector(true, IsInFog(den.walker.sector, sector));
+            AfterTurn();
         }
-        AfterTurn();
+        else
+        {
+            AfterTurn();
+        }
     }
 
+    private bool IsInFog(Sector oldSector, Sector newSector)
+    {
+        return oldSector.walkPlace.IsFog() && newSector.walkPlace.IsFog();
+    }
+
+    /// <summary>
+    /// Returns the first suitable neighbour in list order, not a random one. Returns null when
+    /// every tile is the village, occupied, or a surface the enemy cannot use.
+    /// </summary>
     private Sector GetSectorForEnemy()
     {
-        return EnemyChildsCreator.GetSectorForEnemy(den.walker.sector, den.properties.enemyKind, sectorNeighborsFinder);
+        List<Sector> neig = sectorNeighborsFinder.GetNeighbors(den.walker.sector, 1);
+        var strEnemy = MapManager.Instance.walkersManager.GetEnemyManager().GetSEnemy(den.properties.enemyKind);
+        for (int i = 0; i < neig.Count; i++)
+        {
+            if (neig[i].surface.surfaceType != SurfaceTypes.Village && !neig[i].walkPlace.IsBusyForWalker() 
+                && strEnemy.surfaces.Contains(neig[i].surface.surfaceType) )
+            {
+                return neig[i];
+            }
+        }
+        return null;
     }
 }

@@ -151,7 +151,6 @@ public class EnemyActionsProcessor
         enemy.walker.sector.view.CatchInTrap();
         MapManager.Instance.battleManager.ProcessEnemyInTrap(enemy);
         CheckDeath(true);
-        LevelManager.Instance.ProcessAction(LevelTargetActions.Trap);
     }
     
     public void CheckDeath(bool isAfterAttack)

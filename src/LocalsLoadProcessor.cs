@@ -8,6 +8,10 @@ public class LocalsLoadProcessor
 {
 
     WWW www;
+    /// <summary>
+    /// Shared serializer for reading the game state; Save builds its own for the dictionary type.
+    /// </summary>
+    XmlSerializer serializer = new XmlSerializer(typeof(lGameState));
     bool isLoad;
     string RELATIVE_PATH_DATA = "/";
     string RELATIVE_PATH_DATA_PC = "/Data/";
@@ -32,12 +36,39 @@ public class LocalsLoadProcessor
         }
     }
 
-    /// <summary>
-    /// The game state is read by SaveProcessor, the one loader of the save.
-    /// </summary>
     public void Load(Action FinishCallBack)
     {
-        new SaveProcessor().Load(FinishCallBack);
+        LoadSaves(FinishCallBack);
+    }
+
+    /// <summary>
+    /// Always calls FinishCallBack once; a missing or unreadable file passes null so the game
+    /// starts fresh.
+    /// </summary>
+    void LoadSaves(Action FinishCallBack)
+    {
+        if (File.Exists(GetDataPath()))
+        {
+            FileStream stream = new FileStream(GetDataPath(), FileMode.Open);
+            try
+            {
+                lGameState gameStateFromSave = serializer.Deserialize(stream) as lGameState;
+                GameManager.Instance.LoadFromSavedData(gameStateFromSave); // установка сохранённого состояния, если удачно прочли xml
+            }
+            catch (Exception e)
+            {
+                // A parse failure is treated like a missing save rather than stopping startup.
+                GameManager.Instance.LoadFromSavedData(null);
+                Debug.Log(e.ToString());
+            }
+            stream.Close();
+        }
+        else
+        {
+            GameManager.Instance.LoadFromSavedData(null); // в случае, если xml'ки нет - все по новой ставим и стартуем
+        }
+       
+        FinishCallBack();
     }
 
 

@@ -71,7 +71,7 @@ public class MapEvent
 
 	public string GetDescription(ITroll troll)
 	{
-		return script.HasCustomDescription() ? script.GetDescription(troll) : Description;
+		return script.GetDescription(troll);
 	}
 
 	public void Prepare()

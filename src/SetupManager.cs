@@ -52,7 +52,6 @@ public class SetupManager : IManager {
 
     WeatherManager.Instance.Setup(data.weather);
     QuestManager.Instance.quests.Setup(data.quests);
-    TQManager.Instance.Setup(data.textQuest);
     AchivManager.Instance.Setup(data.achives);
 
     if (data.villageCells != null) {

@@ -76,8 +76,6 @@ public class lGameState
     public lWeather weather = new lWeather();
     [XmlElement("Quests")]
     public lQuests quests = new lQuests();
-    [XmlElement("TextQuest")]
-    public lTextQuest textQuest = new lTextQuest();
 
 
     public lGameState()
@@ -109,7 +107,6 @@ public class lGameState
         lInterface = ScreenManager.Instance.interfaceBlock.GetSaveStructure();
         
         quests = QuestManager.Instance.quests.GetLoadedStructure();
-        textQuest = TQManager.Instance.GetSaveStructure();
         achives = AchivManager.Instance.achivesContainer.GetLAchies();
         donate = DonateManager.Instance.GetSaveStructure();
         difSettings = DifficultManager.Instance.GetSaveStructure();

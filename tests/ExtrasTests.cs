@@ -135,35 +135,6 @@ public class ExtrasTests {
     Play.NoErrors();
   }
 
-  [Fact]
-  public void TextQuestProgressIsSavedAndResumedAfterARestart() {
-    string data = Play.Start();
-    Play.NewGame();
-    EnterLevel(17);
-    NextInterlude();
-    Choose(TQActionKinds.Q1S1A1_LookAround);
-    Choose(TQActionKinds.Q1S1A0_Wait);
-    Choose(TQActionKinds.Q1S1A4_GivePotion);
-    Assert.IsType<TQ_Q1S2_guard>(Quest().curScene);
-    ScreenManager.Instance.tqScreen.ProcessBackButton();
-    Play.Frames(60);
-    Assert.Same(ScreenManager.Instance.mainMenuScreen, ScreenManager.Instance.currentScreen);
-    GameManager.Instance.OnApplicationPause(true);
-
-    Play.Start(data);
-    ScreenManager.Instance.mainMenuScreen.Continue();
-    Play.Frames(30);
-    ScreenManager.Instance.interfaceBlock.OpenSceneDialog();
-    PlayDialog();
-    Assert.Same(ScreenManager.Instance.tqScreen, ScreenManager.Instance.currentScreen);
-    Assert.IsType<TQ_Q1S2_guard>(Quest().curScene);
-    Assert.True(Quest().player.IsFind(TQFindKinds.Sword));
-    Assert.Equal(2, Quest().player.props.attack);
-    Choose(TQActionKinds.Q1S2A_AttackSword);
-    Assert.IsType<TQ_Q1S5_prison_outside>(Quest().curScene);
-    Play.NoErrors();
-  }
-
   /// <summary>Opens the map and selects the troll on its panel, as the player taps it.</summary>
   private static void SelectOnMap(ITroll troll) {
     ScreenManager.Instance.interfaceBlock.OpenMap();
