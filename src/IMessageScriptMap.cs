@@ -12,7 +12,7 @@ public class IMessageScriptMap : IMessageScript {
   protected const int RING_TAME = 3;       // the scorpion the wizard shows, to be tamed
   protected const int RING_NEW_ENEMY = 4;  // a new kind of foe shown in a dialog
   protected const int RING_PEASANT = 4;    // the peasants to bring to the village
-  protected const int RING_BOSS = 5;       // Winterella, where the level targets bring her back too
+  protected const int RING_BOSS = 5;       // Winterella
   protected const int RING_WIZARD = 2;     // the evil wizard, as WishWeatherProcessor puts him
   protected const int RING_STUMPS = 3;     // the stumps the trader brings
   protected const int RING_ACADEMY = 3;    // quest sectors

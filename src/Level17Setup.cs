@@ -6,12 +6,6 @@ using System.Collections.Generic;
 /// both into the text quest of level 18. Events and finds are those of level 16.
 /// </summary>
 public class Level17Setup : ILevelSetup {
-  /// <summary>
-  /// Rings around the village where the ink and, if it was lost, the book are put.
-  /// </summary>
-  private readonly int inkRadius = 6;
-  private readonly int bookRadius = 4;
-
   public Level17Setup() {
     resourcesProb = 15;
     isNeedToAutoOpenDialog = true;
@@ -77,24 +71,11 @@ public class Level17Setup : ILevelSetup {
   }
 
   protected override void SetupEnemies() {
-    SetupEnemy(EnemyKinds.SnowSpider, inkRadius, FindKinds.InkOfEternity);
+    SetupEnemy(EnemyKinds.SnowSpider, 6, FindKinds.InkOfEternity);
     SetupEnemy(EnemyKinds.SnowSpiderLittle, 4, FindKinds.None);
     SetupEnemy(EnemyKinds.SnowSpiderLittle, 5, FindKinds.None);
-    EnsureQuestFinds();
 
     RefreshTrollActions();
-  }
-
-  /// <summary>
-  /// A save made after one of the two finds got lost gets it back on the map.
-  /// </summary>
-  public override void CheckAfterLoad() {
-    EnsureQuestFinds();
-  }
-
-  private void EnsureQuestFinds() {
-    LevelMapHelper.EnsureFind(FindKinds.InkOfEternity, inkRadius);
-    LevelMapHelper.EnsureFind(FindKinds.Book, bookRadius);
   }
 
   protected override void SetupVillageBuildings() {

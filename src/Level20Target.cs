@@ -68,7 +68,7 @@ public class Level20Target : ILevelTarget
 		}
 	}
 
-	bool IsAllEnemiesDestroyed()
+	public static bool IsAllEnemiesDestroyed()
 	{
 
 		EnemiesWalkersManager ewm = MapManager.Instance.walkersManager.GetEnemyManager();

@@ -1,7 +1,7 @@
 /// <summary>
 /// Level 21 goal: bring the peasants to the village. A peasant the trolls talk to follows its
 /// troll and is counted when it reaches the village (the counter on screen). The first talk with
-/// a peasant shows a one-time message. A peasant lost on the way is replaced at the end of a turn.
+/// a peasant shows a one-time message.
 /// </summary>
 public class Level21Target : ILevelTarget {
   private int countFirstTalk;
@@ -27,8 +27,6 @@ public class Level21Target : ILevelTarget {
       ScreenManager.Instance.interfaceBlock.OpenModalDialog(
         LangManager.I.S(LocalStrings.MESSAGE_PeasantFirstTalk_h),
         LangManager.I.S(LocalStrings.MESSAGE_PeasantFirstTalk_d), null, true);
-    } else if (action == LevelTargetActions.EndTurn && LevelManager.Instance.curLevel.isDialogShowed) {
-      LevelMapHelper.RefillPeasants(savedGriblersNeeded - savedGriblers);
     }
   }
 

@@ -1,6 +1,5 @@
 /// <summary>
-/// Level 22 goal: bring more peasants to the village than on level 21, counted on screen. A
-/// peasant lost on the way is replaced at the end of a turn.
+/// Level 22 goal: bring more peasants to the village than on level 21, counted on screen.
 /// </summary>
 public class Level22Target : ILevelTarget {
   public Level22Target() {
@@ -17,8 +16,6 @@ public class Level22Target : ILevelTarget {
     if (action == LevelTargetActions.PeasantCameToVillage) {
       savedGriblers++;
       isReached = savedGriblers >= savedGriblersNeeded;
-    } else if (action == LevelTargetActions.EndTurn && LevelManager.Instance.curLevel.isDialogShowed) {
-      LevelMapHelper.RefillPeasants(savedGriblersNeeded - savedGriblers);
     }
   }
 }

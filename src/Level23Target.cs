@@ -1,7 +1,6 @@
 /// <summary>
 /// Level 23 goal: after the dialog, attack Winterella (by sword, bow or wand), whatever the
-/// outcome. Should she not be on the map at a turn's end, she comes back, so the goal stays
-/// reachable.
+/// outcome.
 /// </summary>
 public class Level23Target : ILevelTarget {
   public Level23Target() {
@@ -18,8 +17,6 @@ public class Level23Target : ILevelTarget {
     }
     if (action == LevelTargetActions.AttackWinterella) {
       isReached = true;
-    } else if (action == LevelTargetActions.EndTurn && LevelMapHelper.GetEnemiesCount(EnemyKinds.Winterella, false) == 0) {
-      LevelMapHelper.CreateEnemyFar(EnemyKinds.Winterella, 5);
     }
   }
 }

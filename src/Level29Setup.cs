@@ -6,11 +6,6 @@ using System.Collections.Generic;
 /// hold it. Weather, events and finds as on level 28.
 /// </summary>
 public class Level29Setup : ILevelSetup {
-  /// <summary>
-  /// Ring around the village of the stump den that guards the seed.
-  /// </summary>
-  private readonly int seedRadius = 5;
-
   public Level29Setup() {
     resourcesProb = 15;
     isAvButtonRecipes = true;
@@ -90,21 +85,9 @@ public class Level29Setup : ILevelSetup {
     SetupEnemy(EnemyKinds.Scorpion, 4, FindKinds.None);
     SetupEnemy(EnemyKinds.Slug, 3, FindKinds.None);
     SetupEnemy(EnemyKinds.SnowSpiderLittle, 4, FindKinds.None);
-    SetupDen(EnemyKinds.Stump, seedRadius, false, FindKinds.TreeSeed);
+    SetupDen(EnemyKinds.Stump, 5, false, FindKinds.TreeSeed);
     SetupDen(EnemyKinds.Slug, 5, true, FindKinds.Rope);
-    // Should the den find no room, the seed still lies on the map.
-    LevelMapHelper.EnsureFind(FindKinds.TreeSeed, seedRadius);
 
     base.SetupEnemiesAfterDialog();
-  }
-
-  /// <summary>
-  /// A save made after the seed got lost (eaten, or spent on bringing a troll back) gets a new
-  /// one on the map, unless the princess already holds one.
-  /// </summary>
-  public override void CheckAfterLoad() {
-    if (LevelManager.Instance.curLevel.isDialogShowed) {
-      LevelMapHelper.EnsureFind(FindKinds.TreeSeed, seedRadius);
-    }
   }
 }

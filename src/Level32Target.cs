@@ -1,7 +1,6 @@
 /// <summary>
 /// Level 32 goal: defeat the dead Winterella whom the dialog shows. She counts as defeated once
-/// she has been on the map after the dialog and no longer is. Should she not be on the map at the
-/// first turn's end after the dialog, she comes, so the fight can take place.
+/// she has been on the map after the dialog and no longer is.
 /// </summary>
 public class Level32Target : ILevelTarget {
   private int isWinterellaSeen;
@@ -19,16 +18,12 @@ public class Level32Target : ILevelTarget {
     if (!LevelManager.Instance.curLevel.isDialogShowed) {
       return;
     }
-    int count = LevelMapHelper.GetEnemiesCount(EnemyKinds.WinterellaDead, false);
+    int count = LevelMapHelper.GetEnemiesCount(EnemyKinds.WinterellaDead);
     if (count > 0) {
       isWinterellaSeen = 1;
     } else if (isWinterellaSeen > 0) {
       if (action == LevelTargetActions.EnemyDestroed || action == LevelTargetActions.EndTurn) {
         isReached = true;
-      }
-    } else if (action == LevelTargetActions.EndTurn) {
-      if (LevelMapHelper.CreateEnemyFar(EnemyKinds.WinterellaDead, 5)) {
-        isWinterellaSeen = 1;
       }
     }
   }

@@ -1,7 +1,5 @@
 /// <summary>
-/// Level 6 goal: deal with the scorpion the wizard shows in the dialog. Taming it reaches the
-/// goal at once; otherwise the goal is met once, after the dialog, no wild scorpion is left on the
-/// map, so a tamed (enslaved) or a killed scorpion both count.
+/// Level 6 goal: tame the scorpion the wizard shows in the dialog.
 /// </summary>
 public class Level6Target : ILevelTarget {
   public Level6Target() {
@@ -15,10 +13,6 @@ public class Level6Target : ILevelTarget {
   public override void CheckTarget(LevelTargetActions action) {
     if (action == LevelTargetActions.Tame) {
       isReached = true;
-    } else if (action == LevelTargetActions.EndTurn || action == LevelTargetActions.EnemyDestroed) {
-      if (LevelManager.Instance.curLevel.isDialogShowed && LevelMapHelper.GetEnemiesCount(EnemyKinds.Scorpion, true) == 0) {
-        isReached = true;
-      }
     }
   }
 }

@@ -1,7 +1,7 @@
 /// <summary>
 /// Level 8 goal: once the foes of this level have come after the dialog, destroy every den and
-/// every foe on the map, including those left from earlier levels. Checked when a turn ends or an
-/// enemy or den is destroyed.
+/// every walker on the map, including those left from earlier levels; one walker that is a slave
+/// may stay (Level20Target's rule). Checked when a turn ends or an enemy or den is destroyed.
 /// </summary>
 public class Level8Target : ILevelTarget {
   private int isEnemySpowned;
@@ -20,7 +20,7 @@ public class Level8Target : ILevelTarget {
       isEnemySpowned++;
     }
     if (action == LevelTargetActions.EndTurn || action == LevelTargetActions.EnemyDestroed || action == LevelTargetActions.DenDestroed) {
-      if (isEnemySpowned > 0 && LevelMapHelper.IsMapCleared()) {
+      if (isEnemySpowned > 0 && Level20Target.IsAllEnemiesDestroyed()) {
         isReached = true;
       }
     }

@@ -2,23 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 
 /// <summary>
-/// Map and inventory checks shared by level targets and setups: who holds a find, what is left
-/// on the map, and placing a find or a walker that a level's goal needs.
+/// Map and inventory checks shared by level targets, setups and dialog scripts: who holds a find,
+/// what is left on the map, and placing a find or a walker.
 /// </summary>
 public static class LevelMapHelper {
-  /// <summary>
-  /// Walkers that are not the trolls' foes: friends, and the two bosses, whom each level's goal
-  /// names on its own.
-  /// </summary>
-  private static readonly EnemyKinds[] notHostile = new EnemyKinds[] {
-    EnemyKinds.Trader,
-    EnemyKinds.PeasantMale,
-    EnemyKinds.PeasantFemale,
-    EnemyKinds.WizardEvil,
-    EnemyKinds.Winterella,
-    EnemyKinds.WinterellaDead
-  };
-
   public static bool IsFindHeld(FindKinds kind) {
     TrollsManager trolls = TrollsManager.Instance;
     return trolls.finder.inventory.HasFind(kind) ||
@@ -73,15 +60,6 @@ public static class LevelMapHelper {
   }
 
   /// <summary>
-  /// Places the find unless a troll holds it or it lies on the map.
-  /// </summary>
-  public static void EnsureFind(FindKinds kind, int radius) {
-    if (!IsFindAnywhere(kind)) {
-      PlaceFind(kind, radius);
-    }
-  }
-
-  /// <summary>
   /// Creates the walker on a free sector as far from the village as possible, from ring maxRadius
   /// inwards to ring 2. False if no ring has room.
   /// </summary>
@@ -98,35 +76,21 @@ public static class LevelMapHelper {
   }
 
   /// <summary>
-  /// Living walkers of this kind; with wildOnly, those enslaved (tamed or led) are left out.
+  /// Living walkers of this kind.
   /// </summary>
-  public static int GetEnemiesCount(EnemyKinds kind, bool wildOnly) {
+  public static int GetEnemiesCount(EnemyKinds kind) {
     IEnumerable<Enemy> enemies = MapManager.Instance.walkersManager.GetEnemyManager().GetEnemies();
-    return enemies.Count(e => e != null && e.properties.kind == kind && !e.properties.IsDead() &&
-                              (!wildOnly || !e.properties.isSlave));
+    return enemies.Count(e => e != null && e.properties.kind == kind && !e.properties.IsDead());
   }
 
   /// <summary>
-  /// True when no den and no living foe is left; friends, bosses and slaves do not count.
-  /// </summary>
-  public static bool IsMapCleared() {
-    EnemiesWalkersManager ewm = MapManager.Instance.walkersManager.GetEnemyManager();
-    bool anyDen = ewm.GetDens().Any(d => d != null && !d.properties.IsDead());
-    if (anyDen) {
-      return false;
-    }
-    return !ewm.GetEnemies().Any(e => e != null && !e.properties.IsDead() && !e.properties.isSlave &&
-                                      !e.properties.isTrader && !notHostile.Contains(e.properties.kind));
-  }
-
-  /// <summary>
-  /// For the peasant counter goals: while fewer living peasants are on the map than are still to
+  /// For the peasants a dialog brings: while fewer living peasants are on the map than are still to
   /// be brought to the village, one more peasant comes in at the map's edge (male and female in
-  /// turn). So a peasant lost on the way does not block the goal.
+  /// turn).
   /// </summary>
   public static void RefillPeasants(int stillNeeded) {
-    int male = GetEnemiesCount(EnemyKinds.PeasantMale, false);
-    int female = GetEnemiesCount(EnemyKinds.PeasantFemale, false);
+    int male = GetEnemiesCount(EnemyKinds.PeasantMale);
+    int female = GetEnemiesCount(EnemyKinds.PeasantFemale);
     if (male + female < stillNeeded) {
       CreateEnemyFar(female < male ? EnemyKinds.PeasantFemale : EnemyKinds.PeasantMale, 6);
     }
