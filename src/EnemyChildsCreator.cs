@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
+using UnityEngine;
 
 /// <summary>
-/// Lets a lair enemy (sEnemy.isLair) spawn its child kinds next to itself. The spawning rules are
-/// the ones a den follows, and DenEnemyCreator uses the shared static helpers below.
+/// Lets a lair enemy (sEnemy.isLair) spawn its child kinds on a free neighbour, while the map-wide
+/// limit allows and fewer than lairMaxChilds (plus the difficulty bonus, at least one) of that kind
+/// walk free on the map.
 /// </summary>
 public class EnemyChildsCreator
 {
@@ -28,11 +30,12 @@ public class EnemyChildsCreator
     /// </summary>
     public bool IsAllowedEnemyGeneration()
     {
-        return GetChildKind() != EnemyKinds.None && GetSectorForEnemy() != null;
+        return GetSectorForEnemy() != null;
     }
 
     /// <summary>
-    /// Does nothing when there is no sector or no child kind may be spawned.
+    /// Does nothing when there is no sector or no child kind may be spawned. The child starts at
+    /// the lair and walks to its sector.
     /// </summary>
     public void CreateChild(Sector sector)
     {
@@ -41,9 +44,18 @@ public class EnemyChildsCreator
         {
             return;
         }
-        CreateEnemy(enemy.walker.sector, sector, kind);
+        Sector from = enemy.walker.sector;
+        MapManager.Instance.walkersManager.CreateEnemy(sector, kind);
+        Enemy child = sector.walkPlace.GetEnemy();
+        child.walker.PlaceAtSectorTransform(from);
+        child.walker.SetSector(sector);
+        child.animations.PlayGoToSector(true, from.walkPlace.IsFog() && sector.walkPlace.IsFog());
     }
 
+    /// <summary>
+    /// The first neighbour, in list order, that is not the village, is free and has a surface the
+    /// child kind walks on.
+    /// </summary>
     public Sector GetSectorForEnemy()
     {
         EnemyKinds kind = GetChildKind();
@@ -51,7 +63,9 @@ public class EnemyChildsCreator
         {
             return null;
         }
-        return GetSectorForEnemy(enemy.walker.sector, kind, sectorNeighborsFinder);
+        sEnemy strChild = MapManager.Instance.walkersManager.GetEnemyManager().GetSEnemy(kind);
+        return sectorNeighborsFinder.GetNeighbors(enemy.walker.sector, 1).FirstOrDefault(s =>
+            s.surface.surfaceType != SurfaceTypes.Village && !s.walkPlace.IsBusyForWalker() && strChild.surfaces.Contains(s.surface.surfaceType));
     }
 
     /// <summary>
@@ -59,85 +73,12 @@ public class EnemyChildsCreator
     /// </summary>
     private EnemyKinds GetChildKind()
     {
-        for (int i = 0; i < childs.Count; i++)
+        if (!MapManager.Instance.walkersManager.IsAllowedEnemyGeneration())
         {
-            if (IsAllowedEnemyGeneration(childs[i], EnemyDictionary.lairMaxChilds))
-            {
-                return childs[i];
-            }
+            return EnemyKinds.None;
         }
-        return EnemyKinds.None;
+        int max = Mathf.Max(1, EnemyDictionary.lairMaxChilds + DifficultManager.Instance.difLevel.enemyMaxCountBonusCurType);
+        IEnumerable<Enemy> free = MapManager.Instance.walkersManager.GetEnemyManager().GetEnemies().Where(e => !e.properties.isSlave);
+        return childs.Where(kind => free.Count(e => e.properties.kind == kind) < max).DefaultIfEmpty(EnemyKinds.None).First();
     }
-
-    #region Shared with DenEnemyCreator
-    /// <summary>
-    /// The map-wide enemy limit must allow it, and the free enemies of this kind must stay below
-    /// maxSpawnCount plus the difficulty bonus.
-    /// </summary>
-    public static bool IsAllowedEnemyGeneration(EnemyKinds kind, int maxSpawnCount)
-    {
-        if (MapManager.Instance.walkersManager.IsAllowedEnemyGeneration()
-            && GetEnemyCount(kind) < GetMaxSpawnCount(maxSpawnCount))
-        {
-            return true;
-        }
-        return false;
-    }
-
-    /// <summary>
-    /// Never below 1: maxSpawnCount 2 with bonus -3 still allows one.
-    /// </summary>
-    private static int GetMaxSpawnCount(int maxSpawnCount)
-    {
-        var a = maxSpawnCount + DifficultManager.Instance.difLevel.enemyMaxCountBonusCurType;
-        return a < 1 ? 1 : a;
-    }
-
-    /// <summary>
-    /// Slave enemies do not count toward the spawn limit.
-    /// </summary>
-    private static int GetEnemyCount(EnemyKinds kind)
-    {
-        var curEnemies = MapManager.Instance.walkersManager.GetEnemyManager().GetEnemies();
-        var enemiesTypeCur = curEnemies.Where(e => e.properties.kind == kind && !e.properties.isSlave);
-        return enemiesTypeCur.Count();
-    }
-
-    /// <summary>
-    /// Returns the first suitable neighbour in list order, not a random one. Returns null when
-    /// every tile is the village, occupied, or a surface the enemy cannot use.
-    /// </summary>
-    public static Sector GetSectorForEnemy(Sector from, EnemyKinds kind, SectorNeighborsFinder sectorNeighborsFinder)
-    {
-        List<Sector> neig = sectorNeighborsFinder.GetNeighbors(from, 1);
-        var strEnemy = MapManager.Instance.walkersManager.GetEnemyManager().GetSEnemy(kind);
-        for (int i = 0; i < neig.Count; i++)
-        {
-            if (neig[i].surface.surfaceType != SurfaceTypes.Village && !neig[i].walkPlace.IsBusyForWalker()
-                && strEnemy.surfaces.Contains(neig[i].surface.surfaceType))
-            {
-                return neig[i];
-            }
-        }
-        return null;
-    }
-
-    /// <summary>
-    /// The enemy is placed at the parent first, so the move animation starts from there.
-    /// </summary>
-    public static Enemy CreateEnemy(Sector from, Sector sector, EnemyKinds kind)
-    {
-        MapManager.Instance.walkersManager.CreateEnemy(sector, kind);
-        var enemy = sector.walkPlace.GetEnemy();
-        enemy.walker.PlaceAtSectorTransform(from);
-        enemy.walker.SetSector(sector);
-        enemy.animations.PlayGoToSector(true, IsInFog(from, sector));
-        return enemy;
-    }
-
-    private static bool IsInFog(Sector oldSector, Sector newSector)
-    {
-        return oldSector.walkPlace.IsFog() && newSector.walkPlace.IsFog();
-    }
-    #endregion
 }

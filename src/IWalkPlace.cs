@@ -136,6 +136,7 @@ public abstract class IWalkPlace {
 
   public void CatchInTrap() {
     isTrap = false;
+    LevelManager.Instance.ProcessAction(LevelTargetActions.Trap);
   }
 
   public void Torch() {

@@ -102,7 +102,7 @@ public class MapEventCardView : MonoBehaviour {
       title.text = mapEvent.Name;
     }
     if (description != null) {
-      description.text = mapEvent.GetDescription(view.troll);
+      description.text = mapEvent.script.HasCustomDescription() ? mapEvent.GetDescription(view.troll) : mapEvent.Description;
     }
     mapEvent.PlaySound();
   }
