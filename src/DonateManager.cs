@@ -2,9 +2,9 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Donations: the premium purchase that opens the paid levels and the citizens' bonuses, smaller
-/// donations and the review. Purchases go through the platform's IPurchaseProducer, and only a
-/// purchase the store confirms marks the game as donated; the flags are saved with the game.
+/// Donations: the premium purchase that opens the paid levels and the citizens' bonuses, and the
+/// review. Purchases go through the platform's IPurchaseProducer, and only a purchase the store
+/// confirms marks the game as donated; the flags are saved with the game.
 /// </summary>
 public class DonateManager : IManager {
   public static DonateManager Instance { get; private set; }
@@ -91,29 +91,14 @@ public class DonateManager : IManager {
   }
 
   /// <summary>
-  /// Called by the producer when the store confirms the purchase under way. The review is no
-  /// purchase: it only records that the player was asked.
+  /// Called by the producer when the store confirms the purchase under way: the premium marks the
+  /// game donated. The review is no purchase: it only records that the player was asked.
   /// </summary>
   public void OnPurchase() {
-    switch (purchasing) {
-      case DonateVars.review:
-        producer.isReviewAsked = true;
-        break;
-      case DonateVars.findersBag:
-        isBagPurchased = true;
-        isDonated = true;
-        break;
-      case DonateVars.warriorSpeed:
-        isWarriorSpeed = true;
-        isDonated = true;
-        break;
-      case DonateVars.scoutView:
-        isScoutView = true;
-        isDonated = true;
-        break;
-      default:
-        isDonated = true;
-        break;
+    if (purchasing == DonateVars.review) {
+      producer.isReviewAsked = true;
+    } else {
+      isDonated = true;
     }
     GameManager.Instance.Save();
 
