@@ -17,17 +17,10 @@ public class ActionView : MonoBehaviour {
     action = GetComponent<IAction>();
     animation = GetComponent<ActionViewAnimation>();
     bg = GetComponent<ActionViewBG>();
-    if (image == null) {
-      image = GetComponentInChildren<SpriteRenderer>(true);
-    }
 
     action.SetupType();
-    if (animation != null) {
-      animation.Initialize();
-    }
-    if (bg != null) {
-      bg.Initialize(action);
-    }
+    animation.Initialize();
+    bg.Initialize(action);
   }
 
   public void Setup(Sector sector) {
@@ -45,39 +38,35 @@ public class ActionView : MonoBehaviour {
       Hide();
       return;
     }
-    if (animation != null && animation.isMove) {
+    if (animation.isMove) {
       animation.Reset();
     }
     image.sprite = action.GetSpriteByState();
     gameObject.SetActive(true);
-    if (bg != null) {
-      bg.UpdateView();
-    }
+    bg.UpdateView();
   }
 
   /// <summary>
   /// While the press animation plays, the icon stays; the animation hides it when it ends.
   /// </summary>
   public void Hide() {
-    if (animation != null && animation.isMove) {
+    if (animation.isMove) {
       return;
     }
     gameObject.SetActive(false);
   }
 
   public void Reset() {
-    if (animation != null) {
-      animation.Reset();
-    }
+    animation.Reset();
   }
 
   public void ProcessTouch() {
-    if (action == null || !gameObject.activeInHierarchy || !GameManager.Instance.IsPlayerTurn()) {
+    if (!gameObject.activeInHierarchy || !GameManager.Instance.IsPlayerTurn()) {
       return;
     }
     switch (action.state) {
     case ActionStates.Allowed:
-      if (animation != null && animation.isNeedAimation) {
+      if (animation.isNeedAimation) {
         animation.Do();
       }
       action.Do();

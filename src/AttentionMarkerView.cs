@@ -6,7 +6,7 @@ using UnityEngine;
 public class AttentionMarkerView : MonoBehaviour
 {
   /// <summary>
-  /// The mark itself; this object when unset.
+  /// The mark itself.
   /// </summary>
   [SerializeField] GameObject marker;
 
@@ -18,7 +18,6 @@ public class AttentionMarkerView : MonoBehaviour
   }
 
   public void Check() {
-    GameObject mark = marker != null ? marker : gameObject;
-    mark.SetActive(checker != null && checker.IsAttention());
+    marker.SetActive(checker != null && checker.IsAttention());
   }
 }

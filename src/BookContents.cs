@@ -9,7 +9,7 @@ public class BookContents : IBookPage
 {
   [SerializeField] BookContentsFinds finds;
   /// <summary>
-  /// Optional: the name of the tab's find type.
+  /// The name of the tab's find type.
   /// </summary>
   [SerializeField] Text title;
 
@@ -34,10 +34,8 @@ public class BookContents : IBookPage
   }
 
   void UpdateTitle() {
-    if (title != null) {
-      sFindType type = FindsManager.Instance.dictionary.GetSType(findType);
-      title.text = type != null ? type.Name : string.Empty;
-    }
+    sFindType type = FindsManager.Instance.dictionary.GetSType(findType);
+    title.text = type != null ? type.Name : string.Empty;
   }
 
   public override void Show() {

@@ -7,9 +7,6 @@ using UnityEngine.UI;
 public class BookContentsFind : MonoBehaviour
 {
   [SerializeField] SpriteRenderer image;
-  /// <summary>
-  /// Optional.
-  /// </summary>
   [SerializeField] Text findName;
 
   FindKinds kind = FindKinds.None;
@@ -20,7 +17,7 @@ public class BookContentsFind : MonoBehaviour
     if (kind != FindKinds.None) {
       sFind s = FindsManager.Instance.dictionary.GetSFind(kind);
       image.sprite = s.mainSprite;
-      if (findName != null) findName.text = s.fName;
+      findName.text = s.fName;
     }
   }
 

@@ -12,7 +12,7 @@ public class BookPage : IBookPage
   [SerializeField] BookPageFindBonuses bonuses;
   [SerializeField] SpriteRenderer findImage;
   /// <summary>
-  /// Optional: the ingredients of the find's recipe, and the finds made with it; slots left over
+  /// The ingredients of the find's recipe, and the finds made with it; slots left over
   /// are hidden.
   /// </summary>
   [SerializeField] SpriteRenderer[] recipeImages;
@@ -54,7 +54,6 @@ public class BookPage : IBookPage
   }
 
   static void SetupImages(SpriteRenderer[] images, List<FindKinds> kinds) {
-    if (images == null) return;
     for (int i = 0; i < images.Length; i++) {
       images[i].gameObject.SetActive(i < kinds.Count);
       if (i < kinds.Count) {

@@ -10,7 +10,7 @@ public class BuildingCitizenBlock : MonoBehaviour
   [SerializeField] BuildingCitizenHunger hunger;
   [SerializeField] BuildingCitizenInventory inventory;
   /// <summary>
-  /// Optional: the bought larger bag.
+  /// The bought larger bag.
   /// </summary>
   [SerializeField] CitizenDonateView donate;
 
@@ -22,7 +22,7 @@ public class BuildingCitizenBlock : MonoBehaviour
     perks.Initialize(building);
     hunger.Initialize(troll);
     inventory.Initialize(troll);
-    if (donate != null) donate.Initialize();
+    donate.Initialize();
   }
 
   public void Show() {
@@ -37,7 +37,7 @@ public class BuildingCitizenBlock : MonoBehaviour
     properties.UpdateView();
     perks.UpdateView();
     hunger.UpdateView();
-    if (donate != null) donate.UpdateView();
+    donate.UpdateView();
   }
 
   public void OpenInventory() {

@@ -7,15 +7,15 @@ using UnityEngine;
 public class BuildingCitizenInventory : MonoBehaviour
 {
   /// <summary>
-  /// Cell i shows bag slot i; the cells below this object when unset.
+  /// Cell i shows bag slot i.
   /// </summary>
   [SerializeField] CellControllerTrollInventory[] cells;
   /// <summary>
-  /// Inactive holder for the finds of a closed bag; made on first use when unset.
+  /// Inactive holder for the finds of a closed bag.
   /// </summary>
   [SerializeField] Transform temporaryPlace;
   /// <summary>
-  /// Optional: the exchange overlay of the side panel.
+  /// The exchange overlay of the side panel.
   /// </summary>
   [SerializeField] TrollPanelExchange exchange;
 
@@ -25,9 +25,6 @@ public class BuildingCitizenInventory : MonoBehaviour
 
   public void Initialize(ITroll troll) {
     this.troll = troll;
-    if (cells == null || cells.Length == 0) {
-      cells = GetComponentsInChildren<CellControllerTrollInventory>(true);
-    }
     for (int i = 0; i < cells.Length; i++) {
       cells[i].Initialize();
     }
@@ -61,7 +58,7 @@ public class BuildingCitizenInventory : MonoBehaviour
 
   public void OpenExchangeInventory(ITroll trollFrom, ITroll trollTo) {
     OpenInventory();
-    if (exchange != null) exchange.Show(trollFrom, trollTo);
+    exchange.Show(trollFrom, trollTo);
   }
 
   /// <summary>
@@ -69,7 +66,6 @@ public class BuildingCitizenInventory : MonoBehaviour
   /// </summary>
   public void ClearInventory() {
     isOpened = false;
-    if (cells == null) return;
     for (int i = 0; i < cells.Length; i++) {
       Find find = cells[i].GetFind();
       if (find != null) {
@@ -85,7 +81,7 @@ public class BuildingCitizenInventory : MonoBehaviour
   }
 
   public void Close() {
-    if (exchange != null) exchange.Hide();
+    exchange.Hide();
     gameObject.SetActive(false);
   }
 
@@ -94,28 +90,15 @@ public class BuildingCitizenInventory : MonoBehaviour
   /// into its cell while the bag is open, else into the holder. Either way it knows its cell.
   /// </summary>
   public void PlaceFindAtTemporaryCell(int index, Find f) {
-    if (cells != null && index < cells.Length) {
-      if (isOpened) {
-        cells[index].PlaceFindOnInventoryOpen(f);
-        return;
-      }
-      f.SetCell(cells[index]);
+    if (isOpened) {
+      cells[index].PlaceFindOnInventoryOpen(f);
+      return;
     }
+    f.SetCell(cells[index]);
     Park(f);
   }
 
   void Park(Find f) {
-    f.transform.SetParent(GetTemporaryPlace());
-  }
-
-  Transform GetTemporaryPlace() {
-    if (temporaryPlace == null) {
-      GameObject holder = new GameObject("TemporaryFinds");
-      holder.transform.SetParent(transform);
-      holder.SetActive(false);
-      temporaryPlace = holder.transform;
-    }
-    temporaryPlace.gameObject.SetActive(false);
-    return temporaryPlace;
+    f.transform.SetParent(temporaryPlace);
   }
 }

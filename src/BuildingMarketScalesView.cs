@@ -17,7 +17,7 @@ public class BuildingMarketScalesView : MonoBehaviour
   }
 
   public void UpdateView(BuildingMarketScaleStates state, int weightMarket, int weightPlayer) {
-    if (image != null) image.sprite = GetSprite(state);
+    image.sprite = GetSprite(state);
     weights.UpdateView(weightPlayer, weightMarket);
   }
 

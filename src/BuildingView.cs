@@ -9,8 +9,7 @@ public class BuildingView : MonoBehaviour
 {
   [SerializeField] SpriteRenderer image;
   /// <summary>
-  /// The part shown only while the building is on (picture and touch area); the picture's object
-  /// when unset.
+  /// The part shown only while the building is on (picture and touch area).
   /// </summary>
   [SerializeField] GameObject body;
   /// <summary>
@@ -26,17 +25,14 @@ public class BuildingView : MonoBehaviour
 
   public void Initialize() {
     building = GetComponent<Building>();
-    if (body == null) body = image.gameObject;
-    if (attentionMarker != null) attentionMarker.Initialize(building);
+    attentionMarker.Initialize(building);
   }
 
   public void UpdateView() {
     body.SetActive(building.isOn);
     image.sprite = GetSprite();
-    if (trollAtHomeMarker != null) {
-      trollAtHomeMarker.SetActive(building.isOn && isTrollAtHomeMarker && building.IsTrollAtHome());
-    }
-    if (attentionMarker != null) attentionMarker.Check();
+    trollAtHomeMarker.SetActive(building.isOn && isTrollAtHomeMarker && building.IsTrollAtHome());
+    attentionMarker.Check();
   }
 
   public bool IsAvTrollAtHomeMarker() {
@@ -49,7 +45,7 @@ public class BuildingView : MonoBehaviour
   }
 
   public Sprite GetSprite() {
-    return GetByLevel(mapSprites, building.GetLevel());
+    return mapSprites[building.GetLevel()];
   }
 
   public Sprite GetUpgradeSprite() {
@@ -57,14 +53,6 @@ public class BuildingView : MonoBehaviour
   }
 
   public Sprite GetUpgradeSpriteByLevel(int level) {
-    return GetByLevel(upgradeSprites, level);
-  }
-
-  /// <summary>
-  /// A level past the last sprite shows the last one.
-  /// </summary>
-  static Sprite GetByLevel(Sprite[] sprites, int level) {
-    if (sprites == null || sprites.Length == 0) return null;
-    return sprites[Mathf.Clamp(level, 0, sprites.Length - 1)];
+    return upgradeSprites[level];
   }
 }

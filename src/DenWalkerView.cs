@@ -15,10 +15,7 @@ public class DenWalkerView : MonoBehaviour
     {
         this.den = den;
         image.Initialize(den);
-        if (smoothlyShowControl != null)
-        {
-            smoothlyShowControl.Initialize();
-        }
+        smoothlyShowControl.Initialize();
     }
 
     public void UpdateView()
@@ -29,10 +26,7 @@ public class DenWalkerView : MonoBehaviour
     public void Show()
     {
         gameObject.SetActive(true);
-        if (smoothlyShowControl != null)
-        {
-            smoothlyShowControl.Show();
-        }
+        smoothlyShowControl.Show();
     }
 
     /// <summary>
@@ -40,13 +34,6 @@ public class DenWalkerView : MonoBehaviour
     /// </summary>
     public void Kill(Action after)
     {
-        if (smoothlyShowControl != null)
-        {
-            smoothlyShowControl.Hide(after);
-        }
-        else
-        {
-            after();
-        }
+        smoothlyShowControl.Hide(after);
     }
 }

@@ -30,7 +30,7 @@ public class DonateManager : IManager {
   private Action afterPurchase;
 
   public bool isActiveDialog {
-    get { return donateDialog != null && donateDialog.IsActiveDialog(); }
+    get { return donateDialog.IsActiveDialog(); }
   }
 
   /// <summary>

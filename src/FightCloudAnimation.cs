@@ -24,10 +24,7 @@ public class FightCloudAnimation : MonoBehaviour
     public void Show()
     {
         gameObject.SetActive(true);
-        if (animator != null)
-        {
-            animator.SetBool("isShow", true);
-        }
+        animator.SetBool("isShow", true);
         isShown = true;
     }
 
@@ -35,7 +32,7 @@ public class FightCloudAnimation : MonoBehaviour
     {
         bool wasShown = isShown;
         isShown = false;
-        if (animator != null && wasShown)
+        if (wasShown)
         {
             animator.SetBool("isShow", false);
         }

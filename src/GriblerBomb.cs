@@ -19,10 +19,6 @@ public class GriblerBomb : MonoBehaviour
     /// </summary>
     public void Play(Transform from, Sector sFrom, Sector sTo, Action after)
     {
-        if (grenade == null)
-        {
-            grenade = GetComponentInChildren<GrenadeView>(true);
-        }
         Transform start = from != null ? from : sFrom.view.transform;
         grenade.transform.parent = start;
         grenade.Initialize();

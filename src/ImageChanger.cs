@@ -30,7 +30,7 @@ public class ImageChanger : MonoBehaviour
   public void Reset() {
     isMove = false;
     afterChange = null;
-    GetImage().transform.localEulerAngles = Vector3.zero;
+    image.transform.localEulerAngles = Vector3.zero;
   }
 
   /// <summary>
@@ -53,7 +53,7 @@ public class ImageChanger : MonoBehaviour
 
   public void ChangeNow(Sprite newSprite) {
     Reset();
-    GetImage().sprite = newSprite;
+    image.sprite = newSprite;
   }
 
   void Update() {
@@ -61,13 +61,13 @@ public class ImageChanger : MonoBehaviour
       angle += speed * Time.deltaTime;
       if (!isImageChanged && angle >= angleImageChange) {
         angle = angleAfterImageChange;
-        GetImage().sprite = newSprite;
+        image.sprite = newSprite;
         isImageChanged = true;
       }
       if (angle >= angleFinish) {
         Finish();
       } else {
-        GetImage().transform.localEulerAngles = new Vector3(0, angle, 0);
+        image.transform.localEulerAngles = new Vector3(0, angle, 0);
       }
     }
   }
@@ -76,14 +76,9 @@ public class ImageChanger : MonoBehaviour
   /// The state is reset before the callback, which may play again.
   /// </summary>
   void Finish() {
-    GetImage().sprite = newSprite;
+    image.sprite = newSprite;
     Action callback = afterChange;
     Reset();
     if (callback != null) callback();
-  }
-
-  SpriteRenderer GetImage() {
-    if (image == null) image = GetComponent<SpriteRenderer>();
-    return image;
   }
 }

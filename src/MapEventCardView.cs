@@ -28,10 +28,6 @@ public class MapEventCardView : MonoBehaviour {
   public void Setup(MapEventTypes eventType, MapEventAssets assets) {
     this.eventType = eventType;
     this.assets = assets;
-
-    if (view == null) {
-      view = GetComponentInParent<MapEventView>();
-    }
   }
 
   /// <summary>
@@ -43,15 +39,9 @@ public class MapEventCardView : MonoBehaviour {
     angle = 0f;
     transform.localEulerAngles = Vector3.zero;
 
-    if (image != null && assets != null) {
-      image.sprite = assets.GetBackImage();
-    }
-    if (title != null) {
-      title.text = string.Empty;
-    }
-    if (description != null) {
-      description.text = string.Empty;
-    }
+    image.sprite = assets.GetBackImage();
+    title.text = string.Empty;
+    description.text = string.Empty;
   }
 
   public void OnClick() {
@@ -95,15 +85,9 @@ public class MapEventCardView : MonoBehaviour {
     MapEvent mapEvent = MapEventsManager.Instance.mapEventsDictionary.GetMapEvent(eventType);
     mapEvent.Prepare();
 
-    if (image != null) {
-      image.sprite = assets.GetImage(mapEvent.kind);
-    }
-    if (title != null) {
-      title.text = mapEvent.Name;
-    }
-    if (description != null) {
-      description.text = mapEvent.GetDescription(view.troll);
-    }
+    image.sprite = assets.GetImage(mapEvent.kind);
+    title.text = mapEvent.Name;
+    description.text = mapEvent.GetDescription(view.troll);
     mapEvent.PlaySound();
   }
 }

@@ -22,10 +22,7 @@ public class MapEventsManager : IManager {
 
     mapEventsDictionary = new MapEventsDictionary();
     processor = new MapEventsProcessor(mapEventsDictionary);
-
-    if (mapEventView != null) {
-      mapEventView.gameObject.SetActive(false);
-    }
+    mapEventView.gameObject.SetActive(false);
 
     isloaded = true;
   }

@@ -19,10 +19,7 @@ public class QuestManager : IManager {
     DontDestroyOnLoad(transform.gameObject);
 
     quests = new MapQuests();
-
-    if (questDialog != null) {
-      questDialog.gameObject.SetActive(false);
-    }
+    questDialog.gameObject.SetActive(false);
 
     isloaded = true;
   }

@@ -53,21 +53,14 @@ public class SaveProcessor {
     }
   }
 
-  /// <summary>
-  /// The whole state is serialized before the file is touched, so a failure leaves the previous
-  /// save as it was.
-  /// </summary>
   private void Write(string fileName) {
     try {
       lGameState state = new lGameState();
       state.SetupFromCurrentGameState();
 
-      byte[] bytes;
-      using (MemoryStream memory = new MemoryStream()) {
-        GetSerializer().Serialize(memory, state);
-        bytes = memory.ToArray();
-      }
-      File.WriteAllBytes(GetPath(fileName), bytes);
+      FileStream stream = new FileStream(GetPath(fileName), FileMode.Create);
+      GetSerializer().Serialize(stream, state);
+      stream.Close();
     }
     catch (Exception e) {
       Debug.LogWarning("The game could not be saved: " + e);

@@ -80,14 +80,7 @@ public class SceneDialogPartyViewPerson : MonoBehaviour
 
     private void SetSprite()
     {
-        if (dialogView == null)
-        {
-            dialogView = GetComponentInParent<SceneDialogView>();
-        }
-        if (dialogView != null)
-        {
-            image.sprite = dialogView.GetPartySprite(message.partyKind, message.emotion);
-        }
+        image.sprite = dialogView.GetPartySprite(message.partyKind, message.emotion);
     }
 
     private void Hide()

@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The view of one hex: it binds its sub-views to the sector and refreshes them together. The
-/// prefab may leave out a sub-view it has no use for.
+/// The view of one hex: it binds its sub-views to the sector and refreshes them together.
 /// </summary>
 public class SectorView : MonoBehaviour {
   [SerializeField]
@@ -54,13 +53,13 @@ public class SectorView : MonoBehaviour {
   /// Runs before the sector is known.
   /// </summary>
   public void Initialize() {
-    if (bg != null) bg.Initialize();
-    if (fog != null) fog.Initialize();
-    if (actions != null) actions.Initialize();
-    if (selection != null) selection.Initialize();
-    if (walkPlaceView != null) walkPlaceView.Initialize();
-    if (find != null) find.Initialize();
-    if (smoothlyShowControl != null) smoothlyShowControl.Initialize();
+    bg.Initialize();
+    fog.Initialize();
+    actions.Initialize();
+    selection.Initialize();
+    walkPlaceView.Initialize();
+    find.Initialize();
+    smoothlyShowControl.Initialize();
   }
 
   /// <summary>
@@ -68,19 +67,19 @@ public class SectorView : MonoBehaviour {
   /// </summary>
   public void Setup(Sector sector) {
     this.sector = sector;
-    if (bg != null) bg.Setup(sector);
-    if (fog != null) fog.Setup(sector);
-    if (web != null) web.Setup(sector);
-    if (storm != null) storm.Initialize(sector);
-    if (torch != null) torch.Initialize(sector);
-    if (terrmorphView != null) terrmorphView.Initialize(sector);
-    if (quest != null) quest.Initialize(sector);
-    if (actions != null) actions.Setup(sector);
-    if (walkPlaceView != null) walkPlaceView.SetSector(sector);
-    if (trap != null) trap.Initialize(sector);
-    if (find != null) find.Setup(sector);
+    bg.Setup(sector);
+    fog.Setup(sector);
+    web.Setup(sector);
+    storm.Initialize(sector);
+    torch.Initialize(sector);
+    terrmorphView.Initialize(sector);
+    quest.Initialize(sector);
+    actions.Setup(sector);
+    walkPlaceView.SetSector(sector);
+    trap.Initialize(sector);
+    find.Setup(sector);
 
-    if (fog != null) fog.UpdateInMoment();
+    fog.UpdateInMoment();
     UpdateView();
   }
 
@@ -97,23 +96,20 @@ public class SectorView : MonoBehaviour {
   }
 
   public Transform GetParentPlaceForWalker(IMapWalker walker) {
-    if (walkPlaceView != null) {
-      return walkPlaceView.GetParentPlaceForWalker(walker);
-    }
-    return transform;
+    return walkPlaceView.GetParentPlaceForWalker(walker);
   }
 
   public void UpdateView() {
     if (sector == null) {
       return;
     }
-    if (bg != null) bg.UpdateView();
-    if (fog != null) fog.UpdateView();
-    if (web != null) web.UpdateView();
-    if (storm != null) storm.UpdateView();
-    if (terrmorphView != null) terrmorphView.UpdateView();
-    if (quest != null) quest.UpdateView();
-    if (find != null) find.UpdateView();
+    bg.UpdateView();
+    fog.UpdateView();
+    web.UpdateView();
+    storm.UpdateView();
+    terrmorphView.UpdateView();
+    quest.UpdateView();
+    find.UpdateView();
     UpdateTrap();
   }
 
@@ -121,16 +117,13 @@ public class SectorView : MonoBehaviour {
   /// The trap is only ever shown here; it leaves through its catch animation.
   /// </summary>
   private void UpdateTrap() {
-    if (trap != null && sector.walkPlace.isTrap && !isTrapShown) {
+    if (sector.walkPlace.isTrap && !isTrapShown) {
       isTrapShown = true;
       trap.Show();
     }
   }
 
   public void CatchInTrap() {
-    if (trap == null) {
-      return;
-    }
     if (!isTrapShown) {
       trap.Show();
     }
@@ -139,9 +132,7 @@ public class SectorView : MonoBehaviour {
   }
 
   public void ShowSelection(SectorViewSelectionTypes type) {
-    if (selection != null) {
-      selection.Show(type);
-    }
+    selection.Show(type);
   }
 
   /// <summary>
@@ -149,23 +140,19 @@ public class SectorView : MonoBehaviour {
   /// shows only the selected troll).
   /// </summary>
   public void ShowActions(ITroll troll) {
-    if (actions != null) {
-      actions.ShowActions(troll);
-    }
-    if (walkPlaceView != null && troll.walker.sector == sector) {
+    actions.ShowActions(troll);
+    if (troll.walker.sector == sector) {
       walkPlaceView.ShowSelection(troll);
     }
   }
 
   public void ShowActions(ITroll troll, ActionTypes actionType) {
-    if (actions != null) {
-      actions.ShowActions(troll, actionType);
-    }
+    actions.ShowActions(troll, actionType);
   }
 
   public void CloseActions() {
-    if (actions != null) actions.CloseActions();
-    if (selection != null) selection.Hide();
-    if (walkPlaceView != null) walkPlaceView.CloseSelection();
+    actions.CloseActions();
+    selection.Hide();
+    walkPlaceView.CloseSelection();
   }
 }

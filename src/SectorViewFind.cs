@@ -44,7 +44,7 @@ public class SectorViewFind : MonoBehaviour {
     }
     FindKinds kind = sector.resource.findKind;
     bool isVisible = kind != FindKinds.None && !sector.walkPlace.IsFog() && !sector.changeSurfaceProcessor.isChanging;
-    if (isVisible && image != null) {
+    if (isVisible) {
       image.sprite = FindsManager.Instance.GetFindSprite(kind);
     }
     gameObject.SetActive(isVisible);
@@ -64,7 +64,7 @@ public class SectorViewFind : MonoBehaviour {
   /// After runs once the icon has dropped into the bag, or at once when no icon is shown.
   /// </summary>
   public void Collect(Action after) {
-    if (collectAnimation == null || !gameObject.activeInHierarchy) {
+    if (!gameObject.activeInHierarchy) {
       UpdateView();
       if (after != null) {
         after();
@@ -96,10 +96,8 @@ public class SectorViewFind : MonoBehaviour {
   }
 
   private void SetAlpha(float a) {
-    if (image != null) {
-      Color c = image.color;
-      c.a = a;
-      image.color = c;
-    }
+    Color c = image.color;
+    c.a = a;
+    image.color = c;
   }
 }

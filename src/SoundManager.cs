@@ -23,9 +23,6 @@ public class SoundManager : IManager {
     assets = GetComponent<SoundAssets>();
     assets.Initialize();
     source = GetComponent<AudioSource>();
-    if (source == null) {
-      source = gameObject.AddComponent<AudioSource>();
-    }
     isSound = true;
 
     isloaded = true;

@@ -8,9 +8,6 @@ public class StormViewPrefab : MonoBehaviour {
   [SerializeField] StormViewAnimation anim;
 
   public void Initialize(Sector sector){
-    if (anim == null) {
-      anim = GetComponentInChildren<StormViewAnimation> (true);
-    }
     anim.Initialize (sector, this);
   }
 
@@ -26,11 +23,6 @@ public class StormViewPrefab : MonoBehaviour {
   /// Called when the death anim ends; the owning SectorStormView removes this prefab.
   /// </summary>
   public void DestroyStorm(){
-    SectorStormView stormView = GetComponentInParent<SectorStormView> ();
-    if (stormView != null) {
-      stormView.DestroyStorm ();
-    } else {
-      Destroy (gameObject);
-    }
+    GetComponentInParent<SectorStormView> ().DestroyStorm ();
   }
 }

@@ -74,19 +74,6 @@ public class TQManager : IManager
         playerDictionary = new TQPlayerDictionary();
         findsDictionary = new TQFindsDictionary();
 
-        if (questController == null)
-        {
-            questController = GetComponent<TQController>();
-        }
-        if (questController == null)
-        {
-            questController = gameObject.AddComponent<TQController>();
-        }
-        if (bookAnimation == null)
-        {
-            bookAnimation = GetComponentInChildren<TQOpeningBookAnimation>(true);
-        }
-
         quest = null;
         isActiveQuest = false;
         loadedQuest = null;
@@ -131,14 +118,7 @@ public class TQManager : IManager
             RestoreLoadedQuest();
         }
 
-        if (bookAnimation != null)
-        {
-            bookAnimation.OpenBook();
-        }
-        else
-        {
-            ScreenManager.Instance.OpenScreen(ScreenManager.Instance.tqScreen);
-        }
+        bookAnimation.OpenBook();
     }
 
     /// <summary>
@@ -148,15 +128,7 @@ public class TQManager : IManager
     {
         isActiveQuest = false;
         loadedQuest = null;
-        if (bookAnimation != null)
-        {
-            bookAnimation.CloseBook(null);
-        }
-        else
-        {
-            ScreenManager.Instance.OpenScreen(ScreenManager.Instance.villageScreen);
-            ScreenManager.Instance.tqScreen.DestroyQuestView();
-        }
+        bookAnimation.CloseBook(null);
     }
 
     #region Save and load

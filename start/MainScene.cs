@@ -81,6 +81,8 @@ public static class MainScene {
     SceneFiller.Link(f.GetShared<DonateManager>(), "donateDialog", SceneFiller.Get(f.GetShared<ScreenManager>().interfaceBlock, "donateDialog"));
     LinkActions(f);
     LinkExchangeCells(f);
+    LinkBags();
+    LinkWalkPlaces(f);
     LinkUpgradeViews(dialogs);
     LinkBookmarks();
     SetScreenParts();
@@ -108,6 +110,7 @@ public static class MainScene {
       { "buildingPrincess", typeof(BuildingPrincessDialog), new[] { typeof(BuildingUpgradePrincess), typeof(BuildingPrincessRoom) } , BuildingTypes.PRINCESS },
     };
     f.SetArraySize("BuildingTreeDescriptionPage.cells", 3);
+    f.SetArraySize("BuildingCitizenInventory.cells", 12);
     Village village = (Village)f.Add(typeof(Village), "Village", f.GetShared<VillageScreen>().transform);
     DialogScreen[] dialogs = new DialogScreen[buildings.GetLength(0)];
     for (int i = 0; i < dialogs.Length; i++) {
@@ -282,6 +285,23 @@ public static class MainScene {
       for (int i = 0; i < cells; i++)
         SceneFiller.Link(f.Create<TrollPanelExchangeCell>("cell" + i, exchange.transform), "numCell", i);
     }
+  }
+
+  /// <summary>Cell i of a troll's bag shows slot i; the finds of a closed bag wait in an inactive holder.</summary>
+  private static void LinkBags() {
+    foreach (BuildingCitizenInventory bag in canvas.GetComponentsInChildren<BuildingCitizenInventory>(true)) {
+      CellControllerTrollInventory[] cells = (CellControllerTrollInventory[])SceneFiller.Get(bag, "cells");
+      for (int i = 0; i < cells.Length; i++) SceneFiller.Link(cells[i], "index", i);
+      ((Transform)SceneFiller.Get(bag, "temporaryPlace")).gameObject.SetActive(false);
+    }
+  }
+
+  /// <summary>A sector's view holds its walk place: the map's, or the village's with a spot for each troll.</summary>
+  private static void LinkWalkPlaces(SceneFiller f) {
+    SectorViewBuilder builder = EngineHost.rootObjects.Select(r => r.GetComponentInChildren<SectorViewBuilder>(true)).First(b => b != null);
+    SectorView map = (SectorView)SceneFiller.Get(builder, "sectorPrefab"), village = (SectorView)SceneFiller.Get(builder, "villagePrefab");
+    SceneFiller.Link(map, "walkPlaceView", f.Create<SectorViewWalkPlace>("walkPlace", map.transform));
+    SceneFiller.Link(village, "walkPlaceView", f.Create<SectorViewVillageWalkPlace>("walkPlace", village.transform));
   }
 
   /// <summary>The panels, houses and walkers that the scene points at each of the four trolls.</summary>
