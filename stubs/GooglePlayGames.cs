@@ -14,9 +14,9 @@ namespace GooglePlayGames.Native.PInvoke
 
 namespace GooglePlayGames.BasicApi
 {
-    public enum CommonStatusCodes { Success = 0, Error = 13 }
+    public enum CommonStatusCodes { }
 
-    public enum ResponseStatus { Success = 1, SuccessWithStale = 2, LicenseCheckFailed = -1, InternalError = -2, NotAuthorized = -3, VersionUpdateRequired = -4, Timeout = -5 }
+    public enum ResponseStatus { }
 
     public class PlayerStats { }
 

@@ -9,63 +9,25 @@ namespace UnityEngine
 {
   public sealed class Sprite : Object
   {
-    internal Vector2 sizeField = new Vector2(1f, 1f);
-
     /// <summary>For the host: a blank sprite of 1 x 1 world units.</summary>
-    public Sprite(string name) {
-      this.name = name;
-    }
-
-    /// <summary>For the host: a blank sprite.</summary>
     public static Sprite Create(string name) {
-      return new Sprite(name);
-    }
-
-    /// <summary>For the host: a blank sprite of the given size in world units (SpriteRenderer.bounds reads it).</summary>
-    public static Sprite Create(string name, float width, float height) {
-      Sprite s = new Sprite(name);
-      s.sizeField = new Vector2(width, height);
-      return s;
+      return new Sprite { name = name };
     }
   }
 
   public sealed class AudioClip : Object
   {
     /// <summary>For the host: a blank clip.</summary>
-    public AudioClip(string name) {
-      this.name = name;
-    }
-
-    /// <summary>For the host: a blank clip.</summary>
     public static AudioClip Create(string name) {
-      return new AudioClip(name);
+      return new AudioClip { name = name };
     }
   }
 
-  /// <summary>Plays nothing; keeps its settings.</summary>
+  /// <summary>Plays nothing.</summary>
   public sealed class AudioSource : Behaviour
   {
-    public AudioClip clip { get; set; }
-    public float volume { get; set; } = 1f;
-    public bool loop { get; set; }
-    public bool mute { get; set; }
-
-    public bool isPlaying {
-      get { return false; }
-    }
-
-    public void Play() {
-    }
-
-    public void Stop() {
-    }
-
     /// <summary>The last clip the game asked this source to play (nothing is heard).</summary>
     public AudioClip lastPlayed { get; private set; }
-
-    public void PlayOneShot(AudioClip clip) {
-      lastPlayed = clip;
-    }
 
     public void PlayOneShot(AudioClip clip, float volumeScale) {
       lastPlayed = clip;
@@ -97,14 +59,13 @@ namespace UnityEngine
       set { colorField = value; }
     }
 
-    // The sprite's size scaled by the object's world scale, centred on its position.
+    // The sprite's size (1 x 1) scaled by the object's world scale, centred on its position.
     public Bounds bounds {
       get {
         Vector3 pos = transform == null ? Vector3.zero : transform.position;
         if (spriteField == null) return new Bounds(pos, Vector3.zero);
         Vector3 s = transform == null ? Vector3.one : transform.lossyScale;
-        return new Bounds(pos, new Vector3(Math.Abs(spriteField.sizeField.x * s.x),
-                                           Math.Abs(spriteField.sizeField.y * s.y), 0f));
+        return new Bounds(pos, new Vector3(Math.Abs(s.x) * 0.5f, Math.Abs(s.y) * 0.5f, 0f));
       }
     }
   }
@@ -160,7 +121,7 @@ namespace UnityEngine
   {
   }
 
-  public abstract class StateMachineBehaviour : ScriptableObject
+  public abstract class StateMachineBehaviour : Object
   {
     public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) {
     }
@@ -175,7 +136,7 @@ namespace UnityEngine
   public sealed class Animator : Behaviour
   {
     /// <summary>How long every state plays, in seconds of game time at speed 1.</summary>
-    public static float stateLength = 0.5f;
+    const float stateLength = 0.5f;
 
     sealed class Attached
     {
@@ -199,7 +160,7 @@ namespace UnityEngine
 
     /// <summary>
     /// For the host: the behaviour gets OnStateExit only at the end of a state started by setting that
-    /// parameter to that value (a bool, int or float), as a controller's state that the parameter leads to.
+    /// parameter to that value (a bool or int), as a controller's state that the parameter leads to.
     /// </summary>
     public void AddBehaviour(StateMachineBehaviour b, string parameter, object value) {
       attached.Add(new Attached { behaviour = b, parameter = parameter, value = value });
@@ -211,11 +172,8 @@ namespace UnityEngine
     }
 
     public void SetBool(string name, bool value) { Set(name, value); }
-    public bool GetBool(string name) { return Get(name) is bool && (bool)Get(name); }
     public void SetInteger(string name, int value) { Set(name, value); }
     public int GetInteger(string name) { return Get(name) is int ? (int)Get(name) : 0; }
-    public void SetFloat(string name, float value) { Set(name, value); }
-    public float GetFloat(string name) { return Get(name) is float ? (float)Get(name) : 0f; }
 
     object Get(string name) {
       object v;
@@ -244,7 +202,7 @@ namespace UnityEngine
     }
 
     static bool IsDefault(object v) {
-      return (v is bool && !(bool)v) || (v is int && (int)v == 0) || (v is float && (float)v == 0f);
+      return (v is bool && !(bool)v) || (v is int && (int)v == 0);
     }
 
     internal void Tick(float dt) {
@@ -295,11 +253,8 @@ namespace UnityEngine
 
   public sealed class BoxCollider2D : Collider2D
   {
-    private Vector2 sizeField = new Vector2(1f, 1f);
-
     public Vector2 size {
-      get { return sizeField; }
-      set { sizeField = value; }
+      get { return new Vector2(1f, 1f); }
     }
   }
 

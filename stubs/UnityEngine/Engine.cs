@@ -13,7 +13,7 @@ namespace UnityEngine
   public static class EngineHost
   {
     /// <summary>The fixed time of one frame, in seconds.</summary>
-    public static float deltaTime = 0.02f;
+    internal const float deltaTime = 0.02f;
 
     /// <summary>Every error logged (Debug.LogError and exceptions thrown inside engine messages).</summary>
     public static readonly List<string> errors = new List<string>();
@@ -57,7 +57,7 @@ namespace UnityEngine
     }
 
     /// <summary>Turns a root GameObject into a prefab asset (see CreatePrefab).</summary>
-    public static void MarkPrefab(GameObject go) {
+    internal static void MarkPrefab(GameObject go) {
       go.transform.parent = null;
       go.isPrefab = true;
       go.RefreshActiveState();
@@ -67,7 +67,7 @@ namespace UnityEngine
     /// Runs the builder as a scene load does: Awake and OnEnable of everything it creates wait until
     /// it has returned, so the fields it sets are in place first.
     /// </summary>
-    public static void Build(Action build) {
+    internal static void Build(Action build) {
       building++;
       try {
         build();
@@ -89,8 +89,6 @@ namespace UnityEngine
     public static void Step() {
       frame++;
       time += deltaTime;
-      Time.time = (float)time;
-      Time.deltaTime = deltaTime;
 
       foreach (MonoBehaviour mb in LiveBehaviours())
         if (mb.InScene && mb.enabled && mb.awoken && !mb.started) {
@@ -139,8 +137,6 @@ namespace UnityEngine
       Resources.Clear();
       frame = 0;
       time = 0;
-      Time.time = 0f;
-      Time.deltaTime = deltaTime;
       Camera.mainField = null;
       QualitySettings.level = 0;
       Application.loadedLevelName = "";
@@ -178,9 +174,9 @@ namespace UnityEngine
       co.Tick();
     }
 
-    internal static void StopCoroutinesOf(MonoBehaviour mb, Predicate<Coroutine> match) {
+    internal static void StopCoroutinesOf(MonoBehaviour mb) {
       foreach (Coroutine co in coroutines)
-        if (ReferenceEquals(co.owner, mb) && (match == null || match(co))) co.finished = true;
+        if (ReferenceEquals(co.owner, mb)) co.finished = true;
     }
 
     // ---- destroy ----
@@ -222,7 +218,7 @@ namespace UnityEngine
           foreach (Component c in x.components) {
             c.destroyed = true;
             MonoBehaviour mb = c as MonoBehaviour;
-            if (mb != null) StopCoroutinesOf(mb, null);
+            if (mb != null) StopCoroutinesOf(mb);
           }
           objects.Remove(x);
         }
@@ -242,7 +238,7 @@ namespace UnityEngine
             Messages.Send(mb, "OnDisable");
           }
           if (mb.awoken) Messages.Send(mb, "OnDestroy");
-          StopCoroutinesOf(mb, null);
+          StopCoroutinesOf(mb);
         }
         if (comp.gameObject != null) comp.gameObject.components.Remove(comp);
       }
@@ -288,15 +284,9 @@ namespace UnityEngine
     }
   }
 
-  public class YieldInstruction
-  {
-  }
-
-  public sealed class Coroutine : YieldInstruction
+  public sealed class Coroutine
   {
     internal readonly MonoBehaviour owner;
-    internal readonly IEnumerator root;
-    internal readonly string methodName;
     internal bool finished;
     readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
     object wait;
@@ -305,10 +295,8 @@ namespace UnityEngine
     double resumeTime;
     Coroutine waiter;
 
-    internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName) {
+    internal Coroutine(MonoBehaviour owner, IEnumerator routine) {
       this.owner = owner;
-      root = routine;
-      this.methodName = methodName;
       stack.Push(routine);
     }
 
@@ -375,7 +363,7 @@ namespace UnityEngine
     }
   }
 
-  public sealed class WaitForSeconds : YieldInstruction
+  public sealed class WaitForSeconds
   {
     internal readonly float seconds;
 
@@ -393,7 +381,7 @@ namespace UnityEngine
     }
   }
 
-  public class AsyncOperation : YieldInstruction
+  public class AsyncOperation
   {
     internal string sceneName;
     internal bool isDoneField;
@@ -407,19 +395,14 @@ namespace UnityEngine
 
   public static class Time
   {
-    public static float deltaTime { get; internal set; } = 0.02f;
-    public static float time { get; internal set; }
+    public static float deltaTime {
+      get { return EngineHost.deltaTime; }
+    }
   }
 
   public enum SystemLanguage
   {
-    Afrikaans = 0, Arabic = 1, Basque = 2, Belarusian = 3, Bulgarian = 4, Catalan = 5, Chinese = 6, Czech = 7,
-    Danish = 8, Dutch = 9, English = 10, Estonian = 11, Faroese = 12, Finnish = 13, French = 14, German = 15,
-    Greek = 16, Hebrew = 17, Hungarian = 18, Icelandic = 19, Indonesian = 20, Italian = 21, Japanese = 22,
-    Korean = 23, Latvian = 24, Lithuanian = 25, Norwegian = 26, Polish = 27, Portuguese = 28, Romanian = 29,
-    Russian = 30, SerboCroatian = 31, Slovak = 32, Slovenian = 33, Spanish = 34, Swedish = 35, Thai = 36,
-    Turkish = 37, Ukrainian = 38, Vietnamese = 39, ChineseSimplified = 40, ChineseTraditional = 41,
-    Unknown = 42
+    English = 10, Russian = 30
   }
 
   public static class Application
@@ -523,7 +506,6 @@ namespace UnityEngine
 
   public enum KeyCode
   {
-    None = 0,
     Escape = 27
   }
 
@@ -546,12 +528,8 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-  public static class SceneManager
+  internal class NamespaceMarker
   {
-    /// <summary>Loads the registered scene at the end of this frame, as Unity does on the next frame.</summary>
-    public static void LoadScene(string sceneName) {
-      EngineHost.QueueLoad(sceneName);
-    }
   }
 }
 

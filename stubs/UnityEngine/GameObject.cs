@@ -18,22 +18,11 @@ namespace UnityEngine
     [NoClone] internal bool lastActive;
     [NoClone] internal bool registered;
 
-    public GameObject() : this("New Game Object") {
-    }
-
-    public GameObject(string name) : this(name, new Type[0]) {
-    }
-
-    public GameObject(string name, params Type[] components) {
+    public GameObject(string name) {
       this.name = name;
-      Type tt = typeof(Transform);
-      foreach (Type t in components)
-        if (typeof(RectTransform).IsAssignableFrom(t)) tt = t;
-      SetTransform((Transform)Cloner.CreateBlank(tt));
+      SetTransform(new Transform());
       EngineHost.RegisterTree(this);
       lastActive = EngineHost.building == 0 && activeInHierarchy;
-      foreach (Type t in components)
-        if (!typeof(Transform).IsAssignableFrom(t)) AddComponent(t);
     }
 
     // A GameObject outside the registry, with its transform only (Instantiate fills it).
@@ -152,10 +141,6 @@ namespace UnityEngine
       return list.ToArray();
     }
 
-    public T GetComponentInChildren<T>() {
-      return GetComponentInChildren<T>(false);
-    }
-
     public T GetComponentInChildren<T>(bool includeInactive) {
       T[] all = GetComponentsInChildren<T>(includeInactive);
       return all.Length > 0 ? all[0] : default(T);
@@ -180,7 +165,7 @@ namespace UnityEngine
         CollectInChildren(child.gameObject, includeInactive, list);
     }
 
-    public T GetComponentInParent<T>() {
+    internal T GetComponentInParent<T>() {
       for (Transform t = transformField; t != null; t = t.parentField) {
         if (!t.gameObject.ActiveChain) continue;
         T c = t.gameObject.GetComponent<T>();
@@ -192,19 +177,15 @@ namespace UnityEngine
     // ---- messages ----
 
     public void SendMessage(string methodName) {
-      SendMessage(methodName, null);
-    }
-
-    public void SendMessage(string methodName, object value) {
       if (destroyed || !activeInHierarchy) return;
       bool received = false;
       foreach (Component c in components.ToArray()) {
         MonoBehaviour mb = c as MonoBehaviour;
         if (mb == null || mb.destroyed) continue;
-        MethodInfo m = Messages.FindForSend(mb.GetType(), methodName, value);
+        MethodInfo m = Messages.FindForSend(mb.GetType(), methodName);
         if (m == null) continue;
         received = true;
-        object[] args = m.GetParameters().Length == 0 ? null : new object[] { value };
+        object[] args = m.GetParameters().Length == 0 ? null : new object[] { null };
         Messages.Invoke(mb, m, args);
       }
       if (!received)
@@ -255,10 +236,6 @@ namespace UnityEngine
     public T GetComponentInParent<T>() {
       return gameObjectField == null ? default(T) : gameObjectField.GetComponentInParent<T>();
     }
-
-    public void SendMessage(string methodName) {
-      if (gameObjectField != null) gameObjectField.SendMessage(methodName);
-    }
   }
 
   public class Behaviour : Component
@@ -307,7 +284,7 @@ namespace UnityEngine
         enableState = false;
         Messages.Send(this, "OnDisable");
       }
-      EngineHost.StopCoroutinesOf(this, null);
+      EngineHost.StopCoroutinesOf(this);
     }
 
     internal void OnEnabledChanged() {
@@ -330,7 +307,7 @@ namespace UnityEngine
                        (gameObjectField == null ? "" : gameObjectField.name) + "' is inactive!");
         return null;
       }
-      Coroutine co = new Coroutine(this, routine, null);
+      Coroutine co = new Coroutine(this, routine);
       EngineHost.AddCoroutine(co);
       return co;
     }
@@ -347,25 +324,13 @@ namespace UnityEngine
         return null;
       }
       System.Collections.IEnumerator routine = (System.Collections.IEnumerator)m.Invoke(this, null);
-      Coroutine co = new Coroutine(this, routine, methodName);
+      Coroutine co = new Coroutine(this, routine);
       EngineHost.AddCoroutine(co);
       return co;
     }
 
-    public void StopCoroutine(Coroutine routine) {
-      if (routine != null) routine.finished = true;
-    }
-
-    public void StopCoroutine(System.Collections.IEnumerator routine) {
-      EngineHost.StopCoroutinesOf(this, co => co.root == routine);
-    }
-
-    public void StopCoroutine(string methodName) {
-      EngineHost.StopCoroutinesOf(this, co => co.methodName == methodName);
-    }
-
     public void StopAllCoroutines() {
-      EngineHost.StopCoroutinesOf(this, null);
+      EngineHost.StopCoroutinesOf(this);
     }
   }
 
@@ -397,18 +362,17 @@ namespace UnityEngine
       return m;
     }
 
-    public static MethodInfo FindForSend(Type type, string name, object value) {
+    // The parameterless method, else one that takes an object (given null).
+    public static MethodInfo FindForSend(Type type, string name) {
       MethodInfo m = Find(type, name);
-      if (m != null && value == null) return m;
+      if (m != null) return m;
       for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
         foreach (MethodInfo mi in t.GetMethods(Flags)) {
           if (mi.Name != name || mi.IsGenericMethodDefinition) continue;
           ParameterInfo[] ps = mi.GetParameters();
-          if (ps.Length == 1 && (value == null ? !ps[0].ParameterType.IsValueType
-                                               : ps[0].ParameterType.IsInstanceOfType(value)))
-            return mi;
+          if (ps.Length == 1 && !ps[0].ParameterType.IsValueType) return mi;
         }
-      return m;
+      return null;
     }
 
     public static void Send(MonoBehaviour mb, string name) {

@@ -17,33 +17,7 @@ namespace UnityEngine
     public static Vector2 zero { get { return new Vector2(0f, 0f); } }
     public static Vector2 up { get { return new Vector2(0f, 1f); } }
 
-    public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-    public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-    public static Vector2 operator -(Vector2 a) { return new Vector2(-a.x, -a.y); }
-    public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-    public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
-    public static Vector2 operator /(Vector2 a, float d) { return new Vector2(a.x / d, a.y / d); }
-
-    // Unity compares with a tolerance (squared distance below 1e-10).
-    public static bool operator ==(Vector2 a, Vector2 b) {
-      float dx = a.x - b.x, dy = a.y - b.y;
-      return dx * dx + dy * dy < 9.99999944E-11f;
-    }
-
-    public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
-
-    public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
     public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-
-    public override bool Equals(object other) {
-      if (!(other is Vector2)) return false;
-      Vector2 o = (Vector2)other;
-      return x.Equals(o.x) && y.Equals(o.y);
-    }
-
-    public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2); }
-
-    public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
   }
 
   public struct Vector3
@@ -60,16 +34,8 @@ namespace UnityEngine
 
     public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
     public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } }
-    public static Vector3 up { get { return new Vector3(0f, 1f, 0f); } }
 
-    public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
-
-    public Vector3 normalized {
-      get {
-        float m = magnitude;
-        return m > 1E-05f ? this / m : zero;
-      }
-    }
+    internal float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
 
     public static float Distance(Vector3 a, Vector3 b) {
       return (a - b).magnitude;
@@ -79,41 +45,16 @@ namespace UnityEngine
       Vector3 d = target - current;
       float m = d.magnitude;
       if (m <= maxDistanceDelta || m == 0f) return target;
-      return current + d / m * maxDistanceDelta;
-    }
-
-    public static Vector3 Lerp(Vector3 a, Vector3 b, float t) {
-      t = Mathf.Clamp01(t);
-      return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
+      Vector3 u = d / m;
+      return current + new Vector3(u.x * maxDistanceDelta, u.y * maxDistanceDelta, u.z * maxDistanceDelta);
     }
 
     public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
     public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-    public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
-    public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-    public static Vector3 operator *(float d, Vector3 a) { return new Vector3(a.x * d, a.y * d, a.z * d); }
     public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
-
-    // Unity compares with a tolerance (squared distance below 1e-10).
-    public static bool operator ==(Vector3 a, Vector3 b) {
-      float dx = a.x - b.x, dy = a.y - b.y, dz = a.z - b.z;
-      return dx * dx + dy * dy + dz * dz < 9.99999944E-11f;
-    }
-
-    public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
-
-    public override bool Equals(object other) {
-      if (!(other is Vector3)) return false;
-      Vector3 o = (Vector3)other;
-      return x.Equals(o.x) && y.Equals(o.y) && z.Equals(o.z);
-    }
-
-    public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2); }
-
-    public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
   }
 
-  public struct Quaternion
+  internal struct Quaternion
   {
     public float x;
     public float y;
@@ -163,7 +104,6 @@ namespace UnityEngine
         }
         return new Vector3(Deg(ax), Deg(ay), Deg(az));
       }
-      set { this = Euler(value); }
     }
 
     static float Deg(double rad) {
@@ -198,8 +138,6 @@ namespace UnityEngine
         (xy + wz) * v.x + (1f - (xx + zz)) * v.y + (yz - wx) * v.z,
         (xz - wy) * v.x + (yz + wx) * v.y + (1f - (xx + yy)) * v.z);
     }
-
-    public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
   }
 
   public struct Color
@@ -220,35 +158,18 @@ namespace UnityEngine
     }
 
     public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
-    public static Color black { get { return new Color(0f, 0f, 0f, 1f); } }
-    public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
-
-    public static bool operator ==(Color x, Color y) {
-      return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a;
-    }
-
-    public static bool operator !=(Color x, Color y) { return !(x == y); }
-
-    public override bool Equals(object other) {
-      return other is Color && this == (Color)other;
-    }
-
-    public override int GetHashCode() { return r.GetHashCode() ^ (g.GetHashCode() << 2) ^ (b.GetHashCode() >> 2) ^ (a.GetHashCode() >> 1); }
-
-    public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
   }
 
   public struct Bounds
   {
-    public Vector3 center;
-    public Vector3 extents;
+    Vector3 center;
+    Vector3 extents;
 
-    public Bounds(Vector3 center, Vector3 size) {
+    internal Bounds(Vector3 center, Vector3 extents) {
       this.center = center;
-      extents = size * 0.5f;
+      this.extents = extents;
     }
 
-    public Vector3 size { get { return extents * 2f; } }
     public Vector3 min { get { return center - extents; } }
     public Vector3 max { get { return center + extents; } }
   }
@@ -264,9 +185,7 @@ namespace UnityEngine
     public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
     // Halves go to the even number, as in Unity.
     public static int RoundToInt(float f) { return (int)Math.Round(f); }
-    public static float Max(float a, float b) { return a > b ? a : b; }
     public static int Max(int a, int b) { return a > b ? a : b; }
-    public static float Min(float a, float b) { return a < b ? a : b; }
     public static int Min(int a, int b) { return a < b ? a : b; }
 
     public static float Clamp(float value, float min, float max) {

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (not the engine itself): UnityEngine.Object, ScriptableObject,
+// Stand-in for the Unity engine (not the engine itself): UnityEngine.Object,
 // Instantiate (cloning with references remapped into the clone), Destroy (at the end of the frame)
 // and the serialization attributes.
 using System;
@@ -42,10 +42,6 @@ namespace UnityEngine
       return !(a == b);
     }
 
-    public static implicit operator bool(Object o) {
-      return !IsNull(o);
-    }
-
     public override bool Equals(object other) {
       if (other != null && !(other is Object)) return false;
       return this == (Object)other;
@@ -53,10 +49,6 @@ namespace UnityEngine
 
     public override int GetHashCode() {
       return RuntimeHelpers.GetHashCode(this);
-    }
-
-    public override string ToString() {
-      return name + " (" + GetType().FullName + ")";
     }
 
     // ---- Instantiate ----
@@ -83,10 +75,6 @@ namespace UnityEngine
     }
   }
 
-  public class ScriptableObject : Object
-  {
-  }
-
   /// <summary>Marks engine fields that Instantiate must not copy (ownership and life state).</summary>
   [AttributeUsage(AttributeTargets.Field)]
   internal sealed class NoCloneAttribute : Attribute
@@ -101,8 +89,7 @@ namespace UnityEngine
   [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
   public class HeaderAttribute : Attribute
   {
-    public readonly string header;
-    public HeaderAttribute(string header) { this.header = header; }
+    public HeaderAttribute(string header) { }
   }
 
   /// <summary>
@@ -241,7 +228,6 @@ namespace UnityEngine
         foreach (object e in src) copy.Add(CloneValue(e, map, depth + 1));
         return copy;
       }
-      if (v is Events.UnityEventBase) return ((Events.UnityEventBase)v).CloneFor(map);
       if (v is IDictionary && t.IsGenericType && t.GetGenericTypeDefinition() == typeof(Dictionary<,>))
         return Activator.CreateInstance(t, v);
       if (t.IsValueType) return v;

@@ -1,11 +1,10 @@
 // Stand-in for the Unity engine (not the engine itself): Transform as a real hierarchy with local
 // and world position, rotation and scale, and RectTransform.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-  public class Transform : Component, IEnumerable
+  public class Transform : Component
   {
     [NoClone] internal Transform parentField;
     [NoClone] internal readonly List<Transform> children = new List<Transform>();
@@ -18,12 +17,8 @@ namespace UnityEngine
       set { SetParent(value); }
     }
 
-    public void SetParent(Transform newParent) {
-      SetParent(newParent, true);
-    }
-
     // Unity keeps the world position, rotation and scale by default.
-    public void SetParent(Transform newParent, bool worldPositionStays) {
+    public void SetParent(Transform newParent) {
       if (ReferenceEquals(newParent, parentField)) return;
       for (Transform t = newParent; t != null; t = t.parentField)
         if (ReferenceEquals(t, this)) {
@@ -34,12 +29,10 @@ namespace UnityEngine
       Quaternion rot = rotation;
       Vector3 scale = lossyScale;
       AttachTo(newParent);
-      if (worldPositionStays) {
-        rotation = rot;
-        position = pos;
-        Vector3 ps = parentField == null ? Vector3.one : parentField.lossyScale;
-        localScaleField = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
-      }
+      rotation = rot;
+      position = pos;
+      Vector3 ps = parentField == null ? Vector3.one : parentField.lossyScale;
+      localScaleField = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
       if (gameObject != null) gameObject.RefreshActiveState();
     }
 
@@ -75,24 +68,11 @@ namespace UnityEngine
       get { return children.Count; }
     }
 
-    public Transform GetChild(int index) {
-      return children[index];
-    }
-
-    public IEnumerator GetEnumerator() {
-      return new List<Transform>(children).GetEnumerator();
-    }
-
     // ---- local values ----
 
     public Vector3 localPosition {
       get { return localPositionField; }
       set { localPositionField = value; }
-    }
-
-    public Quaternion localRotation {
-      get { return localRotationField; }
-      set { localRotationField = value; }
     }
 
     public Vector3 localScale {
@@ -112,7 +92,7 @@ namespace UnityEngine
       set { localPositionField = parentField == null ? value : parentField.InverseTransformPoint(value); }
     }
 
-    public Quaternion rotation {
+    internal Quaternion rotation {
       get { return parentField == null ? localRotationField : parentField.rotation * localRotationField; }
       set { localRotationField = parentField == null ? value : Quaternion.Inverse(parentField.rotation) * value; }
     }

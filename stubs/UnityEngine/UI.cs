@@ -1,20 +1,17 @@
-// Stand-in for the Unity engine (not the engine itself): the UI components (UnityEngine.UI) and
-// UnityEvent. Nothing is drawn or laid out: the components keep the values set on them; a Button's
-// onClick is a real event.
+// Stand-in for the Unity engine (not the engine itself): the UI components (UnityEngine.UI).
+// Nothing is drawn or laid out: the components keep the values set on them.
 using System;
-using System.Collections.Generic;
-using UnityEngine.Events;
 
 namespace UnityEngine.EventSystems
 {
-  public class UIBehaviour : MonoBehaviour
+  internal class NamespaceMarker
   {
   }
 }
 
 namespace UnityEngine.UI
 {
-  public class Graphic : EventSystems.UIBehaviour
+  public class Graphic : MonoBehaviour
   {
     private Color colorField = Color.white;
 
@@ -59,81 +56,22 @@ namespace UnityEngine.UI
     }
   }
 
-  public class Selectable : EventSystems.UIBehaviour
+  public class Selectable : MonoBehaviour
   {
-    private Image imageField;
-
-    /// <summary>The target image: the one set, else the Image beside it.</summary>
+    /// <summary>The target image: the Image beside it.</summary>
     public Image image {
-      get { return imageField != null ? imageField : GetComponent<Image>(); }
-      set { imageField = value; }
+      get { return GetComponent<Image>(); }
     }
   }
 
   public class Button : Selectable
   {
-    public class ButtonClickedEvent : UnityEvent
-    {
-    }
-
-    private ButtonClickedEvent onClickField = new ButtonClickedEvent();
-
-    public ButtonClickedEvent onClick {
-      get { return onClickField; }
-      set { onClickField = value; }
-    }
   }
 
   /// <summary>Lays nothing out.</summary>
-  public class ContentSizeFitter : EventSystems.UIBehaviour
+  public class ContentSizeFitter : MonoBehaviour
   {
     public void SetLayoutVertical() {
-    }
-  }
-}
-
-namespace UnityEngine.Events
-{
-  public delegate void UnityAction();
-
-  public abstract class UnityEventBase
-  {
-    // A copy for a clone: listeners whose target is an object inside the cloned hierarchy are bound
-    // to the clone's counterpart.
-    internal abstract UnityEventBase CloneFor(Dictionary<Object, Object> map);
-  }
-
-  public class UnityEvent : UnityEventBase
-  {
-    private readonly List<UnityAction> listeners = new List<UnityAction>();
-
-    public void AddListener(UnityAction call) {
-      listeners.Add(call);
-    }
-
-    public void RemoveListener(UnityAction call) {
-      listeners.Remove(call);
-    }
-
-    public void RemoveAllListeners() {
-      listeners.Clear();
-    }
-
-    public void Invoke() {
-      foreach (UnityAction a in listeners.ToArray()) a();
-    }
-
-    internal override UnityEventBase CloneFor(Dictionary<Object, Object> map) {
-      UnityEvent copy = (UnityEvent)Activator.CreateInstance(GetType(), true);
-      foreach (UnityAction a in listeners) {
-        Object target = a.Target as Object;
-        Object mapped;
-        if (!ReferenceEquals(target, null) && map.TryGetValue(target, out mapped))
-          copy.listeners.Add((UnityAction)Delegate.CreateDelegate(typeof(UnityAction), mapped, a.Method));
-        else
-          copy.listeners.Add(a);
-      }
-      return copy;
     }
   }
 }
