@@ -47,19 +47,6 @@ public class TQManager : IManager
         playerDictionary = new TQPlayerDictionary();
         findsDictionary = new TQFindsDictionary();
 
-        if (questController == null)
-        {
-            questController = GetComponent<TQController>();
-        }
-        if (questController == null)
-        {
-            questController = gameObject.AddComponent<TQController>();
-        }
-        if (bookAnimation == null)
-        {
-            bookAnimation = GetComponentInChildren<TQOpeningBookAnimation>(true);
-        }
-
         quest = null;
         isActiveQuest = false;
 
@@ -102,14 +89,7 @@ public class TQManager : IManager
             quest.StartQuest();
         }
 
-        if (bookAnimation != null)
-        {
-            bookAnimation.OpenBook();
-        }
-        else
-        {
-            ScreenManager.Instance.OpenScreen(ScreenManager.Instance.tqScreen);
-        }
+        bookAnimation.OpenBook();
     }
 
     /// <summary>
@@ -118,14 +98,6 @@ public class TQManager : IManager
     public void CloseBook()
     {
         isActiveQuest = false;
-        if (bookAnimation != null)
-        {
-            bookAnimation.CloseBook(null);
-        }
-        else
-        {
-            ScreenManager.Instance.OpenScreen(ScreenManager.Instance.villageScreen);
-            ScreenManager.Instance.tqScreen.DestroyQuestView();
-        }
+        bookAnimation.CloseBook(null);
     }
 }

@@ -37,7 +37,13 @@ public class SceneJoinsTests {
   [Fact]
   public void ATapOnATrollsFigureSelectsIt() {
     OnMap();
+    // Only the selected troll stands in the village: the scout walks out, then the finder is selected.
     ITroll scout = TrollsManager.Instance.scout;
+    Slot(scout).OnMouseDown();
+    Play.Frames(5);
+    Play.Tap(MapManager.Instance.sectorsStructure.GetNeighbours(scout.walker.sector).Select(s => Play.Icon<ActionGo>(s)).First(i => i != null));
+    Slot(TrollsManager.Instance.finder).OnMouseDown();
+    Play.Frames(5);
     Assert.False(scout.walker.isSelected);
     Tap(scout.walker.GetView());
     Assert.True(scout.walker.isSelected);
@@ -107,7 +113,7 @@ public class SceneJoinsTests {
     float most = 0;
     for (int i = 0; i < 100; i++) {
       Play.Frames(1);
-      most = Mathf.Max(most, Vector3.Distance(rest, camera.localPosition));
+      most = System.Math.Max(most, Vector3.Distance(rest, camera.localPosition));
     }
     Assert.True(most > 0.2f);
     Assert.Equal(rest, camera.localPosition);
