@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// The citizen page of a living house: the troll's properties, perks, hunger and bag.
@@ -13,6 +14,13 @@ public class BuildingCitizenBlock : MonoBehaviour
   /// Optional: the bought larger bag.
   /// </summary>
   [SerializeField] CitizenDonateView donate;
+  /// <summary>
+  /// Shown while the troll is dead: the labels of how it comes back and the dialog's button that
+  /// brings it back at the cost of the house's level.
+  /// </summary>
+  [SerializeField] GameObject dead;
+  [SerializeField] Text dead1;
+  [SerializeField] Text dead2;
 
   public ITroll troll { get; private set; }
 
@@ -38,6 +46,10 @@ public class BuildingCitizenBlock : MonoBehaviour
     perks.UpdateView();
     hunger.UpdateView();
     if (donate != null) donate.UpdateView();
+    dead.SetActive(troll.parameters.isDead);
+    bool isHard = DifficultManager.Instance.difLevel.isResurrectWithDelevelingOnly;
+    dead1.text = LSM.S(isHard ? LocalStrings.LABEL_GriblerIsDeadHard1 : LocalStrings.LABEL_GriblerIsDead1);
+    dead2.text = LSM.S(isHard ? LocalStrings.LABEL_GriblerIsDeadHard2 : LocalStrings.LABEL_GriblerIsDead2);
   }
 
   public void OpenInventory() {

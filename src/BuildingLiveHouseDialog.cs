@@ -98,6 +98,25 @@ public class BuildingLiveHouseDialog : BuildingScreenDialog {
         }
     }
 
+    /// <summary>
+    /// The dead citizen's button. On Hard the troll comes back only this way, once the player
+    /// accepts; elsewhere it comes back at the week's turn, and at once only with premium.
+    /// </summary>
+    public void ResurrectWithDelevel() {
+        if (DifficultManager.Instance.difLevel.isResurrectWithDelevelingOnly) {
+            ScreenManager.Instance.interfaceBlock.OpenModalDialog(LSM.S(LocalStrings.MESSAGE_AskAcceptOnDelevel_h), LSM.S(LocalStrings.MESSAGE_AskAcceptOnDelevel_d), Resurrect, true);
+        }else if (DonateManager.Instance.IsAnyDonatePurchaseOfflineCheck()) {
+            ScreenManager.Instance.interfaceBlock.OpenModalDialog(LSM.S(LocalStrings.MESSAGE_OnDeLevelButtonOpenPremium_h), LSM.S(LocalStrings.MESSAGE_OnDeLevelButtonOpenPremium_d), Resurrect, true);
+        }else {
+            ScreenManager.Instance.interfaceBlock.OpenModalDialog(LSM.S(LocalStrings.MESSAGE_OnDeLevelButtonOpenNoPremium_h), LSM.S(LocalStrings.MESSAGE_OnDeLevelButtonOpenNoPremium_d));
+        }
+    }
+
+    private void Resurrect() {
+        building.livingRoom.Resurrect(true);
+        UpdateView();
+    }
+
     public override void Initialize() {
         citizen.Initialize(building);
         info.Initialize(building);

@@ -1,17 +1,24 @@
 using UnityEngine;
 
 /// <summary>
-/// The princess's house takes no finds: its level is raised only by the village's cinema, so it
-/// stands at max level from the start (IsMaxLevel holds past maxLevel too) and every cell of its
-/// upgrade page is blocked.
+/// The princess's house: one level for each level of the princess (her stats have four entries,
+/// levels 0 to 3). At level 0 it is not built yet and its dialog opens on the upgrade page.
 /// </summary>
 public class BuildingUpgradePrincess : IBuildingUpgrade {
 
 	public override void Initialize (Building building) {
-		maxLevel = 0;
+		maxLevel = 3;
 
 		this.building = building;
 
-		upgradeRequirements = new FindKinds[0, 3];
+		InitializeUpgradeArray ();
+	}
+
+	private void InitializeUpgradeArray(){
+		upgradeRequirements = new FindKinds[,] {
+			{FindKinds.Board, FindKinds.Glass, FindKinds.GoldBar},
+			{FindKinds.IronBar, FindKinds.Glass, FindKinds.Pearl},
+			{FindKinds.Sapphire, FindKinds.GoldBar, FindKinds.Quartz}
+		};
 	}
 }

@@ -35,6 +35,11 @@ public abstract class IWalkPlace {
   /// </summary>
   private Action AfterAnimation;
 
+  /// <summary>
+  /// Set while the view still plays a change.
+  /// </summary>
+  private bool isWaitingForView;
+
   public IWalkPlace() {
   }
 
@@ -108,10 +113,12 @@ public abstract class IWalkPlace {
   }
 
   /// <summary>
-  /// Without a change, or without a visible view to play it, after runs at once.
+  /// A change, or a call while the view still plays an earlier one, waits for a visible view;
+  /// otherwise after runs at once.
   /// </summary>
   private void WaitForView(bool isChanged, Action after) {
-    if (isChanged && sector.view != null && sector.view.gameObject.activeInHierarchy) {
+    if ((isChanged || isWaitingForView) && sector.view != null && sector.view.gameObject.activeInHierarchy) {
+      isWaitingForView = true;
       AfterAnimation = after;
     } else if (after != null) {
       after();
@@ -121,6 +128,7 @@ public abstract class IWalkPlace {
   public void DoActionAfterAnimation() {
     Action after = AfterAnimation;
     AfterAnimation = null;
+    isWaitingForView = false;
     if (after != null) {
       after();
     }

@@ -3,6 +3,7 @@
 /// view then plays its death (StormViewAnimation reads live 3 down to 0).
 /// </summary>
 public class SectorStorm {
+  private const int liveMax = 3;
 
   private Sector sector;
 
@@ -16,6 +17,15 @@ public class SectorStorm {
   public void Setup(lSector loadedSector) {
     isStorm = loadedSector.isStorm;
     live = loadedSector.stormLive;
+  }
+
+  /// <summary>
+  /// A new storm at full live, shown with its opening.
+  /// </summary>
+  public void StartStorm() {
+    isStorm = true;
+    live = liveMax;
+    sector.view.ShowStorm();
   }
 
   public void Hurt() {

@@ -92,6 +92,10 @@ public class SectorView : MonoBehaviour {
     return torch;
   }
 
+  public void ShowStorm() {
+    storm.ShowStorm();
+  }
+
   public Vector3 GetLocalPosition() {
     return transform.localPosition;
   }

@@ -72,6 +72,18 @@ public class SectorsStructure : MonoBehaviour {
     }
   }
 
+  /// <summary>
+  /// A storm starts over one random sector that the trolls can see and nobody stands on, the
+  /// village aside.
+  /// </summary>
+  public void StartStorm() {
+    List<Sector> free = GetAllSectors().FindAll(s => s.walkPlace.walker == null && !s.walkPlace.IsFog()
+      && !s.storm.isStorm && s.surface.surfaceType != SurfaceTypes.Village);
+    if (free.Count > 0) {
+      free[Random.Range(0, free.Count)].storm.StartStorm();
+    }
+  }
+
   public void SetupResources(IDictionary<SurfaceTypes, int[,]> resources) {
     MapManager.Instance.sectorStructureBuilder.SetupResources(map, resources);
   }

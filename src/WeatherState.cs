@@ -19,6 +19,12 @@ public class WeatherState {
             {
                 AggravateWeather();
             }
+
+            // Storm weather brings a storm over the map every turn.
+            if (weatherType == WeatherTypes.Storm)
+            {
+                MapManager.Instance.sectorsStructure.StartStorm();
+            }
         }
     }
 

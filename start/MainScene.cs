@@ -105,7 +105,7 @@ public static class MainScene {
       { "buildingMarket", typeof(BuildingMarketDialog), new[] { typeof(BuildingUpgradeMarket), typeof(BuildingMarketLogic) } , BuildingTypes.MARKET },
       { "buildingWall", typeof(BuildingWallDialog), new[] { typeof(BuildingUpgradeWall) } , BuildingTypes.WALL },
       { "buildingTree", typeof(BuildingTreeDialog), new[] { typeof(BuildingUpgradeTree) } , BuildingTypes.TREE },
-      { "buildingPrincess", typeof(BuildingPrincessDialog), new[] { typeof(BuildingUpgradePrincess), typeof(BuildingPrincessRoom) } , BuildingTypes.PRINCESS },
+      { "buildingPrincess", typeof(BuildingPrincessDialog), new[] { typeof(BuildingUpgradePrincess), typeof(BuildingLivingRoom), typeof(BuildingPrincessRoom) } , BuildingTypes.PRINCESS },
     };
     f.SetArraySize("BuildingTreeDescriptionPage.cells", 3);
     Village village = (Village)f.Add(typeof(Village), "Village", f.GetShared<VillageScreen>().transform);
@@ -171,10 +171,10 @@ public static class MainScene {
   /// <summary>The LocalStrings keys (BUILDING_*_n and _d) of each building's name and description, in the order of BuildVillage.</summary>
   private static readonly string[] buildingTexts = { "Finder", "Warrior", "Scout", "Workshop", "Farm", "Market", "Wall", "Tree", "Princess" };
 
-  /// <summary>The bonus that each building's upgrade page shows for a level (the princess's house stands at its top level from the start and shows none).</summary>
+  /// <summary>The bonus that each building's upgrade page shows for a level.</summary>
   private static readonly Dictionary<BuildingTypes, Type> levelBonuses = new Dictionary<BuildingTypes, Type> {
     { BuildingTypes.FINDERS, typeof(LivingHouseUpgradeLevelBonus) }, { BuildingTypes.BARRACKS, typeof(LivingHouseUpgradeLevelBonus) },
-    { BuildingTypes.SCOUTS, typeof(LivingHouseUpgradeLevelBonus) }, { BuildingTypes.WORKSHOP, typeof(BuildingWorkshopBonusView) },
+    { BuildingTypes.SCOUTS, typeof(LivingHouseUpgradeLevelBonus) }, { BuildingTypes.PRINCESS, typeof(LivingHouseUpgradeLevelBonus) }, { BuildingTypes.WORKSHOP, typeof(BuildingWorkshopBonusView) },
     { BuildingTypes.FARM, typeof(BuildingFarmBonusView) }, { BuildingTypes.MARKET, typeof(BuildingMarketBonusView) },
     { BuildingTypes.WALL, typeof(BuildingWallBonusView) },
   };
@@ -296,12 +296,12 @@ public static class MainScene {
       SceneFiller.Link(panel, "currentTroll", slots[0]);
     }
     Village village = canvas.GetComponentInChildren<Village>(true) ?? managers.GetComponentInChildren<Village>(true);
-    string[] houses = { "buildingFinder", "buildingBarracks", "buildingScout" };
-    for (int i = 0; i < houses.Length; i++)
-      SceneFiller.Link(((Building)SceneFiller.Get(village, houses[i])).GetComponent<BuildingLivingRoom>(), "troll", all[i]);
-    // Each troll belongs to its house in the village (the princess to hers).
+    // Each troll belongs to its house in the village (the princess to hers), whose living room holds it.
     string[] homes = { "buildingFinder", "buildingBarracks", "buildingScout", "buildingPrincess" };
-    for (int i = 0; i < homes.Length; i++) all[i].building = (Building)SceneFiller.Get(village, homes[i]);
+    for (int i = 0; i < homes.Length; i++) {
+      all[i].building = (Building)SceneFiller.Get(village, homes[i]);
+      SceneFiller.Link(all[i].building.GetComponent<BuildingLivingRoom>(), "troll", all[i]);
+    }
   }
 
   public static IEnumerable<Type> ConcreteSubclasses(Type type) {

@@ -383,21 +383,6 @@ public class VillageTests {
   }
 
   [Fact]
-  public void ThePrincessHouseTakesNoFinds() {
-    StartAt(26);
-    BuildingPrincessDialog dialog = Open<BuildingPrincessDialog>(BuildingTypes.PRINCESS);
-    CloseMessages();
-    Assert.True(Building(BuildingTypes.PRINCESS).upgrade.IsMaxLevel());
-    Assert.All(dialog.GetComponentsInChildren<CellControllerUpgrade>(true), c => Assert.Equal(CellStates.BLOCKED, c.state));
-    dialog.ShowPrincessPage();
-    Assert.Null(dialog.GetComponentInChildren<BuildingUpgradeBlock>());
-    dialog.CloseToVillage();
-    Play.Frames(2);
-    Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
-    Play.NoErrors();
-  }
-
-  [Fact]
   public void TheCinemaUpgradesTheVillageStepByStep() {
     StartAt(0);
     new GameObject("cinema").AddComponent<BuildingUpgradeCinema>();
