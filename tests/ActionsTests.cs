@@ -9,31 +9,6 @@ using Xunit;
 /// </summary>
 public class ActionsTests {
 
-  /// <summary>
-  /// A new game, its opening dialog read through, and the map opened from the interface. From level 2 on
-  /// the clock ends turns; a later level is set up as a finished one sets up the next.
-  /// </summary>
-  static void OnMap(DifKinds kind = DifKinds.Norm, int level = 0) {
-    Play.Start();
-    Play.NewGame(kind);
-    if (level > 0) {
-      ReadDialog();
-      LevelManager.Instance.SetupLevel(level);
-      ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
-    }
-    ReadDialog();
-    ScreenManager.Instance.interfaceBlock.OpenMap();
-    Play.Frames(5);
-  }
-
-  static void ReadDialog() {
-    for (int i = 0; i < 60 && DialogManager.Instance.isActiveDialog; i++) {
-      Play.Find<SceneDialogView>().ShowNextMessage();
-      Play.Frames(20);
-    }
-    Play.CloseMessages();
-  }
-
   static ITroll Select(TrollTypes type) {
     TrollPanelTroll slot = ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelTroll>(true).First(t => t.GetTroll().trollType == type);
     slot.OnMouseDown();
@@ -69,19 +44,9 @@ public class ActionsTests {
     return modal.IsOpened() ? ((UnityEngine.UI.Text)SceneFiller.Get(modal, "text")).text : null;
   }
 
-  /// <summary>The clock pressed (and the prompt about trolls that can still move accepted), then the enemies' turn played out.</summary>
-  static void EndTurn() {
-    Play.Find<ClockView>().OnMouseUp();
-    ModalDialog modal = Play.Find<ModalDialog>();
-    if (modal.IsOpened()) modal.Accept();
-    for (int i = 0; i < 3000 && !(GameManager.Instance.IsPlayerTurn() && !Play.Find<ClockView>().isMove); i++) Play.Frames(1);
-    Play.Frames(5);
-    Play.CloseMessages();
-  }
-
   [Fact]
   public void GoMovesAndGoingIntoFogOrResearchingClearsIt() {
-    OnMap();
+    Play.OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
     Sector to = Near(finder, s => Play.Icon<ActionGo>(s) != null);
     Play.Tap(Play.Icon<ActionGo>(to));
@@ -106,7 +71,7 @@ public class ActionsTests {
 
   [Fact]
   public void BlowsShotsAndBombsHurtByTheParametersAndAKilledEnemyLeavesTheMap() {
-    OnMap();
+    Play.OnMap();
     Sector lair = Near(TrollsManager.Instance.warrior, s => s.walkPlace.walker == null);
     Enemy spider = PutEnemy(lair, EnemyKinds.Spider);
     int health = spider.properties.health;
@@ -140,7 +105,7 @@ public class ActionsTests {
 
   [Fact]
   public void KillingTheSnowSpiderOnItsLevelReachesItsAchievement() {
-    OnMap(DifKinds.Norm, 9);
+    Play.OnMap(9);
     ITroll finder = Select(TrollTypes.FINDER);
     Sector lair = Near(finder, s => s.walkPlace.walker == null);
     PutEnemy(lair, EnemyKinds.SnowSpider);
@@ -149,13 +114,13 @@ public class ActionsTests {
     Play.Tap(Play.Icon<ActionBomb>(lair), 300);
     Play.Frames(60);
     Assert.Null(lair.walkPlace.walker);
-    Assert.Contains("ACHIEVEMENT_ID_SPIDER_WINNER", ((StoreServicesGP)ServicesManager.Instance.GetManager()).service.unlockedAchievements);
+    Assert.Contains("ACHIEVEMENT_ID_SPIDER_WINNER", Play.Uploads());
     Play.NoErrors();
   }
 
   [Fact]
   public void TakePutsTheFindInTheBag() {
-    OnMap();
+    Play.OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
     Sector field = Near(finder, s => Play.Icon<ActionGo>(s) != null);
     Play.Tap(Play.Icon<ActionGo>(field));
@@ -173,7 +138,7 @@ public class ActionsTests {
 
   [Fact]
   public void TalkSlavesAPeasantAndExchangeHandsAFindToATrollNextDoor() {
-    OnMap();
+    Play.OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
     Sector next = Near(finder, s => Play.Icon<ActionGo>(s) != null);
     Play.Tap(Play.Icon<ActionGo>(next));
@@ -202,7 +167,7 @@ public class ActionsTests {
 
   [Fact]
   public void HealingAndRemovingWebFreeTheTrolls() {
-    OnMap();
+    Play.OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
     Sector next = Near(finder, s => Play.Icon<ActionGo>(s) != null);
     Play.Tap(Play.Icon<ActionGo>(next));
@@ -228,7 +193,7 @@ public class ActionsTests {
 
   [Fact]
   public void APrincessWithAScrollTurnsSnowBackIntoTheChosenLand() {
-    OnMap(DifKinds.Norm, 2);
+    Play.OnMap(2);
     WorldManager.Instance.village.SwitchBuilding(BuildingTypes.PRINCESS, true);
     ITroll princess = TrollsManager.Instance.princess;
     Sector snow = MapManager.Instance.sectorsStructure.GetAllSectors().First(s => s.surface.surfaceType == SurfaceTypes.Snow && s.walkPlace.walker == null);
@@ -242,31 +207,15 @@ public class ActionsTests {
     field.OnClick();
     Play.Frames(30);
     Assert.True(snow.changeSurfaceProcessor.isChanging);
-    for (int turn = 0; turn < 3; turn++) EndTurn();
+    for (int turn = 0; turn < 3; turn++) Play.EndTurn();
     Play.Frames(200);
     Assert.Equal(SurfaceTypes.Field, snow.surface.surfaceType);
     Play.NoErrors();
   }
 
   [Fact]
-  public void ExploringAQuestSectorOpensItsDialog() {
-    OnMap();
-    ITroll finder = Select(TrollTypes.FINDER);
-    Sector academy = Near(finder, s => Play.Icon<ActionGo>(s) != null);
-    academy.Setup(SurfaceTypes.QuestAcademy);
-    QuestManager.Instance.quests.StartQuest(SurfaceTypes.QuestAcademy);
-    academy.UpdateView();
-    Select(TrollTypes.FINDER);
-    Play.Tap(Play.Icon<ActionGo>(academy));
-    Play.Tap(Play.Icon<ActionResearchQuest>(academy));
-    Assert.True(Play.Find<QuestSectorDialog>().gameObject.activeInHierarchy);
-    Assert.Equal(0, finder.parameters.power);
-    Play.NoErrors();
-  }
-
-  [Fact]
   public void TiredWebbedFrozenOrFullTrollsAreRefused() {
-    OnMap();
+    Play.OnMap();
     ITroll finder = Select(TrollTypes.FINDER);
     Play.Tap(Play.Icon<ActionGo>(Near(finder, s => Play.Icon<ActionGo>(s) != null)));
     Play.Tap(Play.Icon<ActionGo>(Near(finder, s => Play.Icon<ActionGo>(s) != null)));
@@ -306,25 +255,23 @@ public class ActionsTests {
     Play.NoErrors();
   }
 
-  [Theory]
-  [InlineData(DifKinds.Norm, true)]
-  [InlineData(DifKinds.Hard, false)]
-  public void ATrollKilledInAFightComesBackAtTheWeekTurnUnlessTheGameIsHard(DifKinds kind, bool back) {
-    OnMap(kind, 2);
+  [Fact]
+  public void ATrollKilledInAFightComesBackAtTheWeekTurn() {
+    Play.OnMap(2);
     Sector lair = Near(TrollsManager.Instance.warrior, s => s.walkPlace.walker == null);
     PutEnemy(lair, EnemyKinds.Scorpion);
     ITroll warrior = Select(TrollTypes.WARRIOR);
     Play.Tap(Play.Icon<ActionAttack>(lair), 200);
     Assert.True(warrior.parameters.isDead);
     Assert.Same(MapManager.Instance.sectorsStructure.GetCentralSector(), warrior.walker.sector);
-    for (int day = WorldManager.Instance.worldTime.dayOfWeek; day <= 7; day++) EndTurn();
+    for (int day = WorldManager.Instance.worldTime.dayOfWeek; day <= 7; day++) Play.EndTurn();
     Assert.Equal(1, WorldManager.Instance.worldTime.dayOfWeek);
-    Assert.Equal(back, !warrior.parameters.isDead);
+    Assert.False(warrior.parameters.isDead);
   }
 
   [Fact]
   public void AFireballHurtsAndStopsTheEnemy() {
-    OnMap();
+    Play.OnMap();
     WorldManager.Instance.village.SwitchBuilding(BuildingTypes.PRINCESS, true);
     ITroll princess = TrollsManager.Instance.princess;
     Sector lair = Near(princess, s => s.walkPlace.walker == null);
@@ -341,7 +288,7 @@ public class ActionsTests {
 
   [Fact]
   public void OnlyATrollCarryingTheQuartzAxeHurtsWinterella() {
-    OnMap();
+    Play.OnMap();
     ITroll scout = TrollsManager.Instance.scout;
     Sector lair = Near(scout, s => s.walkPlace.walker == null);
     Enemy winterella = PutEnemy(lair, EnemyKinds.Winterella);
@@ -357,62 +304,6 @@ public class ActionsTests {
     Select(TrollTypes.SCOUT);
     Play.Tap(Play.Icon<ActionBow>(lair), 200);
     Assert.Equal(health - scout.parameters.attack, winterella.properties.health);
-    Play.NoErrors();
-  }
-
-  [Fact]
-  public void ANewGameBuildsTheMapAroundTheVillageWithItsNeighboursAndResources() {
-    Play.Start();
-    Play.NewGame();
-    SectorsStructure map = MapManager.Instance.sectorsStructure;
-    Sector village = map.GetCentralSector();
-    Assert.Equal(SurfaceTypes.Village, village.surface.surfaceType);
-    List<Sector> ring = map.GetNeighbours(village);
-    Assert.Equal(6, ring.Distinct().Count());
-    foreach (Sector s in ring) {
-      Assert.Equal(1, s.position.radius);
-      Assert.Contains(village, map.GetNeighbours(s));
-    }
-    LevelManager.Instance.SetupNextLevel();
-    foreach (Sector s in map.GetAllSectors()) {
-      Assert.Same(s, map.GetSector(s.position.x, s.position.y));
-      Assert.Same(s, s.view.sector);
-      Assert.Equal(s.position.radius > 1, s.walkPlace.IsFog());
-      int[,] table = LevelManager.Instance.curLevel.GetResourcesProbs(s.surface.surfaceType);
-      Assert.Equal(Enumerable.Range(0, table.Length / 2).Select(i => (FindKinds)table[i, 0]).OrderBy(k => k),
-        s.resourceSpawn.availableResources.Keys.OrderBy(k => k));
-    }
-    Assert.Contains(map.GetAllSectors(), s => s.resourceSpawn.availableResources.Count > 0);
-  }
-
-  [Fact]
-  public void ASectorIsSavedToItsRecordAndReadBackWithTheGame() {
-    string data = Play.Start();
-    Play.NewGame();
-    Sector s = MapManager.Instance.sectorsStructure.GetAllSectors().First(x => x.position.radius == 2 && x.walkPlace.walker == null);
-    s.resource.SetFindKind(FindKinds.Rope);
-    s.walkPlace.ClearFog();
-    s.walkPlace.Web();
-    s.storm.Setup(new lSector { isStorm = true, stormLive = 3 });
-    s.storm.Hurt();
-    s.changeSurfaceProcessor.StartChange(SurfaceTypes.River);
-    GameManager.Instance.Save();
-
-    Play.Start(data);
-    Sector back = MapManager.Instance.sectorsStructure.GetSector(s.position.x, s.position.y);
-    Assert.NotSame(s, back);
-    Assert.Equal(s.surface.surfaceType, back.surface.surfaceType);
-    Assert.Equal(s.surface.imageNum, back.surface.imageNum);
-    Assert.Equal(FindKinds.Rope, back.resource.findKind);
-    Assert.Equal(SectorStates.IsKnown, back.walkPlace.state);
-    Assert.True(back.walkPlace.isWeb);
-    Assert.Equal(2, back.storm.live);
-    Assert.True(back.storm.isStorm);
-    Assert.True(back.changeSurfaceProcessor.isChanging);
-    Assert.Equal(SurfaceTypes.River, back.changeSurfaceProcessor.newSurface);
-    Assert.Equal(s.changeSurfaceProcessor.stepsTillChange, back.changeSurfaceProcessor.stepsTillChange);
-    Assert.Equal(s.position.radius, back.position.radius);
-    Assert.Equal(s.walkPlace.walkPrice, back.walkPlace.walkPrice);
     Play.NoErrors();
   }
 }

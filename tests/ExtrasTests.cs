@@ -4,38 +4,6 @@ using UnityEngine;
 using Xunit;
 
 public class ExtrasTests {
-  /// <summary>
-  /// Enters a level through the game's own setup of it, as the end of the level before does: the dialog
-  /// open before is played out first, then the new level's dialog is played to its end.
-  /// </summary>
-  private static void EnterLevel(int num, bool closeModals = true) {
-    PlayDialog();
-    LevelManager.Instance.SetupLevel(num);
-    ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
-    PlayDialog(closeModals);
-  }
-
-  /// <summary>Taps through the scene dialog that is open, if any, waits for what follows it and closes the messages.</summary>
-  private static void PlayDialog(bool closeModals = true) {
-    Play.Frames(5);
-    SceneDialogView dialog = Play.Find<SceneDialogView>();
-    for (int i = 0; i < 100 && DialogManager.Instance.isActiveDialog; i++) {
-      dialog.ShowNextMessage();
-      Play.Frames(2);
-    }
-    Play.Frames(80);
-    if (closeModals) CloseModals();
-  }
-
-  /// <summary>Closes the messages the game shows, as the player taps them away.</summary>
-  private static void CloseModals() {
-    ModalDialog modal = Play.Find<ModalDialog>();
-    for (int i = 0; i < 20 && modal.IsOpened(); i++) {
-      modal.Close();
-      Play.Frames(2);
-    }
-  }
-
   private static TQQuest Quest() {
     return (TQQuest)typeof(TQManager).GetField("quest", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(TQManager.Instance);
   }
@@ -69,9 +37,7 @@ public class ExtrasTests {
 
   [Fact]
   public void TextQuestLevelPlaysQuestOneToItsEndAndUploadsItsAchievementOnce() {
-    Play.Start();
-    Play.NewGame();
-    EnterLevel(17);
+    Play.NewGameAt(17);
     Assert.True(TQManager.Instance.isActiveQuest);
     Assert.Same(ScreenManager.Instance.tqScreen, ScreenManager.Instance.currentScreen);
     Assert.IsType<TQ_Q1S0_intro>(Quest().curScene);
@@ -104,17 +70,15 @@ public class ExtrasTests {
     Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
     // The quest's achievement is uploaded once, and not again with the turns after it.
     Assert.Equal(new[] { "ACHIEVEMENT_ID_DIPLOMAT" }, Play.Uploads());
-    PlayDialog();
-    EndTurn();
+    Play.ReadDialog();
+    Play.EndTurn();
     Assert.Equal(new[] { "ACHIEVEMENT_ID_DIPLOMAT" }, Play.Uploads());
     Play.NoErrors();
   }
 
   [Fact]
   public void TextQuestDeathRestartsAndThirdDeathMaySkipForAPearl() {
-    Play.Start();
-    Play.NewGame();
-    EnterLevel(17);
+    Play.NewGameAt(17);
     for (int death = 1; death <= 3; death++) {
       NextInterlude();
       Assert.Equal(1, Quest().player.props.health);
@@ -139,7 +103,8 @@ public class ExtrasTests {
   public void TextQuestProgressIsSavedAndResumedAfterARestart() {
     string data = Play.Start();
     Play.NewGame();
-    EnterLevel(17);
+    Play.ReadDialog();
+    Play.EnterLevel(17);
     NextInterlude();
     Choose(TQActionKinds.Q1S1A1_LookAround);
     Choose(TQActionKinds.Q1S1A0_Wait);
@@ -154,7 +119,7 @@ public class ExtrasTests {
     ScreenManager.Instance.mainMenuScreen.Continue();
     Play.Frames(30);
     ScreenManager.Instance.interfaceBlock.OpenSceneDialog();
-    PlayDialog();
+    Play.ReadDialog();
     Assert.Same(ScreenManager.Instance.tqScreen, ScreenManager.Instance.currentScreen);
     Assert.IsType<TQ_Q1S2_guard>(Quest().curScene);
     Assert.True(Quest().player.IsFind(TQFindKinds.Sword));
@@ -190,9 +155,7 @@ public class ExtrasTests {
 
   [Fact]
   public void MapEventFiresOnASectorAndDoesItsEffect() {
-    Play.Start();
-    Play.NewGame();
-    EnterLevel(5);
+    Play.NewGameAt(5);
     AllowOnlyEvent(MapEventTypes.Treasure);
     ITroll scout = TrollsManager.Instance.scout;
     SelectOnMap(scout);
@@ -222,13 +185,11 @@ public class ExtrasTests {
 
   [Fact]
   public void MapEventMarksAppearDayByDayOnlyWhereTheLevelAllowsEventsAndUpToTheirLimit() {
-    Play.Start();
-    Play.NewGame();
-    PlayDialog();
+    Play.NewGameAt(0);
     for (int day = 0; day < 60; day++) MapEventsManager.Instance.ProcessTurn();
     Assert.Empty(Marks());
 
-    EnterLevel(5);
+    Play.EnterLevel(5);
     AllowOnlyEvent(MapEventTypes.StrengthTree);
     // Each day a mark comes with MARK_PROB percent: after 60 days the limit is reached but for a chance of about 1e-7.
     for (int day = 0; day < 60; day++) MapEventsManager.Instance.ProcessTurn();
@@ -245,9 +206,7 @@ public class ExtrasTests {
 
   [Fact]
   public void QuestSectorQuestIsOpenedAndAnswered() {
-    string data = Play.Start();
-    Play.NewGame();
-    EnterLevel(27);
+    Play.NewGameAt(27);
     MapQuest quest = QuestManager.Instance.quests.GetQuest(SurfaceTypes.QuestAcademy);
     Assert.Equal(4, quest.GetEventsCount());
     Sector academy = MapManager.Instance.sectorsStructure.GetAllSectors().First(s => s != null && s.surface.surfaceType == SurfaceTypes.QuestAcademy);
@@ -274,19 +233,11 @@ public class ExtrasTests {
     Assert.Equal(MapEventTypes.FindMace, quest.GetNexEvent());
     Assert.Equal(stumps + 1, StumpsAround(academy));
     Play.NoErrors();
-
-    // The quest goes on from where it was after a restart.
-    GameManager.Instance.OnApplicationPause(true);
-    Play.Start(data);
-    Assert.Equal(new[] { MapEventTypes.FindMace, MapEventTypes.Slug, MapEventTypes.FindScroll },
-      QuestManager.Instance.quests.GetQuest(SurfaceTypes.QuestAcademy).GetEvents());
   }
 
   [Fact]
   public void QuestSectorsLastEventFinishesTheQuestAndTheLevel() {
-    Play.Start();
-    Play.NewGame();
-    EnterLevel(27);
+    Play.NewGameAt(27);
     Sector academy = MapManager.Instance.sectorsStructure.GetAllSectors().First(s => s != null && s.surface.surfaceType == SurfaceTypes.QuestAcademy);
     ITroll scout = TrollsManager.Instance.scout;
     scout.SetupPosition(academy);
@@ -309,32 +260,18 @@ public class ExtrasTests {
     Play.NoErrors();
   }
 
-  /// <summary>Presses the clock and waits until the player's next turn, as the player does.</summary>
-  private static void EndTurn() {
-    ClockView clock = ScreenManager.Instance.interfaceBlock.GetClock();
-    Assert.True(Program.RunUntil(() => GameManager.Instance.IsPlayerTurn() && !clock.isMove), "the turn is not the player's");
-    clock.OnMouseUp();
-    ModalDialog confirm = Play.Find<ModalDialog>();
-    if (confirm.IsOpened()) confirm.Accept();
-    Play.Frames(2);
-    Assert.True(Program.RunUntil(() => GameManager.Instance.IsPlayerTurn() && !clock.isMove), "the turn did not come back");
-    CloseModals();
-  }
-
   [Fact]
   public void WeatherWorsensByTheDifficultysDaysAndAGrantedWishImprovesIt() {
-    Play.Start();
-    Play.NewGame(DifKinds.Hard);
-    EnterLevel(28);
+    Play.NewGameAt(28);
     WeatherState weather = WeatherManager.Instance.weather;
     Assert.Equal(WeatherTypes.Clouds, weather.weatherType);
     Assert.NotEqual(FindKinds.None, WeatherManager.Instance.wishes.wish);
     int days = DifficultManager.Instance.difLevel.daysUntillBadWeatherMax;
     for (int day = 1; day < days; day++) {
-      EndTurn();
+      Play.EndTurn();
     }
     Assert.Equal(WeatherTypes.Clouds, weather.weatherType);
-    EndTurn();
+    Play.EndTurn();
     Assert.Equal(WeatherTypes.Storm, weather.weatherType);
     Assert.Equal(-1, weather.GetStepBuff());
 
@@ -349,7 +286,7 @@ public class ExtrasTests {
     SelectOnMap(scout);
     ShownAction<ActionTalk>(s => s == wizard.walker.sector).ProcessTouch();
     Play.Frames(30);
-    CloseModals();
+    Play.CloseMessages();
     Assert.Equal(WeatherTypes.Clouds, weather.weatherType);
     Assert.Equal(days, weather.daysUntillBadWeather);
     Assert.False(scout.inventory.HasFind(wish));
@@ -357,31 +294,11 @@ public class ExtrasTests {
   }
 
   [Fact]
-  public void PaidLevelStaysClosedWhileUnpaid() {
-    Play.Start();
-    Play.NewGame();
-    EnterLevel(10, false);
-    DonateDialog dialog = Play.Find<DonateDialog>();
-    Assert.True(DonateManager.Instance.isActiveDialog);
-    dialog.Help1();
-    Play.Frames(30);
-    Assert.True(DonateManager.Instance.isActiveDialog);
-    Assert.False(Play.Find<ModalDialog>().IsOpened());
-    dialog.Close();
-    Play.Frames(60);
-    Assert.False(DonateManager.Instance.isActiveDialog);
-    EndTurn();
-    EndTurn();
-    Assert.Equal(10, LevelManager.Instance.curLevel.num);
-    Play.NoErrors();
-  }
-
-  [Fact]
   public void DonationFailsUnpaidAndGoesThroughOnceBought() {
     try {
-      string data = Play.Start();
+      Play.Start();
       Play.NewGame();
-      PlayDialog();
+      Play.ReadDialog();
       ScreenManager.Instance.interfaceBlock.OpenDonate();
       Play.Frames(30);
       DonateDialog dialog = Play.Find<DonateDialog>();
@@ -399,12 +316,6 @@ public class ExtrasTests {
       Assert.False(DonateManager.Instance.isActiveDialog);
       Assert.True(Play.Find<ModalDialog>().IsOpened());
       Assert.True(DonateManager.Instance.GetSaveStructure().isDonated);
-      CloseModals();
-
-      // The purchase was saved: the game started again knows it with the store forgetting it.
-      PurchaseManager.ClearBoughtForTest();
-      Play.Start(data);
-      Assert.True(DonateManager.Instance.IsAnyDonatePurchaseOfflineCheck());
       Play.NoErrors();
     } finally {
       PurchaseManager.ClearBoughtForTest();

@@ -34,6 +34,31 @@ public static class Play {
     Frames(50);
   }
 
+  /// <summary>
+  /// A new game with its first dialog read, then the level of that index entered as the end of the level
+  /// before enters it.
+  /// </summary>
+  public static void NewGameAt(int level) {
+    Start();
+    NewGame();
+    ReadDialog();
+    if (level > 0) EnterLevel(level);
+  }
+
+  /// <summary>The level set up as the end of the level before sets it up, and its dialog read.</summary>
+  public static void EnterLevel(int level) {
+    LevelManager.Instance.SetupLevel(level);
+    ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
+    ReadDialog();
+  }
+
+  /// <summary>A new game at that level, and the map opened from the interface.</summary>
+  public static void OnMap(int level = 0) {
+    NewGameAt(level);
+    ScreenManager.Instance.interfaceBlock.OpenMap();
+    Frames(5);
+  }
+
   /// <summary>The scene's one object with that component, found as a player sees it on the screen.</summary>
   public static T Find<T>() where T : Component {
     foreach (GameObject root in EngineHost.rootObjects) {
@@ -83,23 +108,40 @@ public static class Play {
     Frames(1);
   }
 
-  /// <summary>Closes the messages the game shows, as the player taps them away.</summary>
+  /// <summary>Closes the messages and the donation offer that the game shows, as the player taps them away.</summary>
   public static void CloseMessages() {
     ModalDialog modal = Find<ModalDialog>();
     for (int i = 0; i < 10 && modal.IsOpened(); i++) {
       modal.Close();
       Frames(2);
     }
+    if (DonateManager.Instance.isActiveDialog) Find<DonateDialog>().Close();
+    for (int i = 0; i < 20 && DonateManager.Instance.isActiveDialog; i++) Frames(5);
   }
 
   /// <summary>Taps the open scene dialog on to its end, waits for what follows it and closes the messages.</summary>
-  public static void ReadDialog() {
+  public static void ReadDialog(bool closeMessages = true) {
     for (int i = 0; i < 60 && DialogManager.Instance.isActiveDialog; i++) {
       Find<SceneDialogView>().ShowNextMessage();
-      Frames(20);
+      Frames(2);
     }
+    Assert.False(DialogManager.Instance.isActiveDialog, "the dialog did not end");
     Frames(60);
+    if (closeMessages) CloseMessages();
+  }
+
+  /// <summary>
+  /// Ends the turn with the clock, confirming while trolls can still move, and waits until the enemies' turn
+  /// has ended and the moon is at rest.
+  /// </summary>
+  public static void EndTurn() {
     CloseMessages();
+    ClockView clock = ScreenManager.Instance.interfaceBlock.GetClock();
+    clock.OnMouseUp();
+    ModalDialog modal = Find<ModalDialog>();
+    if (modal.IsOpened()) modal.Accept();
+    Assert.False(GameManager.Instance.IsPlayerTurn(), "the clock did not end the turn");
+    Assert.True(Program.RunUntil(() => GameManager.Instance.gameState != GameStates.EnemyTurn && !clock.isMove), "the enemies' turn did not end");
   }
 
   /// <summary>The icon of that action shown on the sector, or null.</summary>

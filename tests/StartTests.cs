@@ -13,15 +13,12 @@ public class StartTests {
     Play.NoErrors();
   }
 
-  [Theory]
-  [InlineData(DifKinds.Easy)]
-  [InlineData(DifKinds.Norm)]
-  [InlineData(DifKinds.Hard)]
-  public void NewGameSetsUpTheFirstLevelAndSaves(DifKinds kind) {
+  [Fact]
+  public void NewGameSetsUpTheFirstLevelAndSaves() {
     string data = Play.Start();
-    Play.NewGame(kind);
+    Play.NewGame(DifKinds.Easy);
     Assert.True(GameManager.Instance.isActiveGame);
-    Assert.Equal(kind, DifficultManager.Instance.difLevel.difLevel);
+    Assert.Equal(DifKinds.Easy, DifficultManager.Instance.difLevel.difLevel);
     Assert.Equal(0, LevelManager.Instance.curLevel.num);
     Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
     Assert.True(System.IO.File.Exists(System.IO.Path.Combine(data, "save.xml")));

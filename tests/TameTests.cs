@@ -8,15 +8,7 @@ using Xunit;
 public class TameTests {
   [Fact]
   public void AWarriorWithAFishTamesAScorpionAndFinishesLevel6() {
-    Play.Start();
-    Play.NewGame();
-    Play.ReadDialog();
-    LevelManager.Instance.SetupLevel(5);
-    ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
-    Play.ReadDialog();
-    ScreenManager.Instance.interfaceBlock.OpenMap();
-    Play.Frames(5);
-
+    Play.OnMap(5);
     ITroll warrior = TrollsManager.Instance.GetTroll(TrollTypes.WARRIOR);
     Sector lair = MapManager.Instance.sectorsStructure.GetNeighbours(warrior.walker.sector)
       .First(s => !s.walkPlace.IsFog() && s.walkPlace.walker == null && s.surface.surfaceType != SurfaceTypes.Village

@@ -7,20 +7,6 @@ using Xunit;
 /// action's icon on a sector's actions panel is tapped, then frames run.
 /// </summary>
 public class TrapTorchTests {
-  /// <summary>A new game, its dialog read through, a later level set up as a finished one sets up the next, the map opened.</summary>
-  static void OnMap(int level) {
-    Play.Start();
-    Play.NewGame();
-    Play.ReadDialog();
-    if (level > 0) {
-      LevelManager.Instance.SetupLevel(level);
-      ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
-      Play.ReadDialog();
-    }
-    ScreenManager.Instance.interfaceBlock.OpenMap();
-    Play.Frames(5);
-  }
-
   /// <summary>The find put in the troll's bag, then the troll selected on its panel.</summary>
   static ITroll Give(TrollTypes type, FindKinds kind) {
     ITroll troll = TrollsManager.Instance.GetTroll(type);
@@ -35,16 +21,9 @@ public class TrapTorchTests {
     return MapManager.Instance.sectorsStructure.GetNeighbours(sector);
   }
 
-  static void EndTurn() {
-    Play.Find<ClockView>().OnMouseUp();
-    if (Play.Find<ModalDialog>().IsOpened()) Play.Find<ModalDialog>().Accept();
-    for (int i = 0; i < 3000 && !(GameManager.Instance.IsPlayerTurn() && !Play.Find<ClockView>().isMove); i++) Play.Frames(1);
-    Play.Frames(5);
-  }
-
   [Fact]
   public void ATrapThePrincessSetsCatchesAnEnemyAndFinishesLevel25() {
-    OnMap(24);
+    Play.OnMap(24);
     ITroll princess = Give(TrollTypes.PRINCESS, FindKinds.Trap);
     Sector village = princess.walker.sector;
 
@@ -66,7 +45,7 @@ public class TrapTorchTests {
     Assert.Equal(1, princess.parameters.power);
 
     MapManager.Instance.walkersManager.CreateEnemy(lair, EnemyKinds.Scorpion);
-    EndTurn();
+    Play.EndTurn();
 
     Assert.False(trap.walkPlace.isTrap);
     Assert.Equal(25, LevelManager.Instance.curLevel.num);
@@ -75,7 +54,7 @@ public class TrapTorchTests {
 
   [Fact]
   public void ATorchLitOnTheScoutsSectorClearsTheFogAround() {
-    OnMap(0);
+    Play.OnMap(0);
     ITroll scout = Give(TrollTypes.SCOUT, FindKinds.Torch);
     Assert.Null(Play.Icon<ActionTorch>(scout.walker.sector));
     Sector at = Around(scout.walker.sector).First(s => Play.Icon<ActionGo>(s) != null && Around(s).Any(n => n.walkPlace.IsFog()));

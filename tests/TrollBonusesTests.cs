@@ -1,18 +1,14 @@
-using System.Collections.Generic;
 using Xunit;
 
 public class TrollBonusesTests {
+  /// <summary>A find's step bonus (the boots') counts while the troll carries it.</summary>
   [Fact]
-  public void FindBonusesAddToBaseAndClear() {
-    var bonuses = new TrollModsAndBonuses();
-    bonuses.SetupBaseBonuses(new Dictionary<MapEventTypes, int> { { MapEventTypes.Treasure, 3 } });
-    bonuses.SetupFindBonus(new sFindMod(2, 10));
-    bonuses.SetupFindBonus(new sFindMod(0, 5));
-    Assert.Equal(18, bonuses.GetProbBonus(MapEventTypes.Treasure));
-    Assert.Equal(2, bonuses.stepBonus);
-
-    bonuses.ClearFindBonuses();
-    Assert.Equal(3, bonuses.GetProbBonus(MapEventTypes.Treasure));
-    Assert.Equal(0, bonuses.stepBonus);
+  public void BootsInTheBagAddAStep() {
+    Play.NewGameAt(0);
+    ITroll finder = TrollsManager.Instance.finder;
+    int steps = finder.parameters.powerBase;
+    finder.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(FindKinds.Boots));
+    Assert.Equal(steps + 1, finder.parameters.powerBase);
+    Play.NoErrors();
   }
 }

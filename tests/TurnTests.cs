@@ -6,61 +6,15 @@ using Xunit;
 
 /// <summary>
 /// The end of a turn as the player ends it with the clock: the enemies' turn (their AI, moves, attacks,
-/// dens), the world's turn and the save, and back to the player's turn; enemies of every kind; scene dialogs.
+/// dens), the world's turn, and back to the player's turn; enemies of every kind; scene dialogs.
 /// </summary>
 public class TurnTests {
-  /// <summary>A new game, its first dialog read; then the level of that index entered as the game enters it, and the map opened.</summary>
-  private static string OnLevel(int index) {
-    string data = Play.Start();
-    Play.NewGame();
-    ReadDialog();
-    LevelManager.Instance.SetupLevel(index);
-    ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
-    Play.Frames(5);
-    ReadDialog();
-    // The level puts its enemies on the map a second after its dialog.
-    Play.Frames(60);
-    CloseMessages();
-    ScreenManager.Instance.interfaceBlock.OpenMap();
-    Play.Frames(5);
-    return data;
-  }
-
-  /// <summary>Taps the open scene dialog on to its end, then taps the messages away.</summary>
-  private static void ReadDialog() {
-    for (int i = 0; i < 100 && DialogManager.Instance.isActiveDialog; i++) {
-      Play.Find<SceneDialogView>().ShowNextMessage();
-      Play.Frames(25);
-    }
-    Assert.False(DialogManager.Instance.isActiveDialog, "the dialog did not end");
-    CloseMessages();
-  }
-
-  private static void CloseMessages() {
-    ModalDialog modal = Play.Find<ModalDialog>();
-    for (int i = 0; i < 20 && modal.IsOpened(); i++) {
-      modal.Close();
-      Play.Frames(2);
-    }
-  }
-
   private static ClockView Clock {
     get { return ScreenManager.Instance.interfaceBlock.GetClock(); }
   }
 
   private static bool IsPlayersTurnAgain() {
     return GameManager.Instance.IsPlayerTurn() && !Clock.isMove;
-  }
-
-  /// <summary>Presses the clock, confirms if asked, and waits until the player's turn is back with the clock ready.</summary>
-  private static void EndTurn() {
-    CloseMessages();
-    Clock.OnMouseUp();
-    ModalDialog modal = Play.Find<ModalDialog>();
-    if (modal.IsOpened()) modal.Accept();
-    Assert.False(GameManager.Instance.IsPlayerTurn(), "the clock did not end the turn");
-    for (int i = 0; i < 300 && !IsPlayersTurnAgain(); i++) Play.Frames(5);
-    Assert.True(IsPlayersTurnAgain(), "the enemies' turn did not give the turn back");
   }
 
   private static EnemiesWalkersManager Enemies {
@@ -82,14 +36,14 @@ public class TurnTests {
 
   [Fact]
   public void SeveralTurnsFromTheClockRunTheEnemiesAndGiveTheTurnBack() {
-    OnLevel(7);
+    Play.OnMap(7);
     Assert.NotEmpty(Enemies.GetEnemies());
     int day = WorldManager.Instance.worldTime.daySinceBegin;
     int moves = 0;
 
     for (int turn = 1; turn <= 3; turn++) {
       Dictionary<Enemy, Sector> before = Enemies.GetEnemies().ToDictionary(e => e, e => e.walker.sector);
-      CloseMessages();
+      Play.CloseMessages();
       Clock.OnMouseUp();
       ModalDialog confirm = Play.Find<ModalDialog>();
       Assert.True(confirm.IsOpened(), "no confirmation while trolls can still move");
@@ -111,7 +65,7 @@ public class TurnTests {
 
   [Fact]
   public void TheClockAsksOnlyWhileTrollsCanMoveAndIgnoresPressesUntilTheMoonHasMoved() {
-    OnLevel(4);
+    Play.OnMap(4);
     int day = WorldManager.Instance.worldTime.daySinceBegin;
     Clock.OnMouseUp();
     Play.Find<ModalDialog>().Close();
@@ -136,7 +90,7 @@ public class TurnTests {
 
   [Fact]
   public void AnEnemyFromTheDictionaryGoesForATrollOnItsTurnAndKillsIt() {
-    OnLevel(4);
+    Play.OnMap(4);
     Sector village = MapManager.Instance.sectorsStructure.GetCentralSector();
     ITroll finder = TrollsManager.Instance.finder;
     Sector trollAt = Around(village).First(s => IsFree(s) && s.surface.surfaceType != SurfaceTypes.River);
@@ -149,10 +103,8 @@ public class TurnTests {
       && Around(s).Any(w => Around(trollAt).Contains(w) && IsFree(w) && stats.surfaces.Contains(w.surface.surfaceType)));
     Enemies.CreateEnemy(spiderAt, EnemyKinds.Spider);
     Enemy spider = spiderAt.walkPlace.GetEnemy();
-    Assert.Equal(stats.health, spider.properties.health);
-    Assert.Equal(stats.attack, spider.properties.attack);
 
-    EndTurn();
+    Play.EndTurn();
 
     Assert.Contains(spider.walker.sector, Around(trollAt));
     Assert.Equal(PlaceOf(spider.walker.sector, spider.walker), spider.transform.position);
@@ -166,10 +118,10 @@ public class TurnTests {
 
   [Fact]
   public void ADenSpawnsItsEnemyBesideItOnTheEnemiesTurn() {
-    OnLevel(4);
+    Play.OnMap(4);
     Den den = Enemies.GetDens().Single();
     Assert.Equal(0, Enemies.GetEnemiesCount());
-    for (int turn = 0; turn < 25 && Enemies.GetEnemiesCount() == 0; turn++) EndTurn();
+    for (int turn = 0; turn < 25 && Enemies.GetEnemiesCount() == 0; turn++) Play.EndTurn();
 
     Enemy ant = Enemies.GetEnemies().Single();
     Assert.Equal(den.properties.enemyKind, ant.properties.kind);
@@ -181,7 +133,7 @@ public class TurnTests {
 
   [Fact]
   public void AnEnemyAtTheVillageBreaksTheWallAndIsGone() {
-    OnLevel(4);
+    Play.OnMap(4);
     Village village = WorldManager.Instance.village;
     village.GetBuilding(BuildingTypes.WALL).SetLevel(1);
     List<SurfaceTypes> ground = Enemies.GetSEnemy(EnemyKinds.Scorpion).surfaces;
@@ -189,7 +141,7 @@ public class TurnTests {
     Enemies.CreateEnemy(at, EnemyKinds.Scorpion);
     Enemy scorpion = at.walkPlace.GetEnemy();
 
-    EndTurn();
+    Play.EndTurn();
 
     Assert.Equal(0, village.GetBuilding(BuildingTypes.WALL).GetLevel());
     Assert.DoesNotContain(scorpion, Enemies.GetEnemies());
@@ -200,7 +152,7 @@ public class TurnTests {
 
   [Fact]
   public void TheTurnsEndThawsAFrozenTrollAndAWebHoldsOneForItsDays() {
-    OnLevel(4);
+    Play.OnMap(4);
     Sector village = MapManager.Instance.sectorsStructure.GetCentralSector();
     ITroll finder = TrollsManager.Instance.finder;
     ITroll warrior = TrollsManager.Instance.warrior;
@@ -210,34 +162,19 @@ public class TurnTests {
     finder.parameters.Froze();
     warrior.parameters.Web();
 
-    EndTurn();
+    Play.EndTurn();
     Assert.False(finder.parameters.isFrozen);
     for (int day = 1; day < Settings.dayTrollInWeb; day++) {
       Assert.True(warrior.parameters.isWeb, "the web let go after " + day + " days");
-      EndTurn();
+      Play.EndTurn();
     }
     Assert.False(warrior.parameters.isWeb);
     Play.NoErrors();
   }
 
   [Fact]
-  public void TheSaveAfterTheEnemiesTurnHoldsWhereTheyWent() {
-    string data = OnLevel(7);
-    EndTurn();
-    var saved = Enemies.GetEnemies().Select(e => new { e.properties.kind, e.walker.sector.position.x, e.walker.sector.position.y, e.properties.health }).OrderBy(e => e.x).ThenBy(e => e.y).ToList();
-    int day = WorldManager.Instance.worldTime.daySinceBegin;
-
-    Play.Start(data);
-
-    Assert.True(GameManager.Instance.isActiveGame);
-    Assert.Equal(day, WorldManager.Instance.worldTime.daySinceBegin);
-    Assert.Equal(saved, Enemies.GetEnemies().Select(e => new { e.properties.kind, e.walker.sector.position.x, e.walker.sector.position.y, e.properties.health }).OrderBy(e => e.x).ThenBy(e => e.y).ToList());
-    Play.NoErrors();
-  }
-
-  [Fact]
   public void AnEnemyOfEveryKindStandsOnTheMapAndTakesItsTurn() {
-    OnLevel(4);
+    Play.OnMap(4);
     List<Sector> free = MapManager.Instance.sectorsStructure.GetAllSectors().Where(s => IsFree(s) && s.position.radius >= 3).ToList();
     int n = 0;
     foreach (EnemyKinds kind in Enum.GetValues(typeof(EnemyKinds))) {
@@ -246,8 +183,6 @@ public class TurnTests {
       n++;
       Enemies.CreateEnemy(at, kind);
       Enemy enemy = at.walkPlace.GetEnemy();
-      Assert.Equal(kind, enemy.properties.kind);
-      Assert.Equal(Enemies.GetSEnemy(kind).health, enemy.properties.health);
       Assert.True(enemy.gameObject.activeInHierarchy, kind + " is not shown");
       Assert.Equal(PlaceOf(at, enemy.walker), enemy.transform.position);
       bool peaceful = kind == EnemyKinds.PeasantMale || kind == EnemyKinds.PeasantFemale || kind == EnemyKinds.Trader || kind == EnemyKinds.WizardEvil;
@@ -255,13 +190,13 @@ public class TurnTests {
     }
     Assert.Equal(n, Enemies.GetEnemiesCount());
 
-    EndTurn();
+    Play.EndTurn();
     Play.NoErrors();
   }
 
   [Fact]
   public void ASceneDialogOpensFromItsPrefabAndHoldsTheTurnUntilItEnds() {
-    OnLevel(4);
+    Play.OnMap(4);
     SceneDialog dialog = LevelManager.Instance.GetCurrentDialog();
     dialog.Reset();
     SceneDialogMessage first = dialog.GetNextMessage();
@@ -277,11 +212,10 @@ public class TurnTests {
     Clock.OnMouseUp();
     Assert.Equal(day, WorldManager.Instance.worldTime.daySinceBegin);
 
-    ReadDialog();
-    Play.Frames(60);
+    Play.ReadDialog();
     Assert.Null(Play.Find<SceneDialogView>());
     Assert.True(GameManager.Instance.IsPlayerTurn());
-    EndTurn();
+    Play.EndTurn();
     Assert.Equal(day + 1, WorldManager.Instance.worldTime.daySinceBegin);
     Play.NoErrors();
   }

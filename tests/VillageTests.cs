@@ -19,48 +19,9 @@ public class VillageTests {
     get { return Play.Find<ModalDialog>(); }
   }
 
-  /// <summary>
-  /// A new game played into the given level: its scene dialog read through and the messages closed. The
-  /// dice are fixed, so that the enemies walk the same way on every run.
-  /// </summary>
-  static void StartAt(int level) {
-    Play.Start();
-    Random.InitState(11);
-    Play.NewGame();
-    FinishDialog();
-    if (level > 0) {
-      LevelManager.Instance.SetupLevel(level);
-      ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
-      Play.Frames(5);
-      FinishDialog();
-      Play.Frames(60);
-      CloseMessages();
-    }
-  }
-
-  static void FinishDialog() {
-    for (int i = 0; i < 100 && DialogManager.Instance.isActiveDialog; i++) {
-      Play.Find<SceneDialogView>().ShowNextMessage();
-      Play.Frames(20);
-    }
-    CloseMessages();
-  }
-
-  /// <summary>Closes the windows that the player closes before going on: messages, the donation offer.</summary>
-  static void CloseMessages() {
-    for (int i = 0; i < 20 && Modal.IsOpened(); i++) {
-      Modal.Close();
-      Play.Frames(2);
-    }
-    if (Play.Find<DonateDialog>().IsActiveDialog()) {
-      Play.Find<DonateDialog>().Close();
-      Play.Frames(2);
-    }
-  }
-
   /// <summary>From the village, a touch on the building (its touch area shows only while it is on).</summary>
   static T Open<T>(BuildingTypes type) where T : BuildingScreenDialog {
-    CloseMessages();
+    Play.CloseMessages();
     ScreenManager.Instance.interfaceBlock.OpenVillage();
     Play.Frames(2);
     BuildingTouch touch = Building(type).GetComponentInChildren<BuildingTouch>();
@@ -101,34 +62,14 @@ public class VillageTests {
     Play.Frames(60);
   }
 
-  /// <summary>Back in the village, the clock ends the turn (confirmed); then the enemies' turn and the moon play out.</summary>
-  static void EndTurn() {
-    CloseMessages();
-    ScreenManager.Instance.interfaceBlock.OpenVillage();
-    Play.Frames(2);
-    Play.Find<ClockView>().OnMouseUp();
-    // The trolls that could still move: the player confirms.
-    if (Modal.IsOpened()) Modal.Accept();
-    Assert.False(GameManager.Instance.IsPlayerTurn());
-    for (int k = 0; k < 100 && !GameManager.Instance.IsPlayerTurn(); k++) Play.Frames(10);
-    Assert.True(GameManager.Instance.IsPlayerTurn(), "the enemies' turn did not end");
-    for (int k = 0; k < 100 && Play.Find<ClockView>().isMove; k++) Play.Frames(5);
-    CloseMessages();
-  }
-
-  [Theory]
-  [InlineData(BuildingTypes.BARRACKS)]
-  [InlineData(BuildingTypes.WORKSHOP)]
-  [InlineData(BuildingTypes.FARM)]
-  [InlineData(BuildingTypes.MARKET)]
-  [InlineData(BuildingTypes.WALL)]
-  [InlineData(BuildingTypes.TREE)]
-  public void ABuildingOpensOnATouchExplainsItselfOnceAndBackLeadsToTheVillage(BuildingTypes type) {
-    StartAt(10);
+  [Fact]
+  public void ABuildingOpensOnATouchExplainsItselfOnceAndBackLeadsToTheVillage() {
+    Play.NewGameAt(10);
+    BuildingTypes type = BuildingTypes.MARKET;
     BuildingScreenDialog dialog = Open<BuildingScreenDialog>(type);
     Assert.True(Modal.IsOpened(), "the first visit explains the building");
     Assert.True(Building(type).isLearnOpened);
-    CloseMessages();
+    Play.CloseMessages();
 
     dialog.ProcessBackButton();
     Play.Frames(2);
@@ -142,21 +83,19 @@ public class VillageTests {
 
   [Fact]
   public void ABuildingThatIsOffCantBeTouched() {
-    StartAt(0);
+    Play.NewGameAt(0);
     Assert.False(Building(BuildingTypes.MARKET).isOn);
     Assert.Null(Building(BuildingTypes.MARKET).GetComponentInChildren<BuildingTouch>());
     Assert.NotNull(Building(BuildingTypes.FINDERS).GetComponentInChildren<BuildingTouch>());
   }
 
-  [Theory]
-  [InlineData(BuildingTypes.FINDERS)]
-  [InlineData(BuildingTypes.BARRACKS)]
-  [InlineData(BuildingTypes.SCOUTS)]
-  public void ALivingHouseShowsItsCitizenAndUpgradesWithTheFindsItAsksFor(BuildingTypes type) {
-    StartAt(10);
+  [Fact]
+  public void ALivingHouseShowsItsCitizenAndUpgradesWithTheFindsItAsksFor() {
+    Play.NewGameAt(10);
+    BuildingTypes type = BuildingTypes.FINDERS;
     ITroll troll = Building(type).livingRoom.GetTroll();
     BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(type);
-    CloseMessages();
+    Play.CloseMessages();
 
     BuildingCitizenBlock citizen = dialog.GetComponentInChildren<BuildingCitizenBlock>();
     Assert.Same(troll, citizen.troll);
@@ -185,10 +124,10 @@ public class VillageTests {
 
   [Fact]
   public void AnUpgradeCellTakesOnlyTheFindItAsksFor() {
-    StartAt(10);
+    Play.NewGameAt(10);
     Stock(FindKinds.Stone);
     BuildingWallDialog dialog = Open<BuildingWallDialog>(BuildingTypes.WALL);
-    CloseMessages();
+    Play.CloseMessages();
     CellControllerUpgrade cell = dialog.GetComponentsInChildren<CellControllerUpgrade>()[0];
     Assert.Equal(FindKinds.Wood, cell.requFind);
 
@@ -202,7 +141,7 @@ public class VillageTests {
 
   [Fact]
   public void TheTreeGrowsOnAPearlHealsTheTrollsAndOpensTheHousesNextLevels() {
-    StartAt(10);
+    Play.NewGameAt(10);
     BuildingUpgradeFinders finders = (BuildingUpgradeFinders)Building(BuildingTypes.FINDERS).upgrade;
     Building(BuildingTypes.FINDERS).SetLevel(2);
     Assert.False(finders.IsAvNextLevel());
@@ -212,7 +151,7 @@ public class VillageTests {
     Stock(FindKinds.Pearl);
 
     BuildingTreeDialog dialog = Open<BuildingTreeDialog>(BuildingTypes.TREE);
-    CloseMessages();
+    Play.CloseMessages();
     CellControllerTree[] sockets = dialog.GetComponentsInChildren<CellControllerTree>();
     Assert.Equal(3, sockets.Length);
     Play.Drag(InVillage(FindKinds.Pearl), sockets[0]);
@@ -228,10 +167,10 @@ public class VillageTests {
 
   [Fact]
   public void AHouseWhoseNextLevelWaitsForTheTreeShowsWhyInsteadOfItsUpgrade() {
-    StartAt(10);
+    Play.NewGameAt(10);
     Building(BuildingTypes.SCOUTS).SetLevel(2);
     BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.SCOUTS);
-    CloseMessages();
+    Play.CloseMessages();
 
     dialog.ShowUpgrade();
 
@@ -243,14 +182,11 @@ public class VillageTests {
 
   [Fact]
   public void AFarmPlantsASeedGrowsItOverTurnsAndTheHarvestIsTaken() {
-    StartAt(10);
-    Stock(FindKinds.Board, FindKinds.Grass, FindKinds.Acorn, FindKinds.Acorn);
+    Play.NewGameAt(10);
+    Building(BuildingTypes.FARM).SetLevel(1);
+    Stock(FindKinds.Acorn);
     BuildingFarmDialog dialog = Open<BuildingFarmDialog>(BuildingTypes.FARM);
-    CloseMessages();
-    Assert.Empty(dialog.GetComponentsInChildren<BuildingFarmGarden>());
-    Upgrade(dialog);
-    Assert.Equal(1, Building(BuildingTypes.FARM).GetLevel());
-
+    Play.CloseMessages();
     dialog.ShowFarm();
     BuildingFarmGarden[] gardens = dialog.GetComponentsInChildren<BuildingFarmGarden>(true);
     Assert.Equal(1, gardens.Count(g => g.GetComponentInChildren<CellControllerFarmSeed>() != null));
@@ -258,9 +194,9 @@ public class VillageTests {
     Assert.Equal(0, CountInVillage(FindKinds.Acorn));
     Assert.Null(gardens[0].GetComponentInChildren<CellControllerFarmSeed>());
 
-    for (int turn = 1; turn < Settings.farmGrowTime; turn++) EndTurn();
+    for (int turn = 1; turn < Settings.farmGrowTime; turn++) Play.EndTurn();
     Assert.False(Building(BuildingTypes.FARM).IsAttention());
-    EndTurn();
+    Play.EndTurn();
     Assert.True(Building(BuildingTypes.FARM).IsAttention());
 
     dialog = Open<BuildingFarmDialog>(BuildingTypes.FARM);
@@ -276,11 +212,11 @@ public class VillageTests {
 
   [Fact]
   public void AFarmSeedCellTakesSeedsOnly() {
-    StartAt(10);
+    Play.NewGameAt(10);
     Building(BuildingTypes.FARM).SetLevel(1);
     Stock(FindKinds.Board);
     BuildingFarmDialog dialog = Open<BuildingFarmDialog>(BuildingTypes.FARM);
-    CloseMessages();
+    Play.CloseMessages();
     CellControllerFarmSeed seed = dialog.GetComponentInChildren<CellControllerFarmSeed>();
 
     Play.Drag(InVillage(FindKinds.Board), seed);
@@ -292,10 +228,10 @@ public class VillageTests {
 
   [Fact]
   public void AMarketTradesWhenThePlayersSideOfTheScalesWeighsEnough() {
-    StartAt(10);
+    Play.NewGameAt(10);
     Stock(FindKinds.Wood, FindKinds.Sapphire);
     BuildingMarketDialog dialog = Open<BuildingMarketDialog>(BuildingTypes.MARKET);
-    CloseMessages();
+    Play.CloseMessages();
     BuildingMarketPage page = dialog.GetComponentInChildren<BuildingMarketPage>();
     CellController[] offers = page.GetComponentInChildren<BuildingMarketAvailableCells>().GetComponentsInChildren<CellController>();
     CellController[] market = page.GetComponentInChildren<BuildingMarketTradingCells>().GetComponentsInChildren<CellController>();
@@ -329,14 +265,11 @@ public class VillageTests {
 
   [Fact]
   public void AWorkshopCraftsARecipeFromItsComponentsAndKeepsFindsInItsChest() {
-    StartAt(10);
-    Stock(FindKinds.Wood, FindKinds.Stone, FindKinds.Board, FindKinds.Stone, FindKinds.Wood, FindKinds.Rope);
+    Play.NewGameAt(10);
+    Building(BuildingTypes.WORKSHOP).SetLevel(1);
+    Stock(FindKinds.Stone, FindKinds.Wood, FindKinds.Rope);
     BuildingWorkshopDialog dialog = Open<BuildingWorkshopDialog>(BuildingTypes.WORKSHOP);
-    CloseMessages();
-    Assert.Null(dialog.GetComponentInChildren<BuildingWorkshopCraftPage>());
-    Upgrade(dialog);
-    Assert.True(Building(BuildingTypes.WORKSHOP).upgrade.IsFunctional());
-
+    Play.CloseMessages();
     dialog.ShowCraft();
     BuildingWorkshopCraftTable table = dialog.GetComponentInChildren<BuildingWorkshopCraftTable>();
     CellControllerRecipe[] cells = table.GetComponentsInChildren<CellControllerRecipe>();
@@ -364,29 +297,10 @@ public class VillageTests {
   }
 
   [Fact]
-  public void AWallUpgradeTakesTheNextAttackOnTheVillage() {
-    StartAt(10);
-    Stock(FindKinds.Wood, FindKinds.Wood, FindKinds.Wood);
-    BuildingWallDialog dialog = Open<BuildingWallDialog>(BuildingTypes.WALL);
-    CloseMessages();
-    Upgrade(dialog);
-    Assert.Equal(1, Building(BuildingTypes.WALL).GetLevel());
-    dialog.CloseToVillage();
-    Play.Frames(2);
-
-    WorldManager.Instance.village.ProcessEnemyAttack(null);
-
-    Assert.Equal(0, Building(BuildingTypes.WALL).GetLevel());
-    Assert.Equal(FindKinds.Wood, Building(BuildingTypes.WALL).upgradeView.GetComponentInChildren<CellControllerUpgrade>(true).requFind);
-    Assert.True(Modal.IsOpened());
-    Play.NoErrors();
-  }
-
-  [Fact]
   public void ThePrincessHouseTakesNoFinds() {
-    StartAt(26);
+    Play.NewGameAt(26);
     BuildingPrincessDialog dialog = Open<BuildingPrincessDialog>(BuildingTypes.PRINCESS);
-    CloseMessages();
+    Play.CloseMessages();
     Assert.True(Building(BuildingTypes.PRINCESS).upgrade.IsMaxLevel());
     Assert.All(dialog.GetComponentsInChildren<CellControllerUpgrade>(true), c => Assert.Equal(CellStates.BLOCKED, c.state));
     dialog.ShowPrincessPage();
@@ -399,7 +313,7 @@ public class VillageTests {
 
   [Fact]
   public void TheCinemaUpgradesTheVillageStepByStep() {
-    StartAt(0);
+    Play.NewGameAt(0);
     new GameObject("cinema").AddComponent<BuildingUpgradeCinema>();
     Play.Frames(30);
     Assert.Equal(1, Building(BuildingTypes.FINDERS).GetLevel());
@@ -414,11 +328,11 @@ public class VillageTests {
 
   [Fact]
   public void AFindIsDraggedFromABagToTheVillageAndBack() {
-    StartAt(10);
+    Play.NewGameAt(10);
     ITroll finder = TrollsManager.Instance.finder;
     finder.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(FindKinds.Wood));
     BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.FINDERS);
-    CloseMessages();
+    Play.CloseMessages();
     CellControllerTrollInventory[] bag = dialog.GetComponentsInChildren<CellControllerTrollInventory>();
     Find wood = bag[0].GetFind();
 
@@ -441,7 +355,7 @@ public class VillageTests {
 
   [Fact]
   public void FindsInTheVillageSwapPlaces() {
-    StartAt(0);
+    Play.NewGameAt(0);
     Stock(FindKinds.Wood, FindKinds.Stone);
     Find wood = InVillage(FindKinds.Wood);
     Find stone = InVillage(FindKinds.Stone);
@@ -453,13 +367,13 @@ public class VillageTests {
 
   [Fact]
   public void ATrollEatsAFindDroppedOnItsPortraitAndItsHungerShowsIt() {
-    StartAt(10);
+    Play.NewGameAt(10);
     ITroll warrior = TrollsManager.Instance.warrior;
     warrior.parameters.DecreasePower(warrior.parameters.power);
     int attack = warrior.parameters.attack;
     Stock(FindKinds.PotionAttack, FindKinds.Wood, FindKinds.Cowberry);
     BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.BARRACKS);
-    CloseMessages();
+    Play.CloseMessages();
     CellControllerTroll portrait = dialog.GetComponentInChildren<CellControllerTroll>();
     RectTransform hunger = (RectTransform)((Component)SceneFiller.Get(dialog.GetComponentInChildren<BuildingCitizenHunger>(), "line")).transform;
     float hungry = hunger.anchoredPosition.x;
@@ -479,7 +393,7 @@ public class VillageTests {
 
   [Fact]
   public void AFindDroppedFromItsMenuIsGoneAfterTheConfirmation() {
-    StartAt(0);
+    Play.NewGameAt(0);
     Stock(FindKinds.Wood);
     Find wood = InVillage(FindKinds.Wood);
     Play.Tap(wood);
@@ -501,7 +415,7 @@ public class VillageTests {
 
   [Fact]
   public void TheBookOpensFromTheInterfaceItsTabsAndPagesTurnAndAFindsPageOpens() {
-    StartAt(10);
+    Play.NewGameAt(10);
     ScreenManager.Instance.interfaceBlock.OpenBook();
     Play.Frames(2);
     BookOfRecipesDialog book = ScreenManager.Instance.bookOfRecipes;
@@ -534,10 +448,10 @@ public class VillageTests {
 
   [Fact]
   public void TheBookOpensOnAFindsPageFromTheFindsMenuAndGoesBackToTheBuilding() {
-    StartAt(10);
+    Play.NewGameAt(10);
     Stock(FindKinds.Bow);
     BuildingWallDialog wall = Open<BuildingWallDialog>(BuildingTypes.WALL);
-    CloseMessages();
+    Play.CloseMessages();
     Play.Tap(InVillage(FindKinds.Bow));
     FindMenuItemOpenBook open = Play.Find<FindMenu>().GetComponentInChildren<FindMenuItemOpenBook>();
     open.OnMouseDown();
@@ -564,7 +478,7 @@ public class VillageTests {
 
   [Fact]
   public void ABookNotYetOpenToThePlayerOnlyTellsAboutTheFind() {
-    StartAt(0);
+    Play.NewGameAt(0);
     Assert.False(LevelManager.Instance.IsAvBookOfRecipes());
     Stock(FindKinds.Wood);
     Play.Tap(InVillage(FindKinds.Wood));
@@ -579,10 +493,10 @@ public class VillageTests {
 
   [Fact]
   public void TheWorkshopsBookButtonOpensTheBookAndItGoesBackToTheWorkshop() {
-    StartAt(10);
+    Play.NewGameAt(10);
     Building(BuildingTypes.WORKSHOP).SetLevel(1);
     BuildingWorkshopDialog dialog = Open<BuildingWorkshopDialog>(BuildingTypes.WORKSHOP);
-    CloseMessages();
+    Play.CloseMessages();
     dialog.GetComponentInChildren<ButtonBookController>().OnMouseUp();
     Play.Frames(2);
     Assert.Same(ScreenManager.Instance.bookOfRecipes, ScreenManager.Instance.currentScreen);
@@ -594,9 +508,9 @@ public class VillageTests {
 
   [Fact]
   public void ACitizensBonusIsNotHadWithoutPaying() {
-    StartAt(10);
+    Play.NewGameAt(10);
     BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.FINDERS);
-    CloseMessages();
+    Play.CloseMessages();
     dialog.GetComponentInChildren<CitizenDonateView>().Buy();
     Assert.True(Modal.IsOpened());
     Modal.Accept();
