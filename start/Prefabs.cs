@@ -5,7 +5,8 @@ using UnityEngine;
 /// <summary>
 /// The prefabs and resources that the game instantiates or loads, built in code: each holds the
 /// components that the code that instantiates it reads, with blank art. Prefab fields are set by the
-/// SceneFiller (see SceneFiller.IsPrefabField); resources are registered here under their paths.
+/// SceneFiller; resources are registered here under the paths it gives the path fields (see
+/// SceneFiller.IsPathField).
 /// </summary>
 public static class Prefabs {
   /// <summary>The components of the prefab loaded under each path (the first one is the one the code reads).</summary>
