@@ -9,13 +9,6 @@ using Xunit;
 /// </summary>
 public class ActionsTests {
 
-  static ITroll Select(TrollTypes type) {
-    TrollPanelTroll slot = ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelTroll>(true).First(t => t.GetTroll().trollType == type);
-    slot.OnMouseDown();
-    Play.Frames(5);
-    return slot.GetTroll();
-  }
-
   /// <summary>Every action icon shown on the map.</summary>
   static IEnumerable<ActionView> Icons() {
     return MapManager.Instance.sectorsStructure.GetAllSectors().SelectMany(s => s.view.GetComponentsInChildren<ActionView>(false));
@@ -47,7 +40,7 @@ public class ActionsTests {
   [Fact]
   public void GoMovesAndGoingIntoFogOrResearchingClearsIt() {
     Play.OnMap();
-    ITroll finder = Select(TrollTypes.FINDER);
+    ITroll finder = Play.Select(TrollTypes.FINDER);
     Sector to = Near(finder, s => Play.Icon<ActionGo>(s) != null);
     Play.Tap(Play.Icon<ActionGo>(to));
     Assert.Same(to, finder.walker.sector);
@@ -60,7 +53,7 @@ public class ActionsTests {
     Assert.Same(fog, finder.walker.sector);
     Assert.Equal(0, finder.parameters.power);
 
-    ITroll scout = Select(TrollTypes.SCOUT);
+    ITroll scout = Play.Select(TrollTypes.SCOUT);
     Play.Tap(Play.Icon<ActionGo>(to));
     Sector dark = Near(scout, s => Play.Icon<ActionResearch>(s) != null);
     Play.Tap(Play.Icon<ActionResearch>(dark));
@@ -76,7 +69,7 @@ public class ActionsTests {
     Enemy spider = PutEnemy(lair, EnemyKinds.Spider);
     int health = spider.properties.health;
 
-    ITroll warrior = Select(TrollTypes.WARRIOR);
+    ITroll warrior = Play.Select(TrollTypes.WARRIOR);
     int warriorHealth = warrior.parameters.health;
     Play.Tap(Play.Icon<ActionAttack>(lair), 200);
     Assert.Equal(health - warrior.parameters.attack, spider.properties.health);
@@ -85,7 +78,7 @@ public class ActionsTests {
 
     ITroll scout = TrollsManager.Instance.scout;
     Give(scout, FindKinds.Bow);
-    Select(TrollTypes.SCOUT);
+    Play.Select(TrollTypes.SCOUT);
     int scoutHealth = scout.parameters.health;
     Play.Tap(Play.Icon<ActionBow>(lair), 200);
     Assert.Equal(health - scout.parameters.attack, spider.properties.health);
@@ -94,7 +87,7 @@ public class ActionsTests {
 
     ITroll finder = TrollsManager.Instance.finder;
     Give(finder, FindKinds.QuartzBomb);
-    Select(TrollTypes.FINDER);
+    Play.Select(TrollTypes.FINDER);
     Play.Tap(Play.Icon<ActionBomb>(lair), 300);
     Assert.False(finder.inventory.HasFind(FindKinds.QuartzBomb));
     Assert.True(spider == null);
@@ -106,11 +99,11 @@ public class ActionsTests {
   [Fact]
   public void KillingTheSnowSpiderOnItsLevelReachesItsAchievement() {
     Play.OnMap(9);
-    ITroll finder = Select(TrollTypes.FINDER);
+    ITroll finder = Play.Select(TrollTypes.FINDER);
     Sector lair = Near(finder, s => s.walkPlace.walker == null);
     PutEnemy(lair, EnemyKinds.SnowSpider);
     Give(finder, FindKinds.QuartzBomb);
-    Select(TrollTypes.FINDER);
+    Play.Select(TrollTypes.FINDER);
     Play.Tap(Play.Icon<ActionBomb>(lair), 300);
     Play.Frames(60);
     Assert.Null(lair.walkPlace.walker);
@@ -121,12 +114,12 @@ public class ActionsTests {
   [Fact]
   public void TakePutsTheFindInTheBag() {
     Play.OnMap();
-    ITroll finder = Select(TrollTypes.FINDER);
+    ITroll finder = Play.Select(TrollTypes.FINDER);
     Sector field = Near(finder, s => Play.Icon<ActionGo>(s) != null);
     Play.Tap(Play.Icon<ActionGo>(field));
     field.resource.SetFindKind(FindKinds.Blueberry);
     field.UpdateView();
-    Select(TrollTypes.FINDER);
+    Play.Select(TrollTypes.FINDER);
     ActionView take = Play.Icon<ActionTake>(field);
     Assert.Equal(ActionTypes.Hand, take.action.actionType);
     Play.Tap(take);
@@ -139,11 +132,11 @@ public class ActionsTests {
   [Fact]
   public void TalkSlavesAPeasantAndExchangeHandsAFindToATrollNextDoor() {
     Play.OnMap();
-    ITroll finder = Select(TrollTypes.FINDER);
+    ITroll finder = Play.Select(TrollTypes.FINDER);
     Sector next = Near(finder, s => Play.Icon<ActionGo>(s) != null);
     Play.Tap(Play.Icon<ActionGo>(next));
 
-    ITroll scout = Select(TrollTypes.SCOUT);
+    ITroll scout = Play.Select(TrollTypes.SCOUT);
     Give(scout, FindKinds.Rope);
     Play.Tap(Play.Icon<ActionExchange>(next));
     TrollPanelExchangeCell cell = ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelExchangeCell>(false)
@@ -157,7 +150,7 @@ public class ActionsTests {
 
     Sector home = Near(scout, s => s != next && s.walkPlace.walker == null && !s.walkPlace.IsFog());
     Enemy peasant = PutEnemy(home, EnemyKinds.PeasantMale);
-    Select(TrollTypes.SCOUT);
+    Play.Select(TrollTypes.SCOUT);
     Play.Tap(Play.Icon<ActionTalk>(home));
     Assert.True(peasant.properties.isSlave);
     Assert.Same(scout, peasant.properties.master);
@@ -168,7 +161,7 @@ public class ActionsTests {
   [Fact]
   public void HealingAndRemovingWebFreeTheTrolls() {
     Play.OnMap();
-    ITroll finder = Select(TrollTypes.FINDER);
+    ITroll finder = Play.Select(TrollTypes.FINDER);
     Sector next = Near(finder, s => Play.Icon<ActionGo>(s) != null);
     Play.Tap(Play.Icon<ActionGo>(next));
     Sector trap = Near(finder, s => Play.Icon<ActionGoToFog>(s) != null);
@@ -176,7 +169,7 @@ public class ActionsTests {
     Play.Tap(Play.Icon<ActionGoToFog>(trap), 120);
     Assert.True(finder.parameters.isWeb);
 
-    ITroll scout = Select(TrollTypes.SCOUT);
+    ITroll scout = Play.Select(TrollTypes.SCOUT);
     Play.Tap(Play.Icon<ActionGo>(next), 120);
     Play.Tap(Play.Icon<ActionRemWeb>(trap), 120);
     Assert.False(finder.parameters.isWeb);
@@ -184,7 +177,7 @@ public class ActionsTests {
     ITroll warrior = TrollsManager.Instance.warrior;
     warrior.Hurt(1, false);
     Give(warrior, FindKinds.StoneOfHealing);
-    Select(TrollTypes.WARRIOR);
+    Play.Select(TrollTypes.WARRIOR);
     Play.Tap(Play.Icon<ActionHill>(warrior.walker.sector));
     Assert.Equal(warrior.parameters.healthMax, warrior.parameters.health);
 
@@ -200,7 +193,7 @@ public class ActionsTests {
     princess.walker.SetSector(snow);
     Give(princess, FindKinds.Scroll);
     ScreenManager.Instance.mapScreen.UpdateView();
-    Select(TrollTypes.PRINCESS);
+    Play.Select(TrollTypes.PRINCESS);
     Play.Tap(Play.Icon<ActionTransform>(snow));
     TerramorphViewSectorButton field = snow.view.GetComponentsInChildren<TerramorphViewSectorButton>(false)
       .First(b => (SurfaceTypes)SceneFiller.Get(b, "surface") == SurfaceTypes.Field);
@@ -216,7 +209,7 @@ public class ActionsTests {
   [Fact]
   public void TiredWebbedFrozenOrFullTrollsAreRefused() {
     Play.OnMap();
-    ITroll finder = Select(TrollTypes.FINDER);
+    ITroll finder = Play.Select(TrollTypes.FINDER);
     Play.Tap(Play.Icon<ActionGo>(Near(finder, s => Play.Icon<ActionGo>(s) != null)));
     Play.Tap(Play.Icon<ActionGo>(Near(finder, s => Play.Icon<ActionGo>(s) != null)));
     Assert.Equal(0, finder.parameters.power);
@@ -229,13 +222,13 @@ public class ActionsTests {
     Assert.Equal(LangManager.I.S(LocalStrings.MESSAGE_Tired_d), Message());
     Play.CloseMessages();
 
-    ITroll warrior = Select(TrollTypes.WARRIOR);
+    ITroll warrior = Play.Select(TrollTypes.WARRIOR);
     Sector field = Near(warrior, s => Play.Icon<ActionGo>(s) != null && s.walkPlace.walker == null);
     Play.Tap(Play.Icon<ActionGo>(field));
     while (!warrior.inventory.IsFull()) Give(warrior, FindKinds.Rope);
     field.resource.SetFindKind(FindKinds.Blueberry);
     field.UpdateView();
-    Select(TrollTypes.WARRIOR);
+    Play.Select(TrollTypes.WARRIOR);
     Play.Tap(Play.Icon<ActionTake>(field));
     Assert.Equal(LangManager.I.S(LocalStrings.MESSAGE_NoSpaceInBag_d), Message());
     Assert.False(warrior.inventory.HasFind(FindKinds.Blueberry));
@@ -245,12 +238,12 @@ public class ActionsTests {
     ITroll scout = TrollsManager.Instance.scout;
     scout.parameters.Web();
     scout.parameters.IncreasePower(2);
-    Select(TrollTypes.SCOUT);
+    Play.Select(TrollTypes.SCOUT);
     Assert.Empty(Icons());
     scout.parameters.FreeFromWeb(null);
     scout.parameters.Froze();
     scout.parameters.IncreasePower(2);
-    Select(TrollTypes.SCOUT);
+    Play.Select(TrollTypes.SCOUT);
     Assert.Empty(Icons());
     Play.NoErrors();
   }
@@ -260,7 +253,7 @@ public class ActionsTests {
     Play.OnMap(2);
     Sector lair = Near(TrollsManager.Instance.warrior, s => s.walkPlace.walker == null);
     PutEnemy(lair, EnemyKinds.Scorpion);
-    ITroll warrior = Select(TrollTypes.WARRIOR);
+    ITroll warrior = Play.Select(TrollTypes.WARRIOR);
     Play.Tap(Play.Icon<ActionAttack>(lair), 200);
     Assert.True(warrior.parameters.isDead);
     Assert.Same(MapManager.Instance.sectorsStructure.GetCentralSector(), warrior.walker.sector);
@@ -279,7 +272,7 @@ public class ActionsTests {
     int health = spider.properties.health;
     Give(princess, FindKinds.MagicWand);
     ScreenManager.Instance.mapScreen.UpdateView();
-    Select(TrollTypes.PRINCESS);
+    Play.Select(TrollTypes.PRINCESS);
     Play.Tap(Play.Icon<ActionFireball>(lair), 200);
     Assert.Equal(health - princess.parameters.attack, spider.properties.health);
     Assert.True(spider.properties.isStopped);
@@ -294,14 +287,14 @@ public class ActionsTests {
     Enemy winterella = PutEnemy(lair, EnemyKinds.Winterella);
     int health = winterella.properties.health;
     Give(scout, FindKinds.Bow);
-    Select(TrollTypes.SCOUT);
+    Play.Select(TrollTypes.SCOUT);
     Play.Tap(Play.Icon<ActionBow>(lair), 200);
     Assert.Equal(health, winterella.properties.health);
     Assert.Equal(LangManager.I.S(LocalStrings.MESSAGE_WinterellaAttackFail_d), Message());
     Play.CloseMessages();
 
     Give(scout, FindKinds.QuartzAxe);
-    Select(TrollTypes.SCOUT);
+    Play.Select(TrollTypes.SCOUT);
     Play.Tap(Play.Icon<ActionBow>(lair), 200);
     Assert.Equal(health - scout.parameters.attack, winterella.properties.health);
     Play.NoErrors();

@@ -99,15 +99,6 @@ public class ExtrasTests {
     Play.NoErrors();
   }
 
-  /// <summary>Opens the map and selects the troll on its panel, as the player taps it.</summary>
-  private static void SelectOnMap(ITroll troll) {
-    ScreenManager.Instance.interfaceBlock.OpenMap();
-    Play.Frames(30);
-    TrollPanelTroll slot = ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelTroll>(true).First(t => t.GetTroll() == troll);
-    slot.OnMouseDown();
-    Play.Frames(10);
-  }
-
   private static ActionView ShownAction<T>(System.Func<Sector, bool> where) where T : IAction {
     return EngineHost.rootObjects.SelectMany(r => r.GetComponentsInChildren<ActionView>())
       .FirstOrDefault(v => v.action is T && v.action.state == ActionStates.Allowed && where(v.action.sector));
@@ -128,7 +119,7 @@ public class ExtrasTests {
     Play.NewGameAt(5);
     AllowOnlyEvent(MapEventTypes.Treasure);
     ITroll scout = TrollsManager.Instance.scout;
-    SelectOnMap(scout);
+    Play.Select(TrollTypes.SCOUT);
     ActionView go = ShownAction<ActionGo>(s => s.resource.IsEmtpy() && !s.walkPlace.IsFog());
     Assert.NotNull(go);
     Sector sector = go.action.sector;
@@ -182,7 +173,7 @@ public class ExtrasTests {
     Sector academy = MapManager.Instance.sectorsStructure.GetAllSectors().First(s => s != null && s.surface.surfaceType == SurfaceTypes.QuestAcademy);
     ITroll scout = TrollsManager.Instance.scout;
     scout.SetupPosition(academy);
-    SelectOnMap(scout);
+    Play.Select(TrollTypes.SCOUT);
     ActionView research = ShownAction<ActionResearchQuest>(s => s == academy);
     Assert.NotNull(research);
     int power = scout.parameters.power;
@@ -253,7 +244,7 @@ public class ExtrasTests {
     ITroll scout = TrollsManager.Instance.scout;
     scout.SetupPosition(place);
     scout.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(wish));
-    SelectOnMap(scout);
+    Play.Select(TrollTypes.SCOUT);
     ShownAction<ActionTalk>(s => s == wizard.walker.sector).ProcessTouch();
     Play.Frames(30);
     Play.CloseMessages();

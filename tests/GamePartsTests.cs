@@ -7,56 +7,16 @@ using Xunit;
 /// </summary>
 public class GamePartsTests {
 
-  /// <summary>A new game played into the given level, its dialog read through.</summary>
-  static void StartAt(int level, DifKinds kind = DifKinds.Norm) {
-    Play.Start();
-    Play.NewGame(kind);
-    Play.ReadDialog();
-    if (level > 0) {
-      LevelManager.Instance.SetupLevel(level);
-      ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
-      Play.ReadDialog();
-    }
-  }
-
-  /// <summary>The map opened and the troll selected on its panel.</summary>
-  static ITroll Select(TrollTypes type) {
-    ScreenManager.Instance.interfaceBlock.OpenMap();
-    Play.Frames(5);
-    TrollPanelTroll slot = ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelTroll>(true).First(t => t.GetTroll().trollType == type);
-    slot.OnMouseDown();
-    Play.Frames(5);
-    return slot.GetTroll();
-  }
-
   static Sector Near(Sector sector, System.Func<Sector, bool> which) {
     return MapManager.Instance.sectorsStructure.GetNeighbours(sector).First(which);
   }
 
-  /// <summary>The clock pressed (the prompt about trolls that can still move accepted), then the enemies' turn played out.</summary>
-  static void EndTurn() {
-    Play.Find<ClockView>().OnMouseUp();
-    if (Play.Find<ModalDialog>().IsOpened()) Play.Find<ModalDialog>().Accept();
-    for (int i = 0; i < 3000 && !(GameManager.Instance.IsPlayerTurn() && !Play.Find<ClockView>().isMove); i++) Play.Frames(1);
-    Play.CloseMessages();
-  }
-
-  /// <summary>From the village, a touch on the building opens its dialog.</summary>
-  static T Open<T>(BuildingTypes type) where T : BuildingScreenDialog {
-    ScreenManager.Instance.interfaceBlock.OpenVillage();
-    Play.Frames(2);
-    WorldManager.Instance.village.GetBuilding(type).GetComponentInChildren<BuildingTouch>().OnMouseUp();
-    Play.Frames(2);
-    Play.CloseMessages();
-    return (T)ScreenManager.Instance.currentScreen;
-  }
-
   [Fact]
   public void ThePrincessHouseIsBuiltFromItsUpgradePageWithItsFinds() {
-    StartAt(26);
+    Play.NewGameAt(26);
     Building house = WorldManager.Instance.village.GetBuilding(BuildingTypes.PRINCESS);
     Assert.Equal(0, house.GetLevel());
-    BuildingPrincessDialog dialog = Open<BuildingPrincessDialog>(BuildingTypes.PRINCESS);
+    BuildingPrincessDialog dialog = Play.Open<BuildingPrincessDialog>(BuildingTypes.PRINCESS);
     CellControllerUpgrade[] cells = dialog.GetComponentsInChildren<CellControllerUpgrade>();
     Assert.Equal(3, cells.Length);
     InterfaceCells village = ScreenManager.Instance.interfaceBlock.cells;
@@ -73,8 +33,8 @@ public class GamePartsTests {
 
   [Fact]
   public void AfterGoingIntoFogOntoAFriendTheTrollsIconsStay() {
-    StartAt(0);
-    ITroll finder = Select(TrollTypes.FINDER);
+    Play.NewGameAt(0);
+    ITroll finder = Play.Select(TrollTypes.FINDER);
     Play.Tap(Play.Icon<ActionGo>(Near(finder.walker.sector, s => Play.Icon<ActionGo>(s) != null)));
     Sector fog = Near(finder.walker.sector, s => Play.Icon<ActionGoToFog>(s) != null);
     MapManager.Instance.walkersManager.CreateEnemy(fog, EnemyKinds.PeasantMale);
@@ -87,9 +47,9 @@ public class GamePartsTests {
 
   [Fact]
   public void InStormWeatherAStormComesShowsBlocksTheWayAndTheSunWandsFireballsWearItDown() {
-    StartAt(27);
+    Play.NewGameAt(27);
     WeatherManager.Instance.weather.Setup(WeatherTypes.Storm);
-    EndTurn();
+    Play.EndTurn();
     Sector storm = MapManager.Instance.sectorsStructure.GetAllSectors().Single(s => s.storm.isStorm);
     SectorStormView view = storm.view.GetComponentInChildren<SectorStormView>();
     Assert.NotNull(SceneFiller.Get(view, "prefab"));
@@ -99,7 +59,7 @@ public class GamePartsTests {
     for (int live = 3; live > 0; live--) {
       Assert.Equal(live, storm.storm.live);
       princess.parameters.IncreasePower(5);
-      Select(TrollTypes.PRINCESS);
+      Play.Select(TrollTypes.PRINCESS);
       Assert.Null(Play.Icon<ActionGo>(storm));
       Play.Tap(Play.Icon<ActionFireball>(storm), 200);
     }
@@ -110,13 +70,14 @@ public class GamePartsTests {
 
   [Fact]
   public void ATrollKilledOnHardComesBackFromItsHouseOneLevelLowerOnceThePlayerAccepts() {
-    StartAt(2, DifKinds.Hard);
+    Play.NewGameAt(2, DifKinds.Hard);
     Building barracks = WorldManager.Instance.village.GetBuilding(BuildingTypes.BARRACKS);
     barracks.SetLevel(2);
     ITroll warrior = TrollsManager.Instance.warrior;
     warrior.parameters.Die();
     Play.Frames(60);
-    BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.BARRACKS);
+    BuildingLiveHouseDialog dialog = Play.Open<BuildingLiveHouseDialog>(BuildingTypes.BARRACKS);
+    Play.CloseMessages();
     BuildingCitizenBlock citizen = dialog.GetComponentInChildren<BuildingCitizenBlock>();
     Assert.True(((UnityEngine.GameObject)SceneFiller.Get(citizen, "dead")).activeSelf);
     Assert.Equal(LangManager.I.S(LocalStrings.LABEL_GriblerIsDeadHard1), ((UnityEngine.UI.Text)SceneFiller.Get(citizen, "dead1")).text);

@@ -38,9 +38,9 @@ public static class Play {
   /// A new game with its first dialog read, then the level of that index entered as the end of the level
   /// before enters it.
   /// </summary>
-  public static void NewGameAt(int level) {
+  public static void NewGameAt(int level, DifKinds kind = DifKinds.Norm) {
     Start();
-    NewGame();
+    NewGame(kind);
     ReadDialog();
     if (level > 0) EnterLevel(level);
   }
@@ -142,6 +142,34 @@ public static class Play {
     if (modal.IsOpened()) modal.Accept();
     Assert.False(GameManager.Instance.IsPlayerTurn(), "the clock did not end the turn");
     Assert.True(Program.RunUntil(() => GameManager.Instance.gameState != GameStates.EnemyTurn && !clock.isMove), "the enemies' turn did not end");
+  }
+
+  /// <summary>The troll's slot on the map's panel.</summary>
+  public static TrollPanelTroll Slot(ITroll troll) {
+    return ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelTroll>(true).First(t => t.GetTroll() == troll);
+  }
+
+  /// <summary>The map opened and the troll selected on its panel, as the player presses its slot.</summary>
+  public static ITroll Select(TrollTypes type) {
+    ScreenManager.Instance.interfaceBlock.OpenMap();
+    Frames(5);
+    ITroll troll = TrollsManager.Instance.GetTroll(type);
+    Slot(troll).OnMouseDown();
+    Frames(5);
+    return troll;
+  }
+
+  /// <summary>From the village, a touch on the building (its touch area shows only while it is on).</summary>
+  public static T Open<T>(BuildingTypes type) where T : BuildingScreenDialog {
+    CloseMessages();
+    ScreenManager.Instance.interfaceBlock.OpenVillage();
+    Frames(2);
+    BuildingTouch touch = WorldManager.Instance.village.GetBuilding(type).GetComponentInChildren<BuildingTouch>();
+    Assert.True(touch != null, type + " can't be touched");
+    touch.OnMouseUp();
+    Frames(2);
+    Assert.IsAssignableFrom<T>(ScreenManager.Instance.currentScreen);
+    return (T)ScreenManager.Instance.currentScreen;
   }
 
   /// <summary>The icon of that action shown on the sector, or null.</summary>

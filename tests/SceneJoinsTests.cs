@@ -9,21 +9,9 @@ using Xunit;
 /// </summary>
 public class SceneJoinsTests {
 
-  static void OnMap() {
-    Play.Start();
-    Play.NewGame();
-    Play.ReadDialog();
-    ScreenManager.Instance.interfaceBlock.OpenMap();
-    Play.Frames(5);
-  }
-
   static void Tap(Component on) {
     on.GetComponent<TouchProcessor>().OnTouch();
     Play.Frames(2);
-  }
-
-  static TrollPanelTroll Slot(ITroll troll) {
-    return ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelTroll>(true).First(t => t.GetTroll() == troll);
   }
 
   /// <summary>The heading of the message that the tap opens; the message is closed again.</summary>
@@ -36,13 +24,13 @@ public class SceneJoinsTests {
 
   [Fact]
   public void ATapOnATrollsFigureSelectsIt() {
-    OnMap();
+    Play.OnMap();
     // Only the selected troll stands in the village: the scout walks out, then the finder is selected.
     ITroll scout = TrollsManager.Instance.scout;
-    Slot(scout).OnMouseDown();
+    Play.Slot(scout).OnMouseDown();
     Play.Frames(5);
     Play.Tap(MapManager.Instance.sectorsStructure.GetNeighbours(scout.walker.sector).Select(s => Play.Icon<ActionGo>(s)).First(i => i != null));
-    Slot(TrollsManager.Instance.finder).OnMouseDown();
+    Play.Slot(TrollsManager.Instance.finder).OnMouseDown();
     Play.Frames(5);
     Assert.False(scout.walker.isSelected);
     Tap(scout.walker.GetView());
@@ -52,7 +40,7 @@ public class SceneJoinsTests {
 
   [Fact]
   public void ATapOnAFindAnEnemyADenOrAFrozenEnemyTellsOfIt() {
-    OnMap();
+    Play.OnMap();
     Sector[] near = MapManager.Instance.sectorsStructure.GetNeighbours(MapManager.Instance.sectorsStructure.GetCentralSector())
       .Where(s => s.walkPlace.walker == null).ToArray();
     near[0].resource.SetFindKind(FindKinds.Rope);
@@ -72,9 +60,9 @@ public class SceneJoinsTests {
 
   [Fact]
   public void EachHouseButtonOpensItsOwnTrollsHouse() {
-    OnMap();
+    Play.OnMap();
     foreach (ITroll troll in new ITroll[] { TrollsManager.Instance.finder, TrollsManager.Instance.warrior, TrollsManager.Instance.scout }) {
-      Slot(troll).OpenHouse();
+      Play.Slot(troll).OpenHouse();
       Play.Frames(2);
       Assert.Same(troll.building, SceneFiller.Get(ScreenManager.Instance.currentScreen, "building"));
     }
@@ -83,14 +71,14 @@ public class SceneJoinsTests {
 
   [Fact]
   public void ATrollsMessageStaysUpForItsTime() {
-    OnMap();
+    Play.OnMap();
     ITroll finder = TrollsManager.Instance.finder;
-    Slot(finder).OnMouseDown();
+    Play.Slot(finder).OnMouseDown();
     InterfaceCells cells = Play.Find<InterfaceCells>();
     int free = cells.GetCells().FindIndex(c => c.IsFree());
     cells.CreateFind(FindKinds.Cowberry, free);
-    GameObject bubble = ((Component)SceneFiller.Get(Slot(finder).GetComponentInChildren<BuildingCitizenMessageView>(), "bgImage")).gameObject;
-    Play.Drag(cells.GetCells()[free].GetFind(), Slot(finder).GetComponent<CellControllerTroll>());
+    GameObject bubble = ((Component)SceneFiller.Get(Play.Slot(finder).GetComponentInChildren<BuildingCitizenMessageView>(), "bgImage")).gameObject;
+    Play.Drag(cells.GetCells()[free].GetFind(), Play.Slot(finder).GetComponent<CellControllerTroll>());
     Play.Frames(140);
     Assert.True(bubble.activeSelf);
     Play.Frames(40);
@@ -100,12 +88,12 @@ public class SceneJoinsTests {
 
   [Fact]
   public void AFightShakesTheCameraAndTheShakeEnds() {
-    OnMap();
+    Play.OnMap();
     ITroll warrior = TrollsManager.Instance.warrior;
     Sector lair = MapManager.Instance.sectorsStructure.GetNeighbours(warrior.walker.sector).First(s => s.walkPlace.walker == null);
     MapManager.Instance.walkersManager.CreateEnemy(lair, EnemyKinds.Spider);
     lair.UpdateView();
-    Slot(warrior).OnMouseDown();
+    Play.Slot(warrior).OnMouseDown();
     Play.Frames(5);
     Transform camera = Camera.main.transform;
     Vector3 rest = camera.localPosition;
@@ -122,7 +110,7 @@ public class SceneJoinsTests {
 
   [Fact]
   public void ASwipeMovesTheCameraUpToTheMapsEdges() {
-    OnMap();
+    Play.OnMap();
     SwipeController swipe = Play.Find<SwipeController>();
     EngineHost.mousePosition = new Vector3(640, 360, 0);
     swipe.OnMouseDown();
@@ -138,8 +126,8 @@ public class SceneJoinsTests {
 
   [Fact]
   public void TheBackKeyInAHouseGoesBackToTheVillage() {
-    OnMap();
-    Slot(TrollsManager.Instance.finder).OpenHouse();
+    Play.OnMap();
+    Play.Slot(TrollsManager.Instance.finder).OpenHouse();
     Play.Frames(2);
     EngineHost.PressKey(KeyCode.Escape);
     Play.Frames(1);

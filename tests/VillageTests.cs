@@ -19,19 +19,6 @@ public class VillageTests {
     get { return Play.Find<ModalDialog>(); }
   }
 
-  /// <summary>From the village, a touch on the building (its touch area shows only while it is on).</summary>
-  static T Open<T>(BuildingTypes type) where T : BuildingScreenDialog {
-    Play.CloseMessages();
-    ScreenManager.Instance.interfaceBlock.OpenVillage();
-    Play.Frames(2);
-    BuildingTouch touch = Building(type).GetComponentInChildren<BuildingTouch>();
-    Assert.True(touch != null, type + " can't be touched");
-    touch.OnMouseUp();
-    Play.Frames(2);
-    Assert.IsAssignableFrom<T>(ScreenManager.Instance.currentScreen);
-    return (T)ScreenManager.Instance.currentScreen;
-  }
-
   /// <summary>Finds that the player has brought to the village, lying in its cells.</summary>
   static void Stock(params FindKinds[] kinds) {
     int n = 0;
@@ -66,7 +53,7 @@ public class VillageTests {
   public void ABuildingOpensOnATouchExplainsItselfOnceAndBackLeadsToTheVillage() {
     Play.NewGameAt(10);
     BuildingTypes type = BuildingTypes.MARKET;
-    BuildingScreenDialog dialog = Open<BuildingScreenDialog>(type);
+    BuildingScreenDialog dialog = Play.Open<BuildingScreenDialog>(type);
     Assert.True(Modal.IsOpened(), "the first visit explains the building");
     Assert.True(Building(type).isLearnOpened);
     Play.CloseMessages();
@@ -76,7 +63,7 @@ public class VillageTests {
     Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
     Assert.False(dialog.gameObject.activeSelf);
 
-    Open<BuildingScreenDialog>(type);
+    Play.Open<BuildingScreenDialog>(type);
     Assert.False(Modal.IsOpened());
     Play.NoErrors();
   }
@@ -94,7 +81,7 @@ public class VillageTests {
     Play.NewGameAt(10);
     BuildingTypes type = BuildingTypes.FINDERS;
     ITroll troll = Building(type).livingRoom.GetTroll();
-    BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(type);
+    BuildingLiveHouseDialog dialog = Play.Open<BuildingLiveHouseDialog>(type);
     Play.CloseMessages();
 
     BuildingCitizenBlock citizen = dialog.GetComponentInChildren<BuildingCitizenBlock>();
@@ -126,7 +113,7 @@ public class VillageTests {
   public void AnUpgradeCellTakesOnlyTheFindItAsksFor() {
     Play.NewGameAt(10);
     Stock(FindKinds.Stone);
-    BuildingWallDialog dialog = Open<BuildingWallDialog>(BuildingTypes.WALL);
+    BuildingWallDialog dialog = Play.Open<BuildingWallDialog>(BuildingTypes.WALL);
     Play.CloseMessages();
     CellControllerUpgrade cell = dialog.GetComponentsInChildren<CellControllerUpgrade>()[0];
     Assert.Equal(FindKinds.Wood, cell.requFind);
@@ -150,7 +137,7 @@ public class VillageTests {
     int hurt = warrior.parameters.health;
     Stock(FindKinds.Pearl);
 
-    BuildingTreeDialog dialog = Open<BuildingTreeDialog>(BuildingTypes.TREE);
+    BuildingTreeDialog dialog = Play.Open<BuildingTreeDialog>(BuildingTypes.TREE);
     Play.CloseMessages();
     CellControllerTree[] sockets = dialog.GetComponentsInChildren<CellControllerTree>();
     Assert.Equal(3, sockets.Length);
@@ -169,7 +156,7 @@ public class VillageTests {
   public void AHouseWhoseNextLevelWaitsForTheTreeShowsWhyInsteadOfItsUpgrade() {
     Play.NewGameAt(10);
     Building(BuildingTypes.SCOUTS).SetLevel(2);
-    BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.SCOUTS);
+    BuildingLiveHouseDialog dialog = Play.Open<BuildingLiveHouseDialog>(BuildingTypes.SCOUTS);
     Play.CloseMessages();
 
     dialog.ShowUpgrade();
@@ -185,7 +172,7 @@ public class VillageTests {
     Play.NewGameAt(10);
     Building(BuildingTypes.FARM).SetLevel(1);
     Stock(FindKinds.Acorn);
-    BuildingFarmDialog dialog = Open<BuildingFarmDialog>(BuildingTypes.FARM);
+    BuildingFarmDialog dialog = Play.Open<BuildingFarmDialog>(BuildingTypes.FARM);
     Play.CloseMessages();
     dialog.ShowFarm();
     BuildingFarmGarden[] gardens = dialog.GetComponentsInChildren<BuildingFarmGarden>(true);
@@ -199,7 +186,7 @@ public class VillageTests {
     Play.EndTurn();
     Assert.True(Building(BuildingTypes.FARM).IsAttention());
 
-    dialog = Open<BuildingFarmDialog>(BuildingTypes.FARM);
+    dialog = Play.Open<BuildingFarmDialog>(BuildingTypes.FARM);
     Assert.False(Building(BuildingTypes.FARM).IsAttention());
     CellControllerFarmProduce produce = gardens[0].GetComponentInChildren<CellControllerFarmProduce>();
     Assert.Equal(FindKinds.Acorn, produce.GetFind().kind);
@@ -215,7 +202,7 @@ public class VillageTests {
     Play.NewGameAt(10);
     Building(BuildingTypes.FARM).SetLevel(1);
     Stock(FindKinds.Board);
-    BuildingFarmDialog dialog = Open<BuildingFarmDialog>(BuildingTypes.FARM);
+    BuildingFarmDialog dialog = Play.Open<BuildingFarmDialog>(BuildingTypes.FARM);
     Play.CloseMessages();
     CellControllerFarmSeed seed = dialog.GetComponentInChildren<CellControllerFarmSeed>();
 
@@ -230,7 +217,7 @@ public class VillageTests {
   public void AMarketTradesWhenThePlayersSideOfTheScalesWeighsEnough() {
     Play.NewGameAt(10);
     Stock(FindKinds.Wood, FindKinds.Sapphire);
-    BuildingMarketDialog dialog = Open<BuildingMarketDialog>(BuildingTypes.MARKET);
+    BuildingMarketDialog dialog = Play.Open<BuildingMarketDialog>(BuildingTypes.MARKET);
     Play.CloseMessages();
     BuildingMarketPage page = dialog.GetComponentInChildren<BuildingMarketPage>();
     CellController[] offers = page.GetComponentInChildren<BuildingMarketAvailableCells>().GetComponentsInChildren<CellController>();
@@ -268,7 +255,7 @@ public class VillageTests {
     Play.NewGameAt(10);
     Building(BuildingTypes.WORKSHOP).SetLevel(1);
     Stock(FindKinds.Stone, FindKinds.Wood, FindKinds.Rope);
-    BuildingWorkshopDialog dialog = Open<BuildingWorkshopDialog>(BuildingTypes.WORKSHOP);
+    BuildingWorkshopDialog dialog = Play.Open<BuildingWorkshopDialog>(BuildingTypes.WORKSHOP);
     Play.CloseMessages();
     dialog.ShowCraft();
     BuildingWorkshopCraftTable table = dialog.GetComponentInChildren<BuildingWorkshopCraftTable>();
@@ -316,7 +303,7 @@ public class VillageTests {
     Play.NewGameAt(10);
     ITroll finder = TrollsManager.Instance.finder;
     finder.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(FindKinds.Wood));
-    BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.FINDERS);
+    BuildingLiveHouseDialog dialog = Play.Open<BuildingLiveHouseDialog>(BuildingTypes.FINDERS);
     Play.CloseMessages();
     CellControllerTrollInventory[] bag = dialog.GetComponentsInChildren<CellControllerTrollInventory>();
     Find wood = bag[0].GetFind();
@@ -357,7 +344,7 @@ public class VillageTests {
     warrior.parameters.DecreasePower(warrior.parameters.power);
     int attack = warrior.parameters.attack;
     Stock(FindKinds.PotionAttack, FindKinds.Wood, FindKinds.Cowberry);
-    BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.BARRACKS);
+    BuildingLiveHouseDialog dialog = Play.Open<BuildingLiveHouseDialog>(BuildingTypes.BARRACKS);
     Play.CloseMessages();
     CellControllerTroll portrait = dialog.GetComponentInChildren<CellControllerTroll>();
     RectTransform hunger = (RectTransform)((Component)SceneFiller.Get(dialog.GetComponentInChildren<BuildingCitizenHunger>(), "line")).transform;
@@ -435,7 +422,7 @@ public class VillageTests {
   public void TheBookOpensOnAFindsPageFromTheFindsMenuAndGoesBackToTheBuilding() {
     Play.NewGameAt(10);
     Stock(FindKinds.Bow);
-    BuildingWallDialog wall = Open<BuildingWallDialog>(BuildingTypes.WALL);
+    BuildingWallDialog wall = Play.Open<BuildingWallDialog>(BuildingTypes.WALL);
     Play.CloseMessages();
     Play.Tap(InVillage(FindKinds.Bow));
     FindMenuItemOpenBook open = Play.Find<FindMenu>().GetComponentInChildren<FindMenuItemOpenBook>();
@@ -480,7 +467,7 @@ public class VillageTests {
   public void TheWorkshopsBookButtonOpensTheBookAndItGoesBackToTheWorkshop() {
     Play.NewGameAt(10);
     Building(BuildingTypes.WORKSHOP).SetLevel(1);
-    BuildingWorkshopDialog dialog = Open<BuildingWorkshopDialog>(BuildingTypes.WORKSHOP);
+    BuildingWorkshopDialog dialog = Play.Open<BuildingWorkshopDialog>(BuildingTypes.WORKSHOP);
     Play.CloseMessages();
     dialog.GetComponentInChildren<ButtonBookController>().OnMouseUp();
     Play.Frames(2);
@@ -494,7 +481,7 @@ public class VillageTests {
   [Fact]
   public void ACitizensBonusIsNotHadWithoutPaying() {
     Play.NewGameAt(10);
-    BuildingLiveHouseDialog dialog = Open<BuildingLiveHouseDialog>(BuildingTypes.FINDERS);
+    BuildingLiveHouseDialog dialog = Play.Open<BuildingLiveHouseDialog>(BuildingTypes.FINDERS);
     Play.CloseMessages();
     dialog.GetComponentInChildren<CitizenDonateView>().Buy();
     Assert.True(Modal.IsOpened());
