@@ -5,19 +5,21 @@ using UnityEngine;
 /// </summary>
 public class AttentionMarkerView : MonoBehaviour
 {
-  /// <summary>
-  /// The mark itself.
-  /// </summary>
-  [SerializeField] GameObject marker;
+    /// <summary>
+    /// The mark itself.
+    /// </summary>
+    [SerializeField] GameObject marker;
 
-  IAttentionChecker checker;
+    IAttentionChecker checker;
 
-  public void Initialize(IAttentionChecker checker) {
-    this.checker = checker;
-    Check();
-  }
+    public void Initialize(IAttentionChecker checker)
+    {
+        this.checker = checker;
+        Check();
+    }
 
-  public void Check() {
-    marker.SetActive(checker != null && checker.IsAttention());
-  }
+    public void Check()
+    {
+        marker.SetActive(checker != null && checker.IsAttention());
+    }
 }

@@ -9,108 +9,124 @@ using System.Collections.Generic;
 /// </summary>
 public class BuildingMarketPage : MonoBehaviour
 {
-  [SerializeField] BuildingMarketAvailableCells available;
-  [SerializeField] BuildingMarketTradingCells trading;
-  [SerializeField] BuildingMarketPlayerCells player;
-  [SerializeField] BuildingMarketScales scales;
+    [SerializeField] BuildingMarketAvailableCells available;
+    [SerializeField] BuildingMarketTradingCells trading;
+    [SerializeField] BuildingMarketPlayerCells player;
+    [SerializeField] BuildingMarketScales scales;
 
-  Building building;
-  bool isInitialized;
-  int shownWeightPlayer;
-  int shownWeightMarket;
+    Building building;
+    bool isInitialized;
+    int shownWeightPlayer;
+    int shownWeightMarket;
 
-  /// <summary>
-  /// Must run before the building's level is set, which fills the offer cells. The scales come
-  /// first, since filling the cells refreshes them.
-  /// </summary>
-  public void Initialize(Building building) {
-    this.building = building;
-    scales.Initialize(this);
-    player.Initialize(this);
-    trading.Initialize(this);
-    available.Initialize(this);
-    isInitialized = true;
-  }
-
-  public void Show() {
-    gameObject.SetActive(true);
-  }
-
-  public void Close() {
-    gameObject.SetActive(false);
-  }
-
-  public void UpdateView() {
-    player.UpdateView();
-    trading.UpdateView();
-    UpdateScales();
-  }
-
-  void UpdateScales() {
-    shownWeightPlayer = player.GetWeight();
-    shownWeightMarket = trading.GetWeight();
-    scales.Setup(shownWeightPlayer, shownWeightMarket);
-  }
-
-  /// <summary>
-  /// The scales follow the finds the player moves in and out of them while the page is open.
-  /// </summary>
-  void Update() {
-    if (isInitialized && (player.GetWeight() != shownWeightPlayer || trading.GetWeight() != shownWeightMarket)) {
-      UpdateScales();
-    }
-  }
-
-  /// <summary>
-  /// The trade button. The player's finds go to the market's side and the goods to the player's
-  /// side, from where the player takes them.
-  /// </summary>
-  public void Trade() {
-    UpdateScales();
-    if (!scales.IsAvTrade()) {
-      SoundManager.Instance.Play(Sounds.ButtonClick);
-      return;
+    /// <summary>
+    /// Must run before the building's level is set, which fills the offer cells. The scales come
+    /// first, since filling the cells refreshes them.
+    /// </summary>
+    public void Initialize(Building building)
+    {
+        this.building = building;
+        scales.Initialize(this);
+        player.Initialize(this);
+        trading.Initialize(this);
+        available.Initialize(this);
+        isInitialized = true;
     }
 
-    List<Find> findsPlayer = player.GetFindsForExchange();
-    List<Find> findsMarket = trading.GetFindsForExchange();
-    trading.PlaceFinds(findsPlayer);
-    player.PlaceFinds(findsMarket);
+    public void Show()
+    {
+        gameObject.SetActive(true);
+    }
 
-    SoundManager.Instance.Play(Sounds.MarketDeal);
-    UpdateView();
-  }
+    public void Close()
+    {
+        gameObject.SetActive(false);
+    }
 
-  public void SetupRequFinds(FindKinds[] offers) {
-    available.SetupRequFinds(offers);
-  }
+    public void UpdateView()
+    {
+        player.UpdateView();
+        trading.UpdateView();
+        UpdateScales();
+    }
 
-  public void SetupAvailableFinds(List<Find> offers) {
-    available.Setup(offers);
-  }
+    void UpdateScales()
+    {
+        shownWeightPlayer = player.GetWeight();
+        shownWeightMarket = trading.GetWeight();
+        scales.Setup(shownWeightPlayer, shownWeightMarket);
+    }
 
-  public void Clear() {
-    available.Clear();
-    trading.Clear();
-    player.Clear();
-  }
+    /// <summary>
+    /// The scales follow the finds the player moves in and out of them while the page is open.
+    /// </summary>
+    void Update()
+    {
+        if (isInitialized && (player.GetWeight() != shownWeightPlayer || trading.GetWeight() != shownWeightMarket))
+        {
+            UpdateScales();
+        }
+    }
 
-  public int[] GetPlayerScales() {
-    return player.GetFindsForSave();
-  }
+    /// <summary>
+    /// The trade button. The player's finds go to the market's side and the goods to the player's
+    /// side, from where the player takes them.
+    /// </summary>
+    public void Trade()
+    {
+        UpdateScales();
+        if (!scales.IsAvTrade())
+        {
+            SoundManager.Instance.Play(Sounds.ButtonClick);
+            return;
+        }
 
-  public int[] GetMarketFinds() {
-    return available.GetFindsForSave();
-  }
+        List<Find> findsPlayer = player.GetFindsForExchange();
+        List<Find> findsMarket = trading.GetFindsForExchange();
+        trading.PlaceFinds(findsPlayer);
+        player.PlaceFinds(findsMarket);
 
-  public int[] GetMarketScales() {
-    return trading.GetFindsForSave();
-  }
+        SoundManager.Instance.Play(Sounds.MarketDeal);
+        UpdateView();
+    }
 
-  public void Setup(lMarketOffer lMarketOffer) {
-    available.Setup(lMarketOffer);
-    trading.Setup(lMarketOffer);
-    player.Setup(lMarketOffer);
-    UpdateView();
-  }
+    public void SetupRequFinds(FindKinds[] offers)
+    {
+        available.SetupRequFinds(offers);
+    }
+
+    public void SetupAvailableFinds(List<Find> offers)
+    {
+        available.Setup(offers);
+    }
+
+    public void Clear()
+    {
+        available.Clear();
+        trading.Clear();
+        player.Clear();
+    }
+
+    public int[] GetPlayerScales()
+    {
+        return player.GetFindsForSave();
+    }
+
+    public int[] GetMarketFinds()
+    {
+        return available.GetFindsForSave();
+    }
+
+    public int[] GetMarketScales()
+    {
+        return trading.GetFindsForSave();
+    }
+
+    public void Setup(lMarketOffer lMarketOffer)
+    {
+        available.Setup(lMarketOffer);
+        trading.Setup(lMarketOffer);
+        player.Setup(lMarketOffer);
+        UpdateView();
+    }
 }

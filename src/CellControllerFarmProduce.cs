@@ -5,7 +5,8 @@ using UnityEngine;
 /// </summary>
 public class CellControllerFarmProduce : CellController
 {
-  public override bool IsAvailable(Find f) {
-    return false;
-  }
+    public override bool IsAvailable(Find f)
+    {
+        return false;
+    }
 }

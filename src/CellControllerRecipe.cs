@@ -6,29 +6,34 @@ using UnityEngine;
 /// </summary>
 public class CellControllerRecipe : CellController
 {
-  BuildingWorkshopCraftTable table;
+    BuildingWorkshopCraftTable table;
 
-  /// <summary>
-  /// The cells sit below their craft table.
-  /// </summary>
-  public override void Initialize() {
-    for (Transform t = transform; table == null && t != null; t = t.parent) {
-      table = t.GetComponent<BuildingWorkshopCraftTable>();
+    /// <summary>
+    /// The cells sit below their craft table.
+    /// </summary>
+    public override void Initialize()
+    {
+        for (Transform t = transform; table == null && t != null; t = t.parent)
+        {
+            table = t.GetComponent<BuildingWorkshopCraftTable>();
+        }
+        base.Initialize();
     }
-    base.Initialize();
-  }
 
-  public override bool IsAvailable(Find f) {
-    return !table.IsCrafting() && base.IsAvailable(f);
-  }
+    public override bool IsAvailable(Find f)
+    {
+        return !table.IsCrafting() && base.IsAvailable(f);
+    }
 
-  public override void PlaceFind(Find find) {
-    base.PlaceFind(find);
-    table.UpdateState();
-  }
+    public override void PlaceFind(Find find)
+    {
+        base.PlaceFind(find);
+        table.UpdateState();
+    }
 
-  public override void RemoveFind() {
-    base.RemoveFind();
-    table.UpdateState();
-  }
+    public override void RemoveFind()
+    {
+        base.RemoveFind();
+        table.UpdateState();
+    }
 }

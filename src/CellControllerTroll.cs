@@ -6,45 +6,51 @@ using UnityEngine;
 /// </summary>
 public class CellControllerTroll : ICellController
 {
-  /// <summary>
-  /// The troll of the side panel slot it sits on, or of the living house page it is part of.
-  /// </summary>
-  ITroll GetTroll() {
-    TrollPanelTroll panelTroll = GetComponent<TrollPanelTroll>();
-    if (panelTroll != null) return panelTroll.GetTroll();
+    /// <summary>
+    /// The troll of the side panel slot it sits on, or of the living house page it is part of.
+    /// </summary>
+    ITroll GetTroll()
+    {
+        TrollPanelTroll panelTroll = GetComponent<TrollPanelTroll>();
+        if (panelTroll != null) return panelTroll.GetTroll();
 
-    for (Transform t = transform; t != null; t = t.parent) {
-      BuildingCitizenBlock block = t.GetComponent<BuildingCitizenBlock>();
-      if (block != null) return block.troll;
+        for (Transform t = transform; t != null; t = t.parent)
+        {
+            BuildingCitizenBlock block = t.GetComponent<BuildingCitizenBlock>();
+            if (block != null) return block.troll;
+        }
+        return null;
     }
-    return null;
-  }
 
-  public override bool IsAvailable(Find f) {
-    if (state == CellStates.BLOCKED) return false;
+    public override bool IsAvailable(Find f)
+    {
+        if (state == CellStates.BLOCKED) return false;
 
-    return f.eat != null || f.potion != null;
-  }
+        return f.eat != null || f.potion != null;
+    }
 
-  public override void CheckState() {
-    if (state == CellStates.BLOCKED)  state = CellStates.BLOCKED;
-    else                              SetState(CellStates.FREE);
-  }
+    public override void CheckState()
+    {
+        if (state == CellStates.BLOCKED) state = CellStates.BLOCKED;
+        else SetState(CellStates.FREE);
+    }
 
-  /// <summary>
-  /// The find's old cell has already let it go, so eating only has to destroy it.
-  /// </summary>
-  public override void PlaceFind(Find find) {
-    GetTroll().EatFind(find);
-    Object.Destroy(find.gameObject);
-    CheckState();
-    // On a living house's page the troll's new power and health show at once.
-    BuildingCitizenBlock block = GetComponentInParent<BuildingCitizenBlock>();
-    if (block != null) block.UpdateView();
-  }
+    /// <summary>
+    /// The find's old cell has already let it go, so eating only has to destroy it.
+    /// </summary>
+    public override void PlaceFind(Find find)
+    {
+        GetTroll().EatFind(find);
+        Object.Destroy(find.gameObject);
+        CheckState();
+        // On a living house's page the troll's new power and health show at once.
+        BuildingCitizenBlock block = GetComponentInParent<BuildingCitizenBlock>();
+        if (block != null) block.UpdateView();
+    }
 
-  public override void RemoveFind() {
-    cellPlace.RemoveFind();
-    CheckState();
-  }
+    public override void RemoveFind()
+    {
+        cellPlace.RemoveFind();
+        CheckState();
+    }
 }

@@ -3,12 +3,13 @@
 /// </summary>
 public static class ClockViewSpeedCalc
 {
-  /// <summary>
-  /// 1 plays the animation at its own speed.
-  /// </summary>
-  const float clockSpeed = 1f;
+    /// <summary>
+    /// 1 plays the animation at its own speed.
+    /// </summary>
+    const float clockSpeed = 1f;
 
-  public static float GetClockSpeed() {
-    return clockSpeed;
-  }
+    public static float GetClockSpeed()
+    {
+        return clockSpeed;
+    }
 }

@@ -6,23 +6,23 @@
 /// 0 only shows one that is already there, or just opens the map.
 /// </summary>
 public class IMessageScriptShowEnemy : IMessageScriptMap {
-  private EnemyKinds kind;
-  private int ring;
-  private int count;
+	private EnemyKinds kind;
+	private int ring;
+	private int count;
 
-  public IMessageScriptShowEnemy(EnemyKinds kind, int ring, int count) {
-    this.kind = kind;
-    this.ring = ring;
-    this.count = count;
-  }
+	public IMessageScriptShowEnemy(EnemyKinds kind, int ring, int count) {
+		this.kind = kind;
+		this.ring = ring;
+		this.count = count;
+	}
 
-  public override void Do() {
-    for (int i = GetEnemies(kind).Count; i < count; i++) {
-      if (!CreateEnemy(kind, ring)) {
-        break;
-      }
-    }
-    Enemy enemy = GetEnemy(kind);
-    ShowSector(enemy != null ? enemy.walker.sector : null);
-  }
+	public override void Do() {
+		for (int i = GetEnemies(kind).Count; i < count; i++) {
+			if (!CreateEnemy(kind, ring)) {
+				break;
+			}
+		}
+		Enemy enemy = GetEnemy(kind);
+		ShowSector(enemy != null ? enemy.walker.sector : null);
+	}
 }

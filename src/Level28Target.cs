@@ -3,18 +3,23 @@
 /// the scroll that turns snow back into land. The goal is met when the quest reports it is
 /// finished.
 /// </summary>
-public class Level28Target : ILevelTarget {
-  public Level28Target() {
-    description = LocalStrings.LEVELTARGET_28;
-  }
-
-  public override void Reset() {
-    isReached = false;
-  }
-
-  public override void CheckTarget(LevelTargetActions action) {
-    if (action == LevelTargetActions.QuestFinished) {
-      isReached = true;
+public class Level28Target : ILevelTarget
+{
+    public Level28Target()
+    {
+        description = LocalStrings.LEVELTARGET_28;
     }
-  }
+
+    public override void Reset()
+    {
+        isReached = false;
+    }
+
+    public override void CheckTarget(LevelTargetActions action)
+    {
+        if (action == LevelTargetActions.QuestFinished)
+        {
+            isReached = true;
+        }
+    }
 }

@@ -5,20 +5,23 @@ using System.Collections.Generic;
 /// dialog (where the trader brings the stumps); the goal is to dig it up or have the princess
 /// hold it. Weather, events and finds as on level 28.
 /// </summary>
-public class Level29Setup : ILevelSetup {
-  public Level29Setup() {
-    resourcesProb = 15;
-    isAvButtonRecipes = true;
-    isAvButtonClock = true;
-    isQuestMission = false;
-    isNeedToAutoOpenDialog = true;
-    enemyAttackBonus = 0;
-    enemyHealthBonus = 0;
-    isAvWeather = true;
-  }
+public class Level29Setup : ILevelSetup
+{
+    public Level29Setup()
+    {
+        resourcesProb = 15;
+        isAvButtonRecipes = true;
+        isAvButtonClock = true;
+        isQuestMission = false;
+        isNeedToAutoOpenDialog = true;
+        enemyAttackBonus = 0;
+        enemyHealthBonus = 0;
+        isAvWeather = true;
+    }
 
-  public override void SetupMapEvents() {
-    avMapEvents = new List<MapEventTypes>(new MapEventTypes[] {
+    public override void SetupMapEvents()
+    {
+        avMapEvents = new List<MapEventTypes>(new MapEventTypes[] {
       MapEventTypes.EnemyTrail,
       MapEventTypes.FogWitch,
       MapEventTypes.Hurricane,
@@ -36,58 +39,63 @@ public class Level29Setup : ILevelSetup {
       MapEventTypes.HotPaw,
       MapEventTypes.RushOfSteps
     });
-  }
+    }
 
-  public override void SetupWeatherWishes() {
-    weatherWishes = new List<FindKinds>(new FindKinds[] {
+    public override void SetupWeatherWishes()
+    {
+        weatherWishes = new List<FindKinds>(new FindKinds[] {
       FindKinds.Candy,
       FindKinds.Root,
       FindKinds.Flower,
       FindKinds.BlueberryJam
     });
-  }
+    }
 
-  public override void SetupMapFinds() {
-    resources = new Dictionary<SurfaceTypes, int[,]>();
-    resources.Add(SurfaceTypes.Field, new int[,] { { 7, 5 }, { 26, 5 }, { 4, 5 }, { 28, 5 } });
-    resources.Add(SurfaceTypes.Forest, new int[,] { { 0, 5 }, { 33, 5 }, { 2, 5 }, { 29, 5 } });
-    resources.Add(SurfaceTypes.Mountains, new int[,] { { 30, 5 }, { 27, 5 }, { 25, 5 }, { 32, 5 } });
-    resources.Add(SurfaceTypes.River, new int[,] { { 1, 5 }, { 6, 4 } });
-    resources.Add(SurfaceTypes.Desert, new int[,] { { 24, 5 }, { 46, 5 } });
-    resources.Add(SurfaceTypes.Snow, new int[,] { { 54, 4 }, { 56, 4 } });
-    resources.Add(SurfaceTypes.SnowAfterCataclysm, new int[,] { { 54, 4 }, { 56, 4 } });
-    resources.Add(SurfaceTypes.SnowFire, new int[,] { { } });
+    public override void SetupMapFinds()
+    {
+        resources = new Dictionary<SurfaceTypes, int[,]>();
+        resources.Add(SurfaceTypes.Field, new int[,] { { 7, 5 }, { 26, 5 }, { 4, 5 }, { 28, 5 } });
+        resources.Add(SurfaceTypes.Forest, new int[,] { { 0, 5 }, { 33, 5 }, { 2, 5 }, { 29, 5 } });
+        resources.Add(SurfaceTypes.Mountains, new int[,] { { 30, 5 }, { 27, 5 }, { 25, 5 }, { 32, 5 } });
+        resources.Add(SurfaceTypes.River, new int[,] { { 1, 5 }, { 6, 4 } });
+        resources.Add(SurfaceTypes.Desert, new int[,] { { 24, 5 }, { 46, 5 } });
+        resources.Add(SurfaceTypes.Snow, new int[,] { { 54, 4 }, { 56, 4 } });
+        resources.Add(SurfaceTypes.SnowAfterCataclysm, new int[,] { { 54, 4 }, { 56, 4 } });
+        resources.Add(SurfaceTypes.SnowFire, new int[,] { { } });
 
-    MapManager.Instance.sectorsStructure.SetupResources(resources);
-  }
+        MapManager.Instance.sectorsStructure.SetupResources(resources);
+    }
 
-  protected override void SetupEnemies() {
-  }
+    protected override void SetupEnemies()
+    {
+    }
 
-  protected override void SetupVillageBuildings() {
-    WorldManager.Instance.village.SwitchBuilding(BuildingTypes.FARM, true);
-    WorldManager.Instance.village.SwitchBuilding(BuildingTypes.BARRACKS, true);
-    WorldManager.Instance.village.SwitchBuilding(BuildingTypes.FINDERS, true);
-    WorldManager.Instance.village.SwitchBuilding(BuildingTypes.MARKET, true);
-    WorldManager.Instance.village.SwitchBuilding(BuildingTypes.SCOUTS, true);
-    WorldManager.Instance.village.SwitchBuilding(BuildingTypes.TREE, true);
-    WorldManager.Instance.village.SwitchBuilding(BuildingTypes.WALL, true);
-    WorldManager.Instance.village.SwitchBuilding(BuildingTypes.WORKSHOP, true);
-    WorldManager.Instance.village.SwitchBuilding(BuildingTypes.PRINCESS, true);
+    protected override void SetupVillageBuildings()
+    {
+        WorldManager.Instance.village.SwitchBuilding(BuildingTypes.FARM, true);
+        WorldManager.Instance.village.SwitchBuilding(BuildingTypes.BARRACKS, true);
+        WorldManager.Instance.village.SwitchBuilding(BuildingTypes.FINDERS, true);
+        WorldManager.Instance.village.SwitchBuilding(BuildingTypes.MARKET, true);
+        WorldManager.Instance.village.SwitchBuilding(BuildingTypes.SCOUTS, true);
+        WorldManager.Instance.village.SwitchBuilding(BuildingTypes.TREE, true);
+        WorldManager.Instance.village.SwitchBuilding(BuildingTypes.WALL, true);
+        WorldManager.Instance.village.SwitchBuilding(BuildingTypes.WORKSHOP, true);
+        WorldManager.Instance.village.SwitchBuilding(BuildingTypes.PRINCESS, true);
 
-    WorldManager.Instance.village.GetBuilding(BuildingTypes.BARRACKS).buildingView.SwitchTrollAtHomeMarker(true);
-    WorldManager.Instance.village.GetBuilding(BuildingTypes.FINDERS).buildingView.SwitchTrollAtHomeMarker(true);
-    WorldManager.Instance.village.GetBuilding(BuildingTypes.SCOUTS).buildingView.SwitchTrollAtHomeMarker(true);
-    WorldManager.Instance.village.GetBuilding(BuildingTypes.PRINCESS).buildingView.SwitchTrollAtHomeMarker(true);
-  }
+        WorldManager.Instance.village.GetBuilding(BuildingTypes.BARRACKS).buildingView.SwitchTrollAtHomeMarker(true);
+        WorldManager.Instance.village.GetBuilding(BuildingTypes.FINDERS).buildingView.SwitchTrollAtHomeMarker(true);
+        WorldManager.Instance.village.GetBuilding(BuildingTypes.SCOUTS).buildingView.SwitchTrollAtHomeMarker(true);
+        WorldManager.Instance.village.GetBuilding(BuildingTypes.PRINCESS).buildingView.SwitchTrollAtHomeMarker(true);
+    }
 
-  public override void SetupEnemiesAfterDialog() {
-    SetupEnemy(EnemyKinds.Scorpion, 4, FindKinds.None);
-    SetupEnemy(EnemyKinds.Slug, 3, FindKinds.None);
-    SetupEnemy(EnemyKinds.SnowSpiderLittle, 4, FindKinds.None);
-    SetupDen(EnemyKinds.Stump, 5, false, FindKinds.TreeSeed);
-    SetupDen(EnemyKinds.Slug, 5, true, FindKinds.Rope);
+    public override void SetupEnemiesAfterDialog()
+    {
+        SetupEnemy(EnemyKinds.Scorpion, 4, FindKinds.None);
+        SetupEnemy(EnemyKinds.Slug, 3, FindKinds.None);
+        SetupEnemy(EnemyKinds.SnowSpiderLittle, 4, FindKinds.None);
+        SetupDen(EnemyKinds.Stump, 5, false, FindKinds.TreeSeed);
+        SetupDen(EnemyKinds.Slug, 5, true, FindKinds.Rope);
 
-    base.SetupEnemiesAfterDialog();
-  }
+        base.SetupEnemiesAfterDialog();
+    }
 }

@@ -5,14 +5,14 @@
 /// it again adds only those still missing.
 /// </summary>
 public class MSL22SpawnEnemies : IMessageScriptMap {
-  public MSL22SpawnEnemies() {
-  }
-
-  public override void Do() {
-    Level level = LevelManager.Instance.curLevel;
-    int stillNeeded = level.GetSavedGriblersNeeded() - level.GetSavedGriblers();
-    for (int i = 0; i < stillNeeded; i++) {
-      LevelMapHelper.RefillPeasants(stillNeeded);
+    public MSL22SpawnEnemies() {
     }
-  }
+
+    public override void Do() {
+        Level level = LevelManager.Instance.curLevel;
+        int stillNeeded = level.GetSavedGriblersNeeded() - level.GetSavedGriblers();
+        for (int i = 0; i < stillNeeded; i++) {
+            LevelMapHelper.RefillPeasants(stillNeeded);
+        }
+    }
 }

@@ -4,28 +4,28 @@
 /// actions until the next turn thaws it.
 /// </summary>
 public class MSL24Freeze : IMessageScript {
-  public MSL24Freeze() {
-  }
-
-  public override void Do() {
-    TrollsManager trolls = TrollsManager.Instance;
-    bool isAnyFrozen = Freeze(trolls.finder);
-    isAnyFrozen = Freeze(trolls.warrior) || isAnyFrozen;
-    isAnyFrozen = Freeze(trolls.scout) || isAnyFrozen;
-    isAnyFrozen = Freeze(trolls.princess) || isAnyFrozen;
-    if (isAnyFrozen) {
-      SoundManager.Instance.Play(Sounds.Web);
+    public MSL24Freeze() {
     }
-  }
 
-  private static bool Freeze(ITroll troll) {
-    if (troll == null || troll.parameters.isDead || !troll.building.isOn) {
-      return false;
+    public override void Do() {
+        TrollsManager trolls = TrollsManager.Instance;
+        bool isAnyFrozen = Freeze(trolls.finder);
+        isAnyFrozen = Freeze(trolls.warrior) || isAnyFrozen;
+        isAnyFrozen = Freeze(trolls.scout) || isAnyFrozen;
+        isAnyFrozen = Freeze(trolls.princess) || isAnyFrozen;
+        if (isAnyFrozen) {
+            SoundManager.Instance.Play(Sounds.Web);
+        }
     }
-    ScreenManager.Instance.mapScreen.CloseActionsIfSelected(troll);
-    troll.parameters.Froze();
-    troll.UpdateView();
-    troll.walker.UpdateVisivilityAfterSetup();
-    return true;
-  }
+
+    private static bool Freeze(ITroll troll) {
+        if (troll == null || troll.parameters.isDead || !troll.building.isOn) {
+            return false;
+        }
+        ScreenManager.Instance.mapScreen.CloseActionsIfSelected(troll);
+        troll.parameters.Froze();
+        troll.UpdateView();
+        troll.walker.UpdateVisivilityAfterSetup();
+        return true;
+    }
 }

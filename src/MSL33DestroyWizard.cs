@@ -5,17 +5,17 @@ using System.Collections.Generic;
 /// going is not reported to the level as a foe destroyed.
 /// </summary>
 public class MSL33DestroyWizard : IMessageScriptMap {
-  public MSL33DestroyWizard() {
-  }
-
-  public override void Do() {
-    List<Enemy> wizards = GetEnemies(EnemyKinds.WizardEvil);
-    foreach (Enemy wizard in wizards) {
-      Sector sector = wizard.walker.sector;
-      MapManager.Instance.walkersManager.GetEnemyManager().DestroyEnemy(wizard);
-      if (sector != null) {
-        sector.UpdateView();
-      }
+    public MSL33DestroyWizard() {
     }
-  }
+
+    public override void Do() {
+        List<Enemy> wizards = GetEnemies(EnemyKinds.WizardEvil);
+        foreach (Enemy wizard in wizards) {
+            Sector sector = wizard.walker.sector;
+            MapManager.Instance.walkersManager.GetEnemyManager().DestroyEnemy(wizard);
+            if (sector != null) {
+                sector.UpdateView();
+            }
+        }
+    }
 }

@@ -6,93 +6,108 @@ using System;
 /// record per surface and SectorBuilder changes it before every new sector. The view is null until
 /// SetView.
 /// </summary>
-public class Sector {
-  public SectorCoord position { get; private set; }
-  public Surface surface { get; private set; }
-  public SectorResource resource { get; private set; }
-  public SectorResourceSpawn resourceSpawn { get; private set; }
-  public SectorChangeSurfaceProcessor changeSurfaceProcessor { get; private set; }
-  public SectorQuest quest { get; private set; }
-  public SectorStorm storm { get; private set; }
-  public IWalkPlace walkPlace { get; private set; }
-  public SectorView view { get; private set; }
+public class Sector
+{
+	public SectorCoord position { get; private set; }
+	public Surface surface { get; private set; }
+	public SectorResource resource { get; private set; }
+	public SectorResourceSpawn resourceSpawn { get; private set; }
+	public SectorChangeSurfaceProcessor changeSurfaceProcessor { get; private set; }
+	public SectorQuest quest { get; private set; }
+	public SectorStorm storm { get; private set; }
+	public IWalkPlace walkPlace { get; private set; }
+	public SectorView view { get; private set; }
 
-  private EnemySpawn enemySpawn;
+	private EnemySpawn enemySpawn;
 
-  public Sector(lSector loadedSector) {
-    position = new SectorCoord(loadedSector.x, loadedSector.y, loadedSector.radius);
+	public Sector(lSector loadedSector)
+	{
+		position = new SectorCoord(loadedSector.x, loadedSector.y, loadedSector.radius);
 
-    surface = new Surface(this);
-    surface.Setup(loadedSector);
+		surface = new Surface(this);
+		surface.Setup(loadedSector);
 
-    resource = new SectorResource(this);
-    resource.Setup(loadedSector);
+		resource = new SectorResource(this);
+		resource.Setup(loadedSector);
 
-    resourceSpawn = new SectorResourceSpawn(this);
+		resourceSpawn = new SectorResourceSpawn(this);
 
-    changeSurfaceProcessor = new SectorChangeSurfaceProcessor(this);
-    changeSurfaceProcessor.Setup(loadedSector);
+		changeSurfaceProcessor = new SectorChangeSurfaceProcessor(this);
+		changeSurfaceProcessor.Setup(loadedSector);
 
-    quest = new SectorQuest(this);
+		quest = new SectorQuest(this);
 
-    storm = new SectorStorm(this);
-    storm.Setup(loadedSector);
+		storm = new SectorStorm(this);
+		storm.Setup(loadedSector);
 
-    enemySpawn = new EnemySpawn(this);
-    enemySpawn.Setup(loadedSector);
+		enemySpawn = new EnemySpawn(this);
+		enemySpawn.Setup(loadedSector);
 
-    // The village keeps a place per troll type; every other sector holds a single walker.
-    if (surface.surfaceType == SurfaceTypes.Village) {
-      walkPlace = new VillageWalkPlace(this);
-    } else {
-      walkPlace = new SectorWalkPlace(this);
-    }
-    walkPlace.Initialize();
-    walkPlace.Setup(loadedSector);
-  }
+		// The village keeps a place per troll type; every other sector holds a single walker.
+		if (surface.surfaceType == SurfaceTypes.Village)
+		{
+			walkPlace = new VillageWalkPlace(this);
+		}
+		else
+		{
+			walkPlace = new SectorWalkPlace(this);
+		}
+		walkPlace.Initialize();
+		walkPlace.Setup(loadedSector);
+	}
 
-  public void SetView(SectorView view) {
-    this.view = view;
-    view.Setup(this);
-  }
+	public void SetView(SectorView view)
+	{
+		this.view = view;
+		view.Setup(this);
+	}
 
-  public void UpdateView() {
-    if (view != null) {
-      view.UpdateView();
-    }
-  }
+	public void UpdateView()
+	{
+		if (view != null)
+		{
+			view.UpdateView();
+		}
+	}
 
-  /// <summary>
-  /// Changes the surface; the finds this sector can grow then come from the current level's
-  /// table for the new surface.
-  /// </summary>
-  public void Setup(SurfaceTypes newSurface) {
-    surface.Setup(newSurface);
-    resourceSpawn.UpdateAvResourcesFromCurLevel();
-  }
+	/// <summary>
+	/// Changes the surface; the finds this sector can grow then come from the current level's
+	/// table for the new surface.
+	/// </summary>
+	public void Setup(SurfaceTypes newSurface)
+	{
+		surface.Setup(newSurface);
+		resourceSpawn.UpdateAvResourcesFromCurLevel();
+	}
 
-  /// <summary>
-  /// The find is taken at once; after runs when the find icon has played its collect animation,
-  /// or at once when there is no icon to animate.
-  /// </summary>
-  public void CollectResource(Action after) {
-    resource.Collect();
-    if (view != null && view.find != null) {
-      view.find.Collect(after);
-    } else if (after != null) {
-      after();
-    }
-  }
+	/// <summary>
+	/// The find is taken at once; after runs when the find icon has played its collect animation,
+	/// or at once when there is no icon to animate.
+	/// </summary>
+	public void CollectResource(Action after)
+	{
+		resource.Collect();
+		if (view != null && view.find != null)
+		{
+			view.find.Collect(after);
+		}
+		else if (after != null)
+		{
+			after();
+		}
+	}
 
-  public void ProcessTurn() {
-    resourceSpawn.ProcessTurn();
-    enemySpawn.ProcessTurn();
-    changeSurfaceProcessor.ProcessTurn(UpdateView);
-  }
+	public void ProcessTurn()
+	{
+		resourceSpawn.ProcessTurn();
+		enemySpawn.ProcessTurn();
+		changeSurfaceProcessor.ProcessTurn(UpdateView);
+	}
 
-  public lSector GetSaveStructure() {
-    lSector saved = new lSector();
-    saved.Setup(this);
-    return saved;
-  }
+	public lSector GetSaveStructure()
+	{
+		lSector saved = new lSector();
+		saved.Setup(this);
+		return saved;
+	}
 }

@@ -5,24 +5,24 @@ using UnityEngine;
 /// </summary>
 public class StormViewPrefab : MonoBehaviour {
 
-  [SerializeField] StormViewAnimation anim;
+	[SerializeField] StormViewAnimation anim;
 
-  public void Initialize(Sector sector){
-    anim.Initialize (sector, this);
-  }
+	public void Initialize(Sector sector) {
+		anim.Initialize(sector, this);
+	}
 
-  public void PlayShow(){
-    anim.PlayOpening ();
-  }
+	public void PlayShow() {
+		anim.PlayOpening();
+	}
 
-  public void UpdateView(){
-    anim.UpdateView ();
-  }
+	public void UpdateView() {
+		anim.UpdateView();
+	}
 
-  /// <summary>
-  /// Called when the death anim ends; the owning SectorStormView removes this prefab.
-  /// </summary>
-  public void DestroyStorm(){
-    GetComponentInParent<SectorStormView> ().DestroyStorm ();
-  }
+	/// <summary>
+	/// Called when the death anim ends; the owning SectorStormView removes this prefab.
+	/// </summary>
+	public void DestroyStorm() {
+		GetComponentInParent<SectorStormView>().DestroyStorm();
+	}
 }
