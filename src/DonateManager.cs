@@ -124,7 +124,7 @@ public class DonateManager : IManager {
   /// Donations are offered from the first paid level on.
   /// </summary>
   public void CheckMinLevelForAvDonate() {
-    if (LevelManager.Instance.curLevel != null && LevelManager.Instance.curLevel.IsPayed()) {
+    if (LevelManager.Instance.curLevel.IsPayed()) {
       isMinLevelForDonateIsAchived = true;
     }
   }

@@ -13,8 +13,8 @@ public class EnemiesWalkersManager : IWalkerManager
 	private EnemyWalkerBuilder builder;
 	private EnemyAssets assets;
 
-	private List<Enemy> enemies;
-	private List<Den> dens;
+	private List<Enemy> enemies = new List<Enemy>();
+	private List<Den> dens = new List<Den>();
 
 	/// <summary>
 	/// The walkers of the running enemies' turn, in order: every enemy, then every den. A den's new
@@ -35,12 +35,6 @@ public class EnemiesWalkersManager : IWalkerManager
 		assets = GetComponent<EnemyAssets>();
 		assets.Initialize();
 
-		if (enemies == null) {
-			enemies = new List<Enemy>();
-		}
-		if (dens == null) {
-			dens = new List<Den>();
-		}
 		turnQueue = new List<Action<Action>>();
 		isTurn = false;
 	}
@@ -69,9 +63,6 @@ public class EnemiesWalkersManager : IWalkerManager
 	public void DestroyEnemy(Enemy enemy)
 	{
 		enemies.Remove(enemy);
-		if (enemy == null) {
-			return;
-		}
 		ClearWalker(enemy.walker);
 		Destroy(enemy.gameObject);
 	}
@@ -79,9 +70,6 @@ public class EnemiesWalkersManager : IWalkerManager
 	public void DestroyDen(Den den)
 	{
 		dens.Remove(den);
-		if (den == null) {
-			return;
-		}
 		ClearWalker(den.walker);
 		Destroy(den.gameObject);
 	}
@@ -91,7 +79,7 @@ public class EnemiesWalkersManager : IWalkerManager
 	/// </summary>
 	private void ClearWalker(IMapWalker walker)
 	{
-		if (walker != null && walker.sector != null && walker.sector.walkPlace.IsWalkerAtSector(walker)) {
+		if (walker.sector.walkPlace.IsWalkerAtSector(walker)) {
 			walker.sector.walkPlace.ClearWalker(walker);
 		}
 	}
@@ -165,7 +153,7 @@ public class EnemiesWalkersManager : IWalkerManager
 	/// </summary>
 	private void ProcessEnemyTurn(Enemy enemy, Action after)
 	{
-		if (enemy == null || !enemies.Contains(enemy)) {
+		if (!enemies.Contains(enemy)) {
 			after();
 			return;
 		}
@@ -174,7 +162,7 @@ public class EnemiesWalkersManager : IWalkerManager
 
 	private void ProcessDenTurn(Den den, Action after)
 	{
-		if (den == null || !dens.Contains(den)) {
+		if (!dens.Contains(den)) {
 			after();
 			return;
 		}

@@ -17,7 +17,7 @@ public abstract class ILevelSetup
     public Dictionary<SurfaceTypes, int[,]> resources;
     public List<MapEventTypes> avMapEvents;
     /// <summary>
-    /// Finds the weather wizard may wish for; null or empty means no wish.
+    /// Finds the weather wizard may wish for; empty means no wish.
     /// </summary>
     public List<FindKinds> weatherWishes;
 
@@ -133,11 +133,7 @@ public abstract class ILevelSetup
     /// </summary>
     public virtual void SetupMarketAvailableFinds()
     {
-        Building market = WorldManager.Instance.village.GetBuilding(BuildingTypes.MARKET);
-        if (market.marketRoom != null)
-        {
-            market.marketRoom.ResetGoods();
-        }
+        WorldManager.Instance.village.GetBuilding(BuildingTypes.MARKET).marketRoom.ResetGoods();
     }
 
     /// <summary>
@@ -149,10 +145,6 @@ public abstract class ILevelSetup
     {
         foreach (Sector s in MapManager.Instance.sectorsStructure.GetAllSectors())
         {
-            if (s == null || s.resourceSpawn == null)
-            {
-                continue;
-            }
             if (s.surface.surfaceType != SurfaceTypes.Village && s.resource.findKind == FindKinds.None)
             {
                 int rand = UnityEngine.Random.Range(0, 100);
@@ -182,7 +174,7 @@ public abstract class ILevelSetup
     /// </summary>
     public FindKinds GetWeatherWish()
     {
-        if (weatherWishes == null || weatherWishes.Count == 0)
+        if (weatherWishes.Count == 0)
         {
             return FindKinds.None;
         }
@@ -191,12 +183,12 @@ public abstract class ILevelSetup
 
     public bool IsAvEvent(MapEventTypes e)
     {
-        return avMapEvents != null && avMapEvents.Contains(e);
+        return avMapEvents.Contains(e);
     }
 
     public bool IsAvEvents()
     {
-        return avMapEvents != null && avMapEvents.Count > 0;
+        return avMapEvents.Count > 0;
     }
 
     /// <summary>
@@ -204,7 +196,7 @@ public abstract class ILevelSetup
     /// </summary>
     public int[,] GetResourcesProbs(SurfaceTypes surface)
     {
-        if (resources != null && resources.ContainsKey(surface))
+        if (resources.ContainsKey(surface))
         {
             return resources[surface];
         }

@@ -39,9 +39,7 @@ public class IMessageScriptMap : IMessageScript {
 			sector.walkPlace.ClearFog();
 		}
 		sector.UpdateView();
-		if (sector.view != null) {
-			ScreenManager.Instance.mapScreen.CenterMap(sector.view.GetLocalPosition());
-		}
+		ScreenManager.Instance.mapScreen.CenterMap(sector.view.GetLocalPosition());
 	}
 
 	protected static void OpenMap() {
@@ -56,7 +54,7 @@ public class IMessageScriptMap : IMessageScript {
 	/// </summary>
 	protected static List<Enemy> GetEnemies(EnemyKinds kind) {
 		return MapManager.Instance.walkersManager.GetEnemyManager().GetEnemies()
-		  .Where(e => e != null && e.properties.kind == kind && !e.properties.IsDead())
+		  .Where(e => e.properties.kind == kind && !e.properties.IsDead())
 		  .OrderBy(e => e.properties.isSlave ? 1 : 0)
 		  .ToList();
 	}
@@ -80,7 +78,6 @@ public class IMessageScriptMap : IMessageScript {
 	protected static List<Sector> GetSectorsByRing() {
 		SectorsStructure map = MapManager.Instance.sectorsStructure;
 		return map.GetNeighbours(map.GetCentralSector(), RING_MAX)
-		  .Where(s => s != null)
 		  .OrderBy(s => s.position.radius)
 		  .ToList();
 	}

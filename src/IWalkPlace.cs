@@ -131,7 +131,7 @@ public abstract class IWalkPlace
     /// </summary>
     private void WaitForView(bool isChanged, Action after)
     {
-        if ((isChanged || isWaitingForView) && sector.view != null && sector.view.gameObject.activeInHierarchy)
+        if ((isChanged || isWaitingForView) && sector.view.gameObject.activeInHierarchy)
         {
             isWaitingForView = true;
             AfterAnimation = after;

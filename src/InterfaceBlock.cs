@@ -147,11 +147,6 @@ public class InterfaceBlock : MonoBehaviour
     /// </summary>
     public void SetupVisibility(DialogScreen screen)
     {
-        if (screen == null)
-        {
-            return;
-        }
-
         bool isDialog = DialogManager.Instance.isActiveDialog;
         Level level = LevelManager.Instance.curLevel;
 
@@ -177,10 +172,7 @@ public class InterfaceBlock : MonoBehaviour
     /// </summary>
     public void UpdateVisibility()
     {
-        if (ScreenManager.Instance != null)
-        {
-            SetupVisibility(ScreenManager.Instance.currentScreen);
-        }
+        SetupVisibility(ScreenManager.Instance.currentScreen);
     }
 
     public void UpdateView()
@@ -205,16 +197,12 @@ public class InterfaceBlock : MonoBehaviour
 
     private bool IsVillageAttention()
     {
-        return WorldManager.Instance.village != null && WorldManager.Instance.village.buildings != null
-          && WorldManager.Instance.village.IsNews();
+        return WorldManager.Instance.village.IsNews();
     }
 
     public void UpdateWeather()
     {
-        if (WeatherManager.Instance.weather != null)
-        {
-            weatherImage.sprite = weatherSprites[(int)WeatherManager.Instance.weather.weatherType];
-        }
+        weatherImage.sprite = weatherSprites[(int)WeatherManager.Instance.weather.weatherType];
     }
 
     public void SwitchAttentionForMapButton(bool on)

@@ -20,7 +20,7 @@ public static class LevelMapHelper
     {
         foreach (Sector s in MapManager.Instance.sectorsStructure.GetAllSectors())
         {
-            if (s != null && s.resource.findKind == kind)
+            if (s.resource.findKind == kind)
             {
                 return true;
             }
@@ -96,7 +96,7 @@ public static class LevelMapHelper
     public static int GetEnemiesCount(EnemyKinds kind)
     {
         IEnumerable<Enemy> enemies = MapManager.Instance.walkersManager.GetEnemyManager().GetEnemies();
-        return enemies.Count(e => e != null && e.properties.kind == kind && !e.properties.IsDead());
+        return enemies.Count(e => e.properties.kind == kind && !e.properties.IsDead());
     }
 
     /// <summary>

@@ -11,14 +11,14 @@ public class MSL21FrozeSectors : IMessageScriptMap {
 
     public override void Do() {
         Enemy winterella = GetEnemy(EnemyKinds.Winterella);
-        if (winterella == null || winterella.walker.sector == null) {
+        if (winterella == null) {
             return;
         }
         Sector center = winterella.walker.sector;
         List<Sector> sectors = MapManager.Instance.sectorsStructure.GetNeighbours(center, FREEZE_RADIUS);
         sectors.Add(center);
         foreach (Sector s in sectors) {
-            if (s != null && IsFreezable(s.surface.surfaceType)) {
+            if (IsFreezable(s.surface.surfaceType)) {
                 Freeze(s);
             }
         }

@@ -13,9 +13,7 @@ public class MSL33DestroyWizard : IMessageScriptMap {
         foreach (Enemy wizard in wizards) {
             Sector sector = wizard.walker.sector;
             MapManager.Instance.walkersManager.GetEnemyManager().DestroyEnemy(wizard);
-            if (sector != null) {
-                sector.UpdateView();
-            }
+            sector.UpdateView();
         }
     }
 }

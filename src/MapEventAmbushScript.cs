@@ -52,12 +52,9 @@ public class MapEventAmbushScript : IMapEventScript
 			if (isPet)
 			{
 				Enemy pet = place.walkPlace.GetEnemy();
-				if (pet != null)
-				{
-					pet.properties.SetMaster(troll);
-					pet.properties.Slave();
-					pet.UpdateView();
-				}
+				pet.properties.SetMaster(troll);
+				pet.properties.Slave();
+				pet.UpdateView();
 			}
 		}
 		else if (isSting)

@@ -52,7 +52,7 @@ public class MapEventEnemyTrailScript : IMapEventScript
 			List<Sector> neighbours = MapManager.Instance.sectorsStructure.GetNeighbours(s);
 			for (int i = 0; i < neighbours.Count; i++)
 			{
-				if (neighbours[i] != null && visited.Add(neighbours[i]))
+				if (visited.Add(neighbours[i]))
 				{
 					queue.Enqueue(neighbours[i]);
 				}

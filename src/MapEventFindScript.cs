@@ -62,7 +62,7 @@ public class MapEventFindScript : IMapEventScript
 		Level level = LevelManager.Instance.curLevel;
 		for (int i = 0; i < kinds.Length; i++)
 		{
-			if (level == null || FindsManager.Instance.dictionary.GetSFind(kinds[i]).minLevel <= level.num)
+			if (FindsManager.Instance.dictionary.GetSFind(kinds[i]).minLevel <= level.num)
 			{
 				av.Add(kinds[i]);
 			}

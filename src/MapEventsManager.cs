@@ -40,9 +40,6 @@ public class MapEventsManager : IManager {
     List<Sector> candidates = new List<Sector>();
     int marks = 0;
     foreach (Sector s in MapManager.Instance.sectorsStructure.GetAllSectors()) {
-      if (s == null) {
-        continue;
-      }
       if (s.resource.IsMapEvent()) {
         marks++;
       } else if (s.resource.IsEmtpy() && s.walkPlace.walker == null && !s.storm.isStorm

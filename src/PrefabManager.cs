@@ -12,8 +12,8 @@ public class PrefabManager : IManager {
   [SerializeField] SectorActionsPrefab actionsPrefab;
   [SerializeField] SelectionView selectionPrefab;
 
-  private Stack<SectorActionsPrefab> freeActions;
-  private Stack<SelectionView> freeSelections;
+  private Stack<SectorActionsPrefab> freeActions = new Stack<SectorActionsPrefab>();
+  private Stack<SelectionView> freeSelections = new Stack<SelectionView>();
 
   public override void Initialize() {
     isloaded = false;
@@ -21,21 +21,14 @@ public class PrefabManager : IManager {
 
     DontDestroyOnLoad(transform.gameObject);
 
-    if (freeActions == null) {
-      freeActions = new Stack<SectorActionsPrefab>();
-      freeSelections = new Stack<SelectionView>();
-    }
-
     isloaded = true;
   }
 
   public SectorActionsPrefab GetActions(Transform parent) {
-    SectorActionsPrefab actions = null;
-    // Freed instances destroyed since (with a scene change) compare equal to null and are skipped.
-    while (actions == null && freeActions.Count > 0) {
+    SectorActionsPrefab actions;
+    if (freeActions.Count > 0) {
       actions = freeActions.Pop();
-    }
-    if (actions == null) {
+    } else {
       actions = Instantiate(actionsPrefab.gameObject).GetComponent<SectorActionsPrefab>();
       actions.Initialize();
     }
@@ -44,19 +37,16 @@ public class PrefabManager : IManager {
   }
 
   public void FreeAction(SectorActionsPrefab actions) {
-    if (actions != null) {
-      actions.gameObject.SetActive(false);
-      Place(actions.transform, transform);
-      freeActions.Push(actions);
-    }
+    actions.gameObject.SetActive(false);
+    Place(actions.transform, transform);
+    freeActions.Push(actions);
   }
 
   public SelectionView GetSelection(Transform parent) {
-    SelectionView selection = null;
-    while (selection == null && freeSelections.Count > 0) {
+    SelectionView selection;
+    if (freeSelections.Count > 0) {
       selection = freeSelections.Pop();
-    }
-    if (selection == null) {
+    } else {
       selection = Instantiate(selectionPrefab.gameObject).GetComponent<SelectionView>();
       selection.Initialize();
     }
@@ -65,11 +55,9 @@ public class PrefabManager : IManager {
   }
 
   public void FreeSelection(SelectionView selection) {
-    if (selection != null) {
-      selection.gameObject.SetActive(false);
-      Place(selection.transform, transform);
-      freeSelections.Push(selection);
-    }
+    selection.gameObject.SetActive(false);
+    Place(selection.transform, transform);
+    freeSelections.Push(selection);
   }
 
   private void Place(Transform t, Transform parent) {

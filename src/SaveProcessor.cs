@@ -57,10 +57,7 @@ public class SaveProcessor
             GameManager.Instance.LoadFromSavedData(null);
         }
 
-        if (finishCallback != null)
-        {
-            finishCallback();
-        }
+        finishCallback();
     }
 
     private void Write(string fileName)

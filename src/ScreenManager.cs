@@ -71,19 +71,13 @@ public class ScreenManager : IManager {
   /// its way back stays as it was.
   /// </summary>
   public void OpenScreen(DialogScreen to, DialogScreen from = null) {
-    if (to == null) {
-      return;
-    }
-
     if (to == currentScreen) {
       to.UpdateView();
     } else {
       if (from == null) {
         from = currentScreen;
       }
-      if (currentScreen != null) {
-        currentScreen.Close();
-      }
+      currentScreen.Close();
       currentScreen = to;
       to.Open(from);
     }

@@ -64,10 +64,7 @@ public class Sector
 
 	public void UpdateView()
 	{
-		if (view != null)
-		{
-			view.UpdateView();
-		}
+		view.UpdateView();
 	}
 
 	/// <summary>
@@ -87,14 +84,7 @@ public class Sector
 	public void CollectResource(Action after)
 	{
 		resource.Collect();
-		if (view != null && view.find != null)
-		{
-			view.find.Collect(after);
-		}
-		else if (after != null)
-		{
-			after();
-		}
+		view.find.Collect(after);
 	}
 
 	public void ProcessTurn()

@@ -43,7 +43,7 @@ public class SectorViewFind : MonoBehaviour
 	/// </summary>
 	public void UpdateView()
 	{
-		if (sector == null || isCollecting)
+		if (isCollecting)
 		{
 			return;
 		}

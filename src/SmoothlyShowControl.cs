@@ -16,10 +16,10 @@ public class SmoothlyShowControl : MonoBehaviour
     /// </summary>
     public float fadeTime = 0.3f;
 
-    List<SpriteRenderer> sprites;
-    List<float> spriteAlphas;
-    List<Graphic> graphics;
-    List<float> graphicAlphas;
+    List<SpriteRenderer> sprites = new List<SpriteRenderer>();
+    List<float> spriteAlphas = new List<float>();
+    List<Graphic> graphics = new List<Graphic>();
+    List<float> graphicAlphas = new List<float>();
 
     float visibility = 1;
     int direction;
@@ -30,13 +30,6 @@ public class SmoothlyShowControl : MonoBehaviour
     /// </summary>
     public void Initialize()
     {
-        if (sprites == null)
-        {
-            sprites = new List<SpriteRenderer>();
-            spriteAlphas = new List<float>();
-            graphics = new List<Graphic>();
-            graphicAlphas = new List<float>();
-        }
         SpriteRenderer[] newSprites = GetComponentsInChildren<SpriteRenderer>(true);
         for (int i = 0; i < newSprites.Length; i++)
         {
@@ -134,7 +127,6 @@ public class SmoothlyShowControl : MonoBehaviour
 
     void Apply()
     {
-        if (sprites == null) Initialize();
         for (int i = 0; i < sprites.Count; i++)
         {
             if (sprites[i] == null) continue;

@@ -27,12 +27,11 @@ public class WishWeatherProcessor
 	}
 
 	/// <summary>
-	/// The next wish comes from the level's list (none without a level).
+	/// The next wish comes from the level's list.
 	/// </summary>
 	public void OnWishFinished()
 	{
-		Level level = LevelManager.Instance.curLevel;
-		Setup(level != null ? level.GetWeatherWish() : FindKinds.None);
+		Setup(LevelManager.Instance.curLevel.GetWeatherWish());
 		UpdateView();
 	}
 
@@ -62,13 +61,9 @@ public class WishWeatherProcessor
 	private List<Enemy> GetWizards()
 	{
 		List<Enemy> wizards = new List<Enemy>();
-		if (MapManager.Instance == null || MapManager.Instance.walkersManager == null)
-		{
-			return wizards;
-		}
 		foreach (Enemy enemy in MapManager.Instance.walkersManager.GetEnemyManager().GetEnemies())
 		{
-			if (enemy != null && enemy.properties.kind == EnemyKinds.WizardEvil)
+			if (enemy.properties.kind == EnemyKinds.WizardEvil)
 			{
 				wizards.Add(enemy);
 			}
