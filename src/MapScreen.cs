@@ -25,9 +25,6 @@ public class MapScreen : DialogScreen {
         UpdateView();
     }
 
-    private void Update() {
-    }
-
     public override void Initialize() {
         sectors.Initialize();
         swipeController.Initialize();

@@ -125,10 +125,9 @@ public class SceneJoinsTests {
   }
 
   [Fact]
-  public void TheBackKeyInAHouseGoesBackToTheVillage() {
+  public void TheBackKeyOnTheMapGoesBackToTheVillage() {
     Play.OnMap();
-    Play.Slot(TrollsManager.Instance.finder).OpenHouse();
-    Play.Frames(2);
+    Assert.Same(ScreenManager.Instance.mapScreen, ScreenManager.Instance.currentScreen);
     EngineHost.PressKey(KeyCode.Escape);
     Play.Frames(1);
     Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
