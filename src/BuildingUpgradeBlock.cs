@@ -70,8 +70,13 @@ public class BuildingUpgradeBlock : MonoBehaviour {
 			FindHasBeenAdded();
 		}
 		
-		smoothlyShowControlPage1.ResetTransparency();
-		smoothlyShowControlPage2.ResetTransparency();
+		if (smoothlyShowControlPage1 != null) {
+			smoothlyShowControlPage1.ResetTransparency();
+		}
+		
+		if (smoothlyShowControlPage2 != null) {
+			smoothlyShowControlPage2.ResetTransparency();
+		}
 		
 		inventory.UpdateView();
 	}
