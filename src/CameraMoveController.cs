@@ -78,10 +78,10 @@ public class CameraMoveController : MonoBehaviour {
         Vector3 target = targetPosition;
         var speed = Time.deltaTime * centerSpeed;
         cameraTransform.localPosition = Vector3.MoveTowards(pos, target, speed);
-        // The callback runs before Reset, so a CenterMap it starts is then cancelled by Reset.
+        // Reset runs before the callback, so a CenterMap it starts is kept.
         if (IsReachedTarget()) {
-            CheckActionAfterCenter();
             Reset();
+            CheckActionAfterCenter();
         }
     }
 
@@ -91,9 +91,10 @@ public class CameraMoveController : MonoBehaviour {
     }
 
     void CheckActionAfterCenter() {
-        if (this.AfterCenter != null) {
-            this.AfterCenter();
+        Action action = this.AfterCenter;
+        if (action != null) {
             this.AfterCenter = null;
+            action();
         }
     }
 
