@@ -379,7 +379,7 @@ public class EnemyAnimations : MonoBehaviour
 		goToSector.Initialize();
 		attackTroll.Initialize();
 		attackVillage.Initialize();
-		// The grenade is optional during setup, but Stop calls it without a null check.
+		// The grenade is optional during setup and in Stop.
 		if (grenade != null) {
 			grenade.Initialize (enemy);
 		}
@@ -460,7 +460,9 @@ public class EnemyAnimations : MonoBehaviour
 		StopAttackTroll ();
 
 		imageAnimations.Stop();
-		grenade.Stop();
+		if (grenade != null) {
+			grenade.Stop();
+		}
 	}
 
 	public void PlayImageAttack()
