@@ -140,9 +140,9 @@ public class FindDrag : MonoBehaviour
 		// Only colliders on layer 8 are hit.
 		int layerMask = 1 << 8;
 
-		// The ray goes upward from the find's centre with no length limit, so a cell anywhere
-		// above it on that layer counts as a hit.
-		RaycastHit2D hit = Physics2D.Raycast (findTransform.position, Vector2.up, Mathf.Infinity, layerMask);
+		// The ray has no direction, so only a cell under the find's centre on that layer counts
+		// as a hit.
+		RaycastHit2D hit = Physics2D.Raycast (findTransform.position, Vector2.zero, Mathf.Infinity, layerMask);
 
 		if (hit.collider != null)
         {
