@@ -41,8 +41,8 @@ public abstract class IEnemyAITarget : IComparable
 
 	/// <summary>
 	/// Sorting puts higher taste first, then shorter distance. For example taste 9 at distance 2
-	/// comes before taste 9 at distance 4. When taste and distance are equal the order is picked at
-	/// random.
+	/// comes before taste 9 at distance 4. When taste and distance are equal the targets compare as
+	/// equal.
 	/// </summary>
 	public int CompareTo(object target)
 	{
@@ -53,12 +53,7 @@ public abstract class IEnemyAITarget : IComparable
 			{
 				return distance - iEnemyAITarget.distance;
 			}
-			int num = UnityEngine.Random.Range(0, 100);
-			if (num > 50)
-			{
-				return 1;
-			}
-			return -1;
+			return 0;
 		}
 		return iEnemyAITarget.taste - taste;
 	}

@@ -54,7 +54,7 @@ public class GamePartsTests {
     SectorStormView view = storm.view.GetComponentInChildren<SectorStormView>();
     Assert.NotNull(SceneFiller.Get(view, "prefab"));
     ITroll princess = TrollsManager.Instance.princess;
-    princess.walker.SetSector(Near(storm, s => s.walkPlace.walker == null && !s.storm.isStorm));
+    princess.SetupPosition(Near(storm, s => s.walkPlace.walker == null && !s.storm.isStorm));
     princess.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(FindKinds.SunMagigWand));
     for (int live = 3; live > 0; live--) {
       Assert.Equal(live, storm.storm.live);
