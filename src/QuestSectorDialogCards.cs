@@ -45,6 +45,7 @@ public class QuestSectorDialogCards : MonoBehaviour
 	/// </summary>
 	private void SetupPositions(int count)
 	{
+		count = Mathf.Min (count, cards.Length);
 		Vector3 position = new Vector3 (-(count - 1) * step, 0f, 0f);
 
 		for (int i = 0; i < count; i++) 
