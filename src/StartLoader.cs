@@ -33,9 +33,8 @@ public class StartLoader : MonoBehaviour {
 			}
 		}
 		LoadPreviousGame();
-        // This waits on isManagerLoaded, which is already true after the loop, so it does not wait
-        // for the saved game callback.
-        yield return new WaitUntil(() => isManagerLoaded);
+        // This waits on isPrevGameLoaded, which is set by the saved game callback.
+        yield return new WaitUntil(() => isPrevGameLoaded);
 		FinishLoading();
 	}
 
