@@ -33,11 +33,12 @@ public class TQOpeningBookAnimation:MonoBehaviour
         yield return new WaitForSeconds(4.8f);
         boomAnim.SetActive(false);
 
-        // AfterFinish is only set by CloseBook, so after an open it still holds any callback from
-        // an earlier close.
+        // AfterFinish is only set by CloseBook and is cleared once invoked, so an open does not
+        // repeat the callback from an earlier close.
         if (AfterFinish != null)
         {
             AfterFinish.Invoke();
+            AfterFinish = null;
         }
     }
 
