@@ -62,7 +62,7 @@ public class TrapView : MonoBehaviour {
 			AfterCatch ();
 		}
 		gameObject.SetActive (false);
-		Destroy (animPrefab);
+		Destroy (animPrefab.gameObject);
 	}
 
 	#endregion

@@ -49,6 +49,12 @@ public class TrapTorchTests {
 
     Assert.False(trap.walkPlace.isTrap);
     Assert.Equal(25, LevelManager.Instance.curLevel.num);
+    // The catch clip's end event, as the animation sends it: the trap hides and its animation goes.
+    TrapView view = trap.view.GetComponentInChildren<TrapView>(true);
+    view.GetComponentInChildren<TrapViewAnimPrefab>(true).OnCatchFinished();
+    Play.Frames(1);
+    Assert.False(view.gameObject.activeSelf);
+    Assert.Equal(0, view.transform.childCount);
     Play.NoErrors();
   }
 
