@@ -30,6 +30,7 @@ public class TrollInventory : MonoBehaviour
    if (finds[i] != null && !finds[i].structure.isQuest)
    {
     Object.Destroy(finds[i].gameObject);
+    finds[i] = null;
    }
   }
   CalcWeaponEffects();
