@@ -20,7 +20,7 @@ public class TrollWalkerViewAnimationAttackEnemyBow : TrollWalkerViewAnimationAt
             GetWalker().FinishAttackEnemyBow(trollSector);
             if (eSector.walkPlace.GetEnemy() != null)
                 eSector.walkPlace.GetEnemy().walker.actionProcessor.CheckDeath(true);
-            else
+            else if (eSector.walkPlace.walker != null)
                 eSector.walkPlace.walker.CheckDead();
         }
         isMove = false;
