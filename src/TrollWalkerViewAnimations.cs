@@ -58,9 +58,9 @@ public class TrollWalkerViewAnimations : MonoBehaviour
     }
 
     public void PlayMoveToCenter(){
-        // Skipped while a melee or bow attack is playing, so centering cannot cut that attack
+        // Skipped while a melee, bow or wand attack is playing, so centering cannot cut that attack
         // short.
-        if (attackEnemy.isActiveAndEnabled||attackEnemyBow.isActiveAndEnabled) { return; }
+        if (attackEnemy.isActiveAndEnabled||attackEnemyBow.isActiveAndEnabled||attackEnemyWand.isActiveAndEnabled) { return; }
         goToSector.Break();
 		moveToCenter.Play();
 	}
