@@ -20,8 +20,8 @@ public class VillageWalkPlace : IWalkPlace
 
 	public override void Initialize()
 	{
-		// Only finder, warrior and scout get slots, so indexing by any other troll type in
-		// AddWalker, IsBusyForWalker or ClearWalker throws KeyNotFoundException.
+		// Only finder, warrior and scout get slots here; AddWalker and ClearWalker add the slot of
+		// any other troll type when it first comes.
 		walkers = new Dictionary<TrollTypes, TrollWalker>();
 		walkers.Add(TrollTypes.FINDER, null);
 		walkers.Add(TrollTypes.WARRIOR, null);
@@ -44,7 +44,7 @@ public class VillageWalkPlace : IWalkPlace
 		{
 			TrollWalker trollWalker = GetTrollWalker(forWalker);
 			// Busy only when a troll of the same type already stands here.
-			return walkers[trollWalker.troll.trollType] != null;
+			return walkers.ContainsKey(trollWalker.troll.trollType) && walkers[trollWalker.troll.trollType] != null;
 		}
 		return false;
 	}
