@@ -70,8 +70,9 @@ public class WalkerImageAnimation : MonoBehaviour
 					// The callback runs once and is cleared so a later loop cannot call it again.
 					if (AfterAnimation != null)
 					{
-						AfterAnimation();
+						Action callback = AfterAnimation;
 						AfterAnimation = null;
+						callback();
 					}
 				}
 			}
