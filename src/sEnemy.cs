@@ -44,8 +44,8 @@ public class sEnemy
 		this.isPredator = isPredator;
 		this.isDestroyer = isDestroyer;
 		this.isWeb = isWeb;
-		// The isSlave argument is ignored here; every definition starts out not enslaved.
-		this.isSlave = false;
+		// The isSlave argument is stored as given.
+		this.isSlave = isSlave;
 		this.isTrader = isTrader;
 		this.isLair = isLair;
 		this.isPoison = isPoison;
