@@ -72,15 +72,15 @@ public class TrollInventory : MonoBehaviour
 
  public int GetFindsCount()
  {
-  int num = 0;
+  int count = 0;
   for (int i = 0; i < troll.GetInvAvSize(); i++)
   {
    if (finds[i] != null)
    {
-    num++;
+    count++;
    }
   }
-  return num;
+  return count;
  }
 
  public void CalcMods()
@@ -183,21 +183,21 @@ public class TrollInventory : MonoBehaviour
  {
   // Attack and defence each take the maximum over usable weapons, not the sum. Attacks 2 and 3
   // give 3, and the two maxima may come from different finds.
-  int num = 0;
-  int num2 = 0;
+  int attack = 0;
+  int defence = 0;
   for (int i = 0; i < finds.Length; i++)
   {
    if (finds[i] != null)
    {
     if (finds[i].weapon != null && IsAvWeapon(finds[i]))
     {
-     num = Mathf.Max(finds[i].weapon.structure.GetAttack(troll.trollType), num);
-     num2 = Mathf.Max(finds[i].weapon.structure.GetDefence(troll.trollType), num2);
+     attack = Mathf.Max(finds[i].weapon.structure.GetAttack(troll.trollType), attack);
+     defence = Mathf.Max(finds[i].weapon.structure.GetDefence(troll.trollType), defence);
     }
    }
   }
-  troll.parameters.SetupWeaponAttackBonus(num);
-  troll.parameters.SetupWeaponDefendBonus(num2);
+  troll.parameters.SetupWeaponAttackBonus(attack);
+  troll.parameters.SetupWeaponDefendBonus(defence);
  }
 
  private bool IsAvWeapon(Find f)
@@ -254,8 +254,8 @@ public class TrollInventory : MonoBehaviour
  private void CheckBroke(int index)
  {
   // probBroke is a percentage against a 0.5–100 roll. A probBroke of 5 breaks about 4.5% of turns.
-  float num = Random.Range(0.5f, 100f);
-  if (num <= finds[index].instrument.structure.probBroke)
+  float roll = Random.Range(0.5f, 100f);
+  if (roll <= finds[index].instrument.structure.probBroke)
   {
    BrokeFind(index);
   }
@@ -268,9 +268,9 @@ public class TrollInventory : MonoBehaviour
   Find find = finds[index];
   RemoveFind(index);
   troll.messageProcessor.Add(MessageTypes.GARBAGE);
-  Find find2 = FindsManager.Instance.CreateFind(FindKinds.Garbage);
-  AddFind(index, find2);
-  PlaceFindAtTempCell(index, find2);
+  Find garbage = FindsManager.Instance.CreateFind(FindKinds.Garbage);
+  AddFind(index, garbage);
+  PlaceFindAtTempCell(index, garbage);
   Object.Destroy(find.gameObject);
  }
 
