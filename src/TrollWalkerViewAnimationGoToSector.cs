@@ -28,20 +28,19 @@ public class TrollWalkerViewAnimationGoToSector : IWalkerViewAnimation
 
 	private void ProcessMoveToCenter()
 	{
-		Vector3 vector = _transform.localPosition;
-		Vector3 zero = Vector3.zero;
+		Vector3 position = _transform.localPosition;
 		// The step scales with frame time: at speed 5 and 0.02 s it is 0.1 units.
 		float maxDistanceDelta = Time.deltaTime * Settings.trollWalkSpeed;
-		Vector3 vector2 = Vector3.MoveTowards(vector, zero, maxDistanceDelta);
+		Vector3 next = Vector3.MoveTowards(position, Vector3.zero, maxDistanceDelta);
 		// z is zeroed only for the arrival test; the position actually applied uses z -0.2.
-		vector2.z = 0f;
-		if (IsReachedCenter(vector2))
+		next.z = 0f;
+		if (IsReachedCenter(next))
 		{
 			Stop();
 			return;
 		}
-		vector2.z = -0.2f;
-		_transform.localPosition = vector2;
+		next.z = -0.2f;
+		_transform.localPosition = next;
 	}
 
 	private bool IsReachedCenter(Vector3 pos)
