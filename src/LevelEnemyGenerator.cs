@@ -74,17 +74,14 @@ public static class LevelEnemyGenerator
     {
         if (sectors.Count() > 0)
         {
-            int num = UnityEngine.Random.Range(0, sectors.Count());
-            Sector sector = sectors.ElementAt(num);
-            return sector;
+            return sectors.ElementAt(UnityEngine.Random.Range(0, sectors.Count()));
         }
         return null;
     }
 
     public static List<SurfaceTypes> GetSurfaces(EnemyKinds kind)
     {
-        List<SurfaceTypes> list = MapManager.Instance.walkersManager.GetEnemyManager().GetSEnemy(kind).surfaces;
-        return list;
+        return MapManager.Instance.walkersManager.GetEnemyManager().GetSEnemy(kind).surfaces;
     }
 
     /// <summary>

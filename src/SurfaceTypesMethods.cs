@@ -7,7 +7,6 @@ internal static class SurfaceTypesMethods
 	{
 		// Integer Range excludes 6, so the result is an enum value from 1 to 5 and value 0 is
 		// never picked.
-		int num = UnityEngine.Random.Range(1, 6);
-		return (SurfaceTypes)num;
+		return (SurfaceTypes)UnityEngine.Random.Range(1, 6);
 	}
 }
