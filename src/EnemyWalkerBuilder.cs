@@ -24,8 +24,8 @@ public class EnemyWalkerBuilder : MonoBehaviour
         GameObject pref;
         Enemy enemy;
 #region Prefabs
-        // The component comes straight from the loaded prefab and is not instantiated here, unlike
-        // CreateDen.
+        // PrefabLoader.GetPrefab already gives a new instance of the loaded prefab, so unlike
+        // CreateDen nothing is instantiated here.
         pref = GetPrefab(kind);
         enemy = pref.GetComponent<Enemy>();
         enemy.Initialize();
