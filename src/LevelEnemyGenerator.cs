@@ -89,7 +89,7 @@ public static class LevelEnemyGenerator
     /// </summary>
     public static IEnumerable<Sector> GetSectors(int radius, List<SurfaceTypes> surfaces)
     {
-        List<Sector> allSectors = MapManager.Instance.sectorsStructure.GetNeighbours(MapManager.Instance.sectorsStructure.GetCentralSector(), 6);
+        List<Sector> allSectors = MapManager.Instance.sectorsStructure.GetNeighbours(MapManager.Instance.sectorsStructure.GetCentralSector(), Settings.radius);
         IEnumerable<Sector> sectors = allSectors.Where(s => s.position.radius == radius
             && surfaces.Contains(s.surface.surfaceType)
             && s.surface.surfaceType != SurfaceTypes.SnowFire

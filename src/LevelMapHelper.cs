@@ -44,11 +44,11 @@ public static class LevelMapHelper
         {
             rings.Add(r);
         }
-        for (int r = radius + 1; r <= 6; r++)
+        for (int r = radius + 1; r <= Settings.radius; r++)
         {
             rings.Add(r);
         }
-        List<Sector> all = MapManager.Instance.sectorsStructure.GetNeighbours(MapManager.Instance.sectorsStructure.GetCentralSector(), 6);
+        List<Sector> all = MapManager.Instance.sectorsStructure.GetNeighbours(MapManager.Instance.sectorsStructure.GetCentralSector(), Settings.radius);
         foreach (int r in rings)
         {
             IEnumerable<Sector> free = all.Where(s => s.position.radius == r && IsFreeForFind(s));
@@ -110,7 +110,7 @@ public static class LevelMapHelper
         int female = GetEnemiesCount(EnemyKinds.PeasantFemale);
         if (male + female < stillNeeded)
         {
-            CreateEnemyFar(female < male ? EnemyKinds.PeasantFemale : EnemyKinds.PeasantMale, 6);
+            CreateEnemyFar(female < male ? EnemyKinds.PeasantFemale : EnemyKinds.PeasantMale, Settings.radius);
         }
     }
 }
