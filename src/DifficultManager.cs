@@ -112,14 +112,7 @@ public class DifficultManager : IManager {
     return result;
   }
 
-  /// <summary>
-  /// A save without difficulty, or with an unknown level, plays on Norm.
-  /// </summary>
   public void Setup(lDiddiculty data) {
-    if (data == null || !Enum.IsDefined(typeof(DifKinds), data.difLevel)) {
-      SelectDif(DifKinds.Norm);
-      return;
-    }
     SelectDif((DifKinds)data.difLevel);
     options.isCheckGriblersTurns = data.isCheckGriblersTurns;
   }

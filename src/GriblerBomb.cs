@@ -14,13 +14,11 @@ public class GriblerBomb : MonoBehaviour
     private bool isMove;
 
     /// <summary>
-    /// The grenade is put under the thrower first (the troll's transform, or the sector it stands
-    /// on when none is given), so the flight starts there.
+    /// The grenade is put under the thrower, the troll's transform, first, so the flight starts there.
     /// </summary>
     public void Play(Transform from, Sector sFrom, Sector sTo, Action after)
     {
-        Transform start = from != null ? from : sFrom.view.transform;
-        grenade.transform.parent = start;
+        grenade.transform.parent = from;
         grenade.Initialize();
 
         After = after;

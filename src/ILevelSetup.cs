@@ -137,23 +137,11 @@ public abstract class ILevelSetup
     }
 
     /// <summary>
-    /// Fills an empty map with finds from the level's table: each sector except the village that
-    /// holds nothing gets a find with the chance resourcesProb (the draw is 0 to 99 and uses <=, as
-    /// SectorStructureBuilder.GenerateStartResources does).
+    /// Fills an empty map with finds from the level's table with the chance resourcesProb.
     /// </summary>
     public virtual void GenerateFinds()
     {
-        foreach (Sector s in MapManager.Instance.sectorsStructure.GetAllSectors())
-        {
-            if (s.surface.surfaceType != SurfaceTypes.Village && s.resource.findKind == FindKinds.None)
-            {
-                int rand = UnityEngine.Random.Range(0, 100);
-                if (rand <= resourcesProb)
-                {
-                    s.resourceSpawn.GenerateFind();
-                }
-            }
-        }
+        MapManager.Instance.sectorsStructure.GenerateStartResources(resourcesProb);
     }
 
     protected virtual void SetupEnemies()

@@ -67,10 +67,6 @@ public class MapEventFindScript : IMapEventScript
 				av.Add(kinds[i]);
 			}
 		}
-		if (av.Count == 0)
-		{
-			av.AddRange(kinds);
-		}
 		return av[Random.Range(0, av.Count)];
 	}
 

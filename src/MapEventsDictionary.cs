@@ -129,15 +129,8 @@ public class MapEventsDictionary {
     return list.ToArray();
   }
 
-  /// <summary>
-  /// A type without an entry (None) gives the default event, so a dialog always has one to do.
-  /// </summary>
   public MapEvent GetMapEvent(MapEventTypes type) {
-    MapEvent mapEvent;
-    if (dictionary.TryGetValue(type, out mapEvent)) {
-      return mapEvent;
-    }
-    return dictionary[MapEventTypes.RushOfSteps];
+    return dictionary[type];
   }
 
   public bool IsAv(Sector sector, ITroll troll, MapEventTypes type) {

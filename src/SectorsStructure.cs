@@ -35,28 +35,17 @@ public class SectorsStructure : MonoBehaviour {
   }
 
   /// <summary>
-  /// Rebuilds the map from a save; a save without one gets a new map. The village (ring 0) stands
-  /// at (r, r), which gives the saved map's radius.
+  /// Rebuilds the map from a save, which holds it at Settings.radius.
   /// </summary>
   public void Setup(lMapStructure loaded) {
-    if (loaded == null || loaded.sectors == null) {
-      Generate();
-      return;
-    }
-    int loadedRadius = Settings.radius;
-    for (int i = 0; i < loaded.sectors.Length; i++) {
-      if (loaded.sectors[i] != null && loaded.sectors[i].radius == 0) {
-        loadedRadius = loaded.sectors[i].x;
-      }
-    }
-    Sector[,] newMap = new Sector[loadedRadius * 2 + 1, loadedRadius * 2 + 1];
+    Sector[,] newMap = new Sector[Settings.radius * 2 + 1, Settings.radius * 2 + 1];
     for (int i = 0; i < loaded.sectors.Length; i++) {
       lSector l = loaded.sectors[i];
       if (l != null) {
         newMap[l.x, l.y] = new Sector(l);
       }
     }
-    SetMap(newMap, loadedRadius);
+    SetMap(newMap, Settings.radius);
   }
 
   private void SetMap(Sector[,] map, int radius) {
@@ -86,6 +75,10 @@ public class SectorsStructure : MonoBehaviour {
 
   public void SetupResources(IDictionary<SurfaceTypes, int[,]> resources) {
     MapManager.Instance.sectorStructureBuilder.SetupResources(map, resources);
+  }
+
+  public void GenerateStartResources(int prob) {
+    MapManager.Instance.sectorStructureBuilder.GenerateStartResources(map, prob);
   }
 
   /// <summary>

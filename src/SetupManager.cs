@@ -20,7 +20,6 @@ public class SetupManager : IManager {
   /// level's own setup comes before its start finds, which follow the level's tables.
   /// </summary>
   public void StartNewGame() {
-    WorldManager.Instance.ResetTime();
     QuestManager.Instance.quests.Clear();
 
     ScreenManager.Instance.mapScreen.GenerateMap();
