@@ -30,10 +30,10 @@ public class SceneDialogPartyViewMessage : MonoBehaviour
     {
         if (this.message != null)
         {
-            HideOldMessageForNewMessage();
-            // Must be stored before the fade ends, because ShowMessage reads this field for the
-            // new text.
+            // Must be stored before the fade starts, because the fade may end at once and
+            // ShowMessage reads this field for the new text.
             this.message = message;
+            HideOldMessageForNewMessage();
             return;
         }
 

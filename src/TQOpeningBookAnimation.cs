@@ -50,9 +50,10 @@ public class TQOpeningBookAnimation:MonoBehaviour
 
     private IEnumerator CloseBookCor()
     {
-        // The village screen opens before the quest view is destroyed, 1.2 s into the 5 s boom.
+        // The quest view is destroyed before the village screen opens, 1.2 s into the 5 s boom, so
+        // the screen's own fade that the opening starts switches it off.
         yield return new WaitForSeconds(1.2f);
-        ScreenManager.Instance.OpenScreen(ScreenManager.Instance.villageScreen);
         ScreenManager.Instance.tqScreen.DestroyQuestView();
+        ScreenManager.Instance.OpenScreen(ScreenManager.Instance.villageScreen);
     }
 }

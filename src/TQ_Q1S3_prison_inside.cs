@@ -3,7 +3,7 @@ using UnityEngine;
 public class TQ_Q1S3_prison_inside: TQScene
 {
 	/// <summary>
-	/// Set on actions but the description ignores it and always shows the not-first text.
+	/// isFirstAction selects the first-visit description until any action is taken.
 	/// </summary>
 	private bool isFirstAction;
 	private bool isLooked;
@@ -34,6 +34,9 @@ public class TQ_Q1S3_prison_inside: TQScene
 
 	public override TQLocalStrings GetDescrition()
 	{
+		if (isFirstAction) {
+			return TQLocalStrings.Q1S3_Description;
+		}
 		return TQLocalStrings.Q1S3_DescriptionNotFirstAction;
 	}
 

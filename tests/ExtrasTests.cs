@@ -30,6 +30,12 @@ public class ExtrasTests {
     return ((SpriteRenderer[])SceneFiller.Get(view, "values")).Count(r => r.sprite == lit);
   }
 
+  /// <summary>The description that the quest's page shows.</summary>
+  private static string ShownDescription() {
+    TQSceneViewActDetails details = ScreenManager.Instance.tqScreen.GetComponentInChildren<TQSceneViewActDetails>();
+    return ((UnityEngine.UI.Text)SceneFiller.Get(details, "description")).text;
+  }
+
   private static void NextInterlude() {
     ScreenManager.Instance.tqScreen.GetComponentInChildren<TQInterludeView>().OnNextClick();
     Play.Frames(20);
@@ -68,9 +74,16 @@ public class ExtrasTests {
     Assert.Equal(level + 1, LevelManager.Instance.curLevel.num);
     Assert.True(TrollsManager.Instance.scout.inventory.HasFind(FindKinds.WinterSpiderCoat));
     Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
+    Assert.False(ScreenManager.Instance.tqScreen.gameObject.activeSelf);
     // The quest's achievement is uploaded once, and not again with the turns after it.
     Assert.Equal(new[] { "ACHIEVEMENT_ID_DIPLOMAT" }, Play.Uploads());
     Play.ReadDialog();
+    // Back on the map goes to the village, not to the main menu.
+    ScreenManager.Instance.interfaceBlock.OpenMap();
+    Play.Frames(5);
+    EngineHost.PressKey(KeyCode.Escape);
+    Play.Frames(5);
+    Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
     Play.EndTurn();
     Assert.Equal(new[] { "ACHIEVEMENT_ID_DIPLOMAT" }, Play.Uploads());
     Play.NoErrors();
@@ -82,7 +95,21 @@ public class ExtrasTests {
     for (int death = 1; death <= 3; death++) {
       NextInterlude();
       Assert.Equal(1, Quest().player.props.health);
-      Choose(TQActionKinds.Q1S1A2_Cry_NoHealth);
+      if (death == 1) {
+        // Through the guard into the cell, which shows its first text; back from its leader, the later one.
+        Choose(TQActionKinds.Q1S1A0_Wait);
+        Choose(TQActionKinds.Q1S1A3_Ask);
+        Choose(TQActionKinds.Q1S2A_AskGuard);
+        Assert.Equal(LangManager.I.S(TQLocalStrings.Q1S3_Description), ShownDescription());
+        Choose(TQActionKinds.Q1S3A_AskAboutPlace);
+        Choose(TQActionKinds.Q1S3A_AskGoToTheLeader);
+        Choose(TQActionKinds.Q1S4A_AskWhoAreYou);
+        Choose(TQActionKinds.Q1S4A_GoToCorner);
+        Assert.Equal(LangManager.I.S(TQLocalStrings.Q1S3_DescriptionNotFirstAction), ShownDescription());
+        Choose(TQActionKinds.Q1S3A_Knoking);
+      } else {
+        Choose(TQActionKinds.Q1S1A2_Cry_NoHealth);
+      }
       Assert.IsType<TQ_Q1S_Death>(Quest().curScene);
       Assert.Equal(0, Quest().player.props.health);
       Assert.Equal(death == 3, Quest().curScene.GetActions().Contains(TQActionKinds.Q1SDeathA_Skip));
@@ -96,6 +123,28 @@ public class ExtrasTests {
     Assert.False(TQManager.Instance.isActiveQuest);
     Assert.True(TrollsManager.Instance.scout.inventory.HasFind(FindKinds.Pearl));
     Assert.Same(ScreenManager.Instance.villageScreen, ScreenManager.Instance.currentScreen);
+    Assert.False(ScreenManager.Instance.tqScreen.gameObject.activeSelf);
+    Play.NoErrors();
+  }
+
+  /// <summary>Level 5's dialog tapped on every 1.2 s: each line shows once, in order, on its side.</summary>
+  [Fact]
+  public void ASceneDialogReadAtANormalPaceShowsEachLineOnItsSide() {
+    Play.NewGameAt(3);
+    LevelManager.Instance.SetupLevel(4);
+    ScreenManager.Instance.interfaceBlock.ShowCurrentDialog();
+    SceneDialogView view = Play.Find<SceneDialogView>();
+    LocalStrings[] lines = {
+      LocalStrings.DIALOG_L5S1, LocalStrings.DIALOG_L5S2, LocalStrings.DIALOG_L5S3, LocalStrings.DIALOG_L5S4,
+      LocalStrings.DIALOG_L5S5, LocalStrings.DIALOG_L5S6, LocalStrings.DIALOG_L5S7, LocalStrings.DIALOG_L5S8
+    };
+    for (int i = 0; i < lines.Length; i++) {
+      if (i > 0) view.ShowNextMessage();
+      Play.Frames(60);
+      object side = SceneFiller.Get(SceneFiller.Get(view, i % 2 == 0 ? "partyLeft" : "partyRight"), "message");
+      Assert.Equal(LangManager.I.S(lines[i]), ((UnityEngine.UI.Text)SceneFiller.Get(side, "messageText")).text);
+    }
+    Play.ReadDialog();
     Play.NoErrors();
   }
 
