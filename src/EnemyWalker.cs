@@ -79,9 +79,8 @@ public class EnemyWalker : IMapWalker
     public override bool IsOpponentForWalker(IMapWalker walker)
     {
         // Both must be alive and distinct. A free enemy targets Perun and peasants, and enslaved
-        // enemies; one with powerMax 0 also targets Perun. The final check means an enslaved enemy
-        // never counts anything as an opponent.
-        bool IsOpponent = (walker.IsAlive() && IsAlive() && walker != this) && ((walker.walkerType == WalkerTypes.Perun || walker.walkerType == WalkerTypes.PeasantMale || walker.walkerType == WalkerTypes.PeasantFemale) && !enemy.properties.isSlave || (walker.walkerType == WalkerTypes.Enemy && enemy.properties.isSlave || ((enemy.properties.powerMax==0 && walker.walkerType == WalkerTypes.Perun) || walker.walkerType == WalkerTypes.Enemy && ((EnemyWalker)walker).enemy.properties.isSlave))) && !enemy.properties.isSlave;
+        // enemies; one with powerMax 0 also targets Perun. An enslaved enemy targets enemies.
+        bool IsOpponent = (walker.IsAlive() && IsAlive() && walker != this) && ((walker.walkerType == WalkerTypes.Perun || walker.walkerType == WalkerTypes.PeasantMale || walker.walkerType == WalkerTypes.PeasantFemale) && !enemy.properties.isSlave || (walker.walkerType == WalkerTypes.Enemy && enemy.properties.isSlave || ((enemy.properties.powerMax==0 && walker.walkerType == WalkerTypes.Perun) || walker.walkerType == WalkerTypes.Enemy && ((EnemyWalker)walker).enemy.properties.isSlave)));
         return IsOpponent;
     }
 

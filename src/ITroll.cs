@@ -235,15 +235,15 @@ public abstract class ITroll : MonoBehaviour
 
         if (f.eat != null)
         {
-            parameters.IncreasePower(f.eat.structure.power);
-            Cure(f.eat.structure.health);
-
-            // The antidote is applied after IncreasePower. A poisoned troll eating antidote food
-            // therefore gets power 1, not the food's full power.
+            // The antidote is applied before IncreasePower, so a poisoned troll eating antidote
+            // food gets the food's full power, not power 1.
             if (f.eat.structure.isAntidote)
             {
                 parameters.Antidote();
             }
+
+            parameters.IncreasePower(f.eat.structure.power);
+            Cure(f.eat.structure.health);
         }
 
         if (f.potion != null)

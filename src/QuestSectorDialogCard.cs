@@ -45,7 +45,8 @@ public class QuestSectorDialogCard : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The first click on any card starts its flip; any later click on a card closes the dialog.
+	/// The first click on any card starts its flip; a later click on a card closes the dialog once
+	/// the card has fully shown.
 	/// </summary>
 	public void OnClick()
 	{
@@ -53,7 +54,7 @@ public class QuestSectorDialogCard : MonoBehaviour
 		{
 			dialog.OnCardChoised ();
 			turn.StartMove ();
-		} else 
+		} else if (dialog.isCardShowed)
 		{
 			dialog.Hide ();
 		}

@@ -33,8 +33,8 @@ public class SectorTerramorphingView : MonoBehaviour {
 	/// </summary>
 	public void ShowChangingView(){
 		InitChangingDialogPrefab ();
-		changingPrefab.UpdateView ();
 		changingPrefab.Show ();
+		changingPrefab.UpdateView ();
 		sector.view.find.UpdateView ();
 		gameObject.SetActive (true);
 	}
@@ -159,9 +159,9 @@ public class SectorTerramorphingView : MonoBehaviour {
 		if (AfterChangeSector != null) {
 			AfterChangeSector ();
 		}
-		// A Winterella walker ends its change with the torch removed; any other walker counts as a
-		// restore for achievements and level targets and gets a new find.
-		if (sector.walkPlace.walker.walkerType == WalkerTypes.Winterella) {
+		// A Winterella walker ends its change with the torch removed; any other walker, or none,
+		// counts as a restore for achievements and level targets and gets a new find.
+		if (sector.walkPlace.walker != null && sector.walkPlace.walker.walkerType == WalkerTypes.Winterella) {
 			sector.walkPlace.DelTorch ();
 			sector.walkPlace.GetEnemy ().properties.FinishChangeSector ();
 		} else {		

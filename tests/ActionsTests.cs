@@ -181,7 +181,23 @@ public class ActionsTests {
     Play.Tap(Play.Icon<ActionHill>(warrior.walker.sector));
     Assert.Equal(warrior.parameters.healthMax, warrior.parameters.health);
 
+    // A poisoned troll drinking a health potion on its portrait is cured and gains the potion's power.
+    scout.parameters.Poison();
+    scout.parameters.DecreasePower(scout.parameters.power);
+    Find potion = FindsManager.Instance.CreateFind(FindKinds.PotionHealth);
+    scout.inventory.AddFindAtFreeCell(potion);
+    Play.Select(TrollTypes.SCOUT);
+    ScreenManager.Instance.mapScreen.GetTrollPanel().OpenInventory();
+    Play.Frames(5);
+    Play.Drag(potion, Play.Slot(scout));
+    Assert.False(scout.parameters.isPoisoned);
+    Assert.Equal(scout.parameters.powerBase, scout.parameters.power);
     Play.NoErrors();
+  }
+
+  /// <summary>How many restored sectors the achievement for them has counted.</summary>
+  static int Restored() {
+    return ((List<IAchiv>)SceneFiller.Get(AchivManager.Instance.achivesContainer, "achives")).OfType<AchivChosen>().Single().counter1;
   }
 
   [Fact]
@@ -200,9 +216,17 @@ public class ActionsTests {
     field.OnClick();
     Play.Frames(30);
     Assert.True(snow.changeSurfaceProcessor.isChanging);
+    // The bar shows the 3 steps left at once.
+    UnityEngine.GameObject[] bar = (UnityEngine.GameObject[])SceneFiller.Get(snow.view.GetComponentsInChildren<TerraformScale>(false).Single(), "scales");
+    Assert.Equal(bar.Length - 3, bar.Count(g => g.activeSelf));
+    // The princess walks off: the change ends all the same, shows the new land and counts as a restore.
+    princess.SetupPosition(Near(princess, s => s.walkPlace.walker == null && s.surface.surfaceType != SurfaceTypes.Village));
+    int restored = Restored();
     for (int turn = 0; turn < 3; turn++) Play.EndTurn();
     Play.Frames(200);
     Assert.Equal(SurfaceTypes.Field, snow.surface.surfaceType);
+    Assert.Equal(1f, (float)SceneFiller.Get(snow.view.smoothlyShowControl, "visibility"));
+    Assert.Equal(restored + 1, Restored());
     Play.NoErrors();
   }
 

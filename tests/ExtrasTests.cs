@@ -233,8 +233,13 @@ public class ExtrasTests {
     Assert.True(dialog.gameObject.activeSelf);
     Assert.Equal(System.Math.Max(0, power - 5), scout.parameters.power);
     Assert.Equal(4, dialog.GetComponentsInChildren<QuestSectorDialogCard>().Length);
-    dialog.GetComponentInChildren<QuestSectorDialogCard>().OnClick();
-    Play.Frames(120);
+    QuestSectorDialogCard card = dialog.GetComponentInChildren<QuestSectorDialogCard>();
+    card.OnClick();
+    Play.Frames(5);
+    // A second tap during the flip does not close the dialog before the card has shown.
+    card.OnClick();
+    Play.Frames(115);
+    Assert.True(dialog.gameObject.activeSelf);
     Assert.True(dialog.isCardShowed);
     dialog.BGPress();
     Play.Frames(60);

@@ -29,6 +29,18 @@ public class TameTests {
     Assert.False(warrior.inventory.HasFind(FindKinds.Fish));
     Assert.Equal(6, LevelManager.Instance.curLevel.num);
     Assert.Contains("ACHIEVEMENT_ID_CLEVER", Play.Uploads());
+
+    // Tamed, it takes a free ant beside it for an opponent and attacks it in its own turn.
+    Play.ReadDialog();
+    Sector nest = MapManager.Instance.sectorsStructure.GetNeighbours(lair)
+      .First(s => s != null && !s.walkPlace.IsFog() && s.walkPlace.walker == null && s.surface.surfaceType != SurfaceTypes.Village
+        && s.surface.surfaceType != SurfaceTypes.River);
+    MapManager.Instance.walkersManager.CreateEnemy(nest, EnemyKinds.Ant);
+    Enemy ant = nest.walkPlace.GetEnemy();
+    int health = ant.properties.health;
+    Play.EndTurn();
+    Assert.Same(lair, scorpion.walker.sector);
+    Assert.True(ant.properties.health < health, "the tamed scorpion did not attack the ant");
     Play.NoErrors();
   }
 }
