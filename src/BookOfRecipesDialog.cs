@@ -15,9 +15,8 @@ public class BookOfRecipesDialog : DialogScreen {
 	public void OpenShelf() {
 		SoundManager.Instance.Play(Sounds.BookOpen);
 		currentPage = contents;
-		// Show runs before Close here; contents ends up closed and currentPage still points to it.
+		// The list of finds shows in place of a find's page.
 		contents.Show();
-		contents.Close();
 		page.Close();
 	}
 

@@ -43,6 +43,7 @@ public class BuildingMarketAvailableCells : MonoBehaviour
 
         for (int i = 0; i < countPlaces; i++)
         {
+            cells[i].DestroyFind();
             if (i < countFinds)
             {
                 cells[i].SetState(CellStates.FREE);

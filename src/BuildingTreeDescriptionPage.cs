@@ -72,11 +72,11 @@ public class BuildingTreeDescriptionPage : MonoBehaviour {
         }
         if (building.GetLevel() == 2)
         {
-            ScreenManager.Instance.interfaceBlock.OpenModalDialog(LSM.S(LocalStrings.MESSAGE_TreeUpgrade1Level_h), LSM.S(LocalStrings.MESSAGE_TreeUpgrade1Level_d), null, true);
+            ScreenManager.Instance.interfaceBlock.OpenModalDialog(LSM.S(LocalStrings.MESSAGE_TreeUpgrade2Level_h), LSM.S(LocalStrings.MESSAGE_TreeUpgrade2Level_d), null, true);
         }
         if (building.GetLevel() == 3)
         {
-            ScreenManager.Instance.interfaceBlock.OpenModalDialog(LSM.S(LocalStrings.MESSAGE_TreeUpgrade1Level_h), LSM.S(LocalStrings.MESSAGE_TreeUpgrade1Level_d), null, true);
+            ScreenManager.Instance.interfaceBlock.OpenModalDialog(LSM.S(LocalStrings.MESSAGE_TreeUpgrade3Level_h), LSM.S(LocalStrings.MESSAGE_TreeUpgrade3Level_d), null, true);
         }
     }
 

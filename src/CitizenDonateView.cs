@@ -14,13 +14,13 @@ public class CitizenDonateView : MonoBehaviour {
     }
 
     /// <summary>
-    /// Always hides the donate button and shows the donated view, regardless of IsPurchase.
+    /// Without a purchase the donate button shows; after one, the donated view shows in its place.
     /// </summary>
     public virtual void UpdateView()
     {
-        buttonDonate.SetActive(false);
-        donatedView.gameObject.SetActive(true);
-        donatedView.UpdateView();
+        buttonDonate.SetActive(!IsPurchase());
+        donatedView.gameObject.SetActive(IsPurchase());
+        if (IsPurchase()) donatedView.UpdateView();
     }
 
     virtual public bool IsPurchase() {

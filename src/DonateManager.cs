@@ -92,11 +92,13 @@ public class DonateManager : IManager {
 
   /// <summary>
   /// Called by the producer when the store confirms the purchase under way: the premium marks the
-  /// game donated. The review is no purchase: it only records that the player was asked.
+  /// game donated. The review is no purchase: it only records that the player was asked and runs
+  /// no callback, since the dialog thanks the player for it at once.
   /// </summary>
   public void OnPurchase() {
     if (purchasing == DonateVars.review) {
       producer.isReviewAsked = true;
+      afterPurchase = null;
     } else {
       isDonated = true;
     }

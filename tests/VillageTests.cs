@@ -41,6 +41,16 @@ public class VillageTests {
     return VillageCells.GetCells().Count(c => c.GetFind() != null && c.GetFind().kind == kind);
   }
 
+  /// <summary>The header and text of the message shown.</summary>
+  static string[] Said() {
+    return new[] { "header", "text" }.Select(f => ((UnityEngine.UI.Text)SceneFiller.Get(Modal, f)).text).ToArray();
+  }
+
+  /// <summary>How many finds lie in each cell, the ones it holds and any left under it.</summary>
+  static int[] FindsIn(CellController[] cells) {
+    return cells.Select(c => c.GetComponentsInChildren<Find>(true).Length).ToArray();
+  }
+
   /// <summary>Drags from the village's cells the finds that the dialog's upgrade cells ask for.</summary>
   static void Upgrade(Component dialog) {
     foreach (CellControllerUpgrade cell in dialog.GetComponentsInChildren<CellControllerUpgrade>()) {
@@ -149,6 +159,14 @@ public class VillageTests {
     Assert.True(warrior.parameters.health > hurt);
     Assert.True(Modal.IsOpened(), "the tree tells what it gives");
     Assert.True(finders.IsAvNextLevel());
+
+    Play.CloseMessages();
+    Stock(FindKinds.Pearl, FindKinds.Pearl);
+    Play.Drag(InVillage(FindKinds.Pearl), sockets[1]);
+    Assert.Equal(new[] { LangManager.I.S(LocalStrings.MESSAGE_TreeUpgrade2Level_h), LangManager.I.S(LocalStrings.MESSAGE_TreeUpgrade2Level_d) }, Said());
+    Play.CloseMessages();
+    Play.Drag(InVillage(FindKinds.Pearl), sockets[2]);
+    Assert.Equal(new[] { LangManager.I.S(LocalStrings.MESSAGE_TreeUpgrade3Level_h), LangManager.I.S(LocalStrings.MESSAGE_TreeUpgrade3Level_d) }, Said());
     Play.NoErrors();
   }
 
@@ -247,6 +265,28 @@ public class VillageTests {
     Play.Drag(goods, FreeVillageCell());
     Assert.True(player[0].IsFree());
     Assert.Same(goods, InVillage(goods.kind));
+    Play.NoErrors();
+  }
+
+  /// <summary>The week's renewal and an upgrade of the market lay each new good in place of the unsold one.</summary>
+  [Fact]
+  public void TheMarketsNewGoodsTakeThePlaceOfTheUnsoldOnes() {
+    Play.NewGameAt(10);
+    BuildingMarketDialog dialog = Play.Open<BuildingMarketDialog>(BuildingTypes.MARKET);
+    Play.CloseMessages();
+    CellController[] offers = dialog.GetComponentInChildren<BuildingMarketAvailableCells>().GetComponentsInChildren<CellController>();
+    Find unsold = offers[0].GetFind();
+    dialog.CloseToVillage();
+    for (int day = WorldManager.Instance.worldTime.dayOfWeek; day <= 7; day++) Play.EndTurn();
+    Assert.True(unsold == null);
+    Assert.Equal(new[] { 1, 1, 0, 0, 0, 0 }, FindsIn(offers));
+
+    IBuildingUpgrade upgrade = Building(BuildingTypes.MARKET).upgrade;
+    Stock(upgrade.GetRequirements(0, 0), upgrade.GetRequirements(0, 1), upgrade.GetRequirements(0, 2));
+    Play.Open<BuildingMarketDialog>(BuildingTypes.MARKET).ShowUpgrade();
+    Upgrade(dialog);
+    Assert.Equal(1, Building(BuildingTypes.MARKET).GetLevel());
+    Assert.Equal(new[] { 1, 1, 1, 1, 0, 0 }, FindsIn(offers));
     Play.NoErrors();
   }
 
@@ -411,6 +451,9 @@ public class VillageTests {
     BookPage page = book.GetComponentInChildren<BookPage>();
     Assert.NotNull(page);
     Assert.Null(book.GetComponentInChildren<BookContents>());
+    book.OpenShelf();
+    Assert.NotNull(book.GetComponentInChildren<BookContents>());
+    Assert.Null(book.GetComponentInChildren<BookPage>());
 
     book.CloseDialog();
     Play.Frames(2);
@@ -478,16 +521,49 @@ public class VillageTests {
     Play.NoErrors();
   }
 
+  /// <summary>Each house shows its buy button and no bonus until a purchase, then the bonus in its place.</summary>
   [Fact]
   public void ACitizensBonusIsNotHadWithoutPaying() {
     Play.NewGameAt(10);
-    BuildingLiveHouseDialog dialog = Play.Open<BuildingLiveHouseDialog>(BuildingTypes.FINDERS);
+    CitizenDonateView view = null;
+    foreach (BuildingTypes type in new[] { BuildingTypes.BARRACKS, BuildingTypes.SCOUTS, BuildingTypes.FINDERS }) {
+      view = Play.Open<BuildingLiveHouseDialog>(type).GetComponentInChildren<CitizenDonateView>();
+      Assert.True(((GameObject)SceneFiller.Get(view, "buttonDonate")).activeSelf, type + " hides its buy button");
+      Assert.False(((Component)SceneFiller.Get(view, "donatedView")).gameObject.activeSelf, type + " shows its bonus");
+    }
     Play.CloseMessages();
-    dialog.GetComponentInChildren<CitizenDonateView>().Buy();
+    view.Buy();
     Assert.True(Modal.IsOpened());
     Modal.Accept();
     Play.Frames(5);
     Assert.False(DonateManager.Instance.IsAnyDonatePurchaseOfflineCheck());
+    Assert.True(((GameObject)SceneFiller.Get(view, "buttonDonate")).activeSelf);
+    try {
+      PurchaseManager.MarkBoughtForTest(DonateKeysGP.premium);
+      view.Buy();
+      Modal.Accept();
+      Play.Frames(5);
+      Assert.False(((GameObject)SceneFiller.Get(view, "buttonDonate")).activeSelf);
+      Assert.True(((Component)SceneFiller.Get(view, "donatedView")).gameObject.activeSelf);
+    } finally {
+      PurchaseManager.ClearBoughtForTest();
+    }
+    Play.NoErrors();
+  }
+
+  /// <summary>The donation offer's review button thanks the player once.</summary>
+  [Fact]
+  public void AReviewIsThankedOnce() {
+    Play.NewGameAt(0);
+    ScreenManager.Instance.interfaceBlock.OpenDonate();
+    Play.Frames(30);
+    Play.Find<DonateDialog>().HelpPlayMarket();
+    Play.Frames(30);
+    Assert.True(DonateManager.Instance.GetSaveStructure().isReviewAsked);
+    Assert.True(Modal.IsOpened());
+    Modal.Close();
+    Play.Frames(2);
+    Assert.False(Modal.IsOpened(), "a second thanks");
     Play.NoErrors();
   }
 }
