@@ -39,6 +39,7 @@ public class ActionViewAnimation : MonoBehaviour
     {
         isMove = false;
         image.color = Color.white;
+        zRot = 0;
         _transform.localEulerAngles = Vector3.zero;
     }
 
@@ -63,8 +64,7 @@ public class ActionViewAnimation : MonoBehaviour
 
     void ProcessMove()
     {
-        // zRot persists between runs and Reset does not clear it, so a later swing starts from the
-        // last angle.
+        // Reset clears zRot, so every swing starts from 0.
         zRot += speed * Time.deltaTime * dir;
         Vector3 rot = new Vector3(0, 0, zRot);
         _transform.localEulerAngles = rot;

@@ -17,7 +17,7 @@ public class CellPlace : MonoBehaviour
 
 	public void DestroyFind()
 	{
-		if (find != null) Destroy(find.gameObject);
+		if (find != null) FindMenu.DestroyFind(find);
 		find = null;
 	}
 

@@ -104,11 +104,13 @@ public class FindDrag : MonoBehaviour
 
 		startPosition = findTransform.localPosition;
 
-		// The find is lifted to zUp on press. startPosition keeps that z, so ResetPosition puts
-		// the find back at the lifted depth.
+		// The find is lifted to zUp on press. startPosition keeps the resting depth zDown, so
+		// ResetPosition puts the find back down in its cell.
 		startPosition.z = zUp;
 
 		findTransform.localPosition = startPosition;
+
+		startPosition.z = zDown;
 
 		// World z after lifting, reused by Drag on every frame.
 		cashedZ = findTransform.position.z;

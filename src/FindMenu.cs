@@ -38,4 +38,15 @@ public class FindMenu : MonoBehaviour
 
         if (find != null) find.CheckCellState();
     }
+
+    /// <summary>
+    /// Destroys the find; a menu left open on it, even while the find is put away out of sight, is
+    /// closed first so it isn't destroyed with the find.
+    /// </summary>
+    public static void DestroyFind(Find find)
+    {
+        FindMenu menu = find.GetComponentInChildren<FindMenu>(true);
+        if (menu != null) menu.Close();
+        Destroy(find.gameObject);
+    }
 }

@@ -29,7 +29,7 @@ public class TrollInventory : MonoBehaviour
   {
    if (finds[i] != null && !finds[i].structure.isQuest)
    {
-    Object.Destroy(finds[i].gameObject);
+    FindMenu.DestroyFind(finds[i]);
     finds[i] = null;
    }
   }
@@ -44,7 +44,7 @@ public class TrollInventory : MonoBehaviour
   {
    if (finds[i] != null)
    {
-    Object.Destroy(finds[i].gameObject);
+    FindMenu.DestroyFind(finds[i]);
    }
   }
   finds = new Find[troll.GetInvSize()];
@@ -163,7 +163,7 @@ public class TrollInventory : MonoBehaviour
    {
     if (finds[i].kind == f)
     {
-     Object.Destroy(finds[i].gameObject);
+     FindMenu.DestroyFind(finds[i]);
      RemoveFind(i);
 				break;
     }
@@ -271,7 +271,7 @@ public class TrollInventory : MonoBehaviour
   Find garbage = FindsManager.Instance.CreateFind(FindKinds.Garbage);
   AddFind(index, garbage);
   PlaceFindAtTempCell(index, garbage);
-  Object.Destroy(find.gameObject);
+  FindMenu.DestroyFind(find);
  }
 
  public void BrokeFind(FindKinds findKind)

@@ -148,6 +148,14 @@ public class ActionsTests {
     Assert.Equal(1, scout.parameters.power);
     Play.CloseMessages();
 
+    // The icon's next swing starts from 0 degrees: one frame's turn on its first frame.
+    Play.Select(TrollTypes.SCOUT);
+    ActionView exchange = Play.Icon<ActionExchange>(next);
+    exchange.GetComponent<TouchProcessor>().OnTouch();
+    Play.Frames(1);
+    Assert.InRange(((UnityEngine.Transform)SceneFiller.Get(exchange.GetComponent<ActionViewAnimation>(), "_transform")).localEulerAngles.z, 3.9f, 4.1f);
+    Play.Frames(60);
+
     Sector home = Near(scout, s => s != next && s.walkPlace.walker == null && !s.walkPlace.IsFog());
     Enemy peasant = PutEnemy(home, EnemyKinds.PeasantMale);
     Play.Select(TrollTypes.SCOUT);

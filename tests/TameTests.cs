@@ -16,7 +16,13 @@ public class TameTests {
     MapManager.Instance.walkersManager.CreateEnemy(lair, EnemyKinds.Scorpion);
     lair.UpdateView();
     Enemy scorpion = lair.walkPlace.GetEnemy();
-    warrior.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(FindKinds.Fish));
+    Find fish = FindsManager.Instance.CreateFind(FindKinds.Fish);
+    warrior.inventory.AddFindAtFreeCell(fish);
+    BuildingLiveHouseDialog barracks = Play.Open<BuildingLiveHouseDialog>(BuildingTypes.BARRACKS);
+    Play.CloseMessages();
+    Play.Tap(fish);
+    barracks.CloseToVillage();
+    ScreenManager.Instance.interfaceBlock.OpenMap();
     warrior.UpdateView();
     ScreenManager.Instance.mapScreen.GetComponentsInChildren<TrollPanelTroll>(true).First(t => t.GetTroll() == warrior).OnMouseDown();
     Play.Frames(5);
@@ -29,6 +35,13 @@ public class TameTests {
     Assert.False(warrior.inventory.HasFind(FindKinds.Fish));
     Assert.Equal(6, LevelManager.Instance.curLevel.num);
     Assert.Contains("ACHIEVEMENT_ID_CLEVER", Play.Uploads());
+
+    // The fish's open menu was closed, not used up with it: a find is pressed and tapped again.
+    ScreenManager.Instance.interfaceBlock.cells.CreateFind(FindKinds.Wood, 0);
+    Play.CloseMessages();
+    ScreenManager.Instance.interfaceBlock.OpenVillage();
+    Play.Tap(ScreenManager.Instance.interfaceBlock.cells.GetCells()[0].GetFind());
+    Assert.True(Play.Find<FindMenu>().gameObject.activeInHierarchy);
     Play.NoErrors();
   }
 }

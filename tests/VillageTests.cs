@@ -306,6 +306,7 @@ public class VillageTests {
     Assert.Equal(FindKinds.Stone, cells[0].GetFind().kind);
 
     Play.Drag(InVillage(FindKinds.Wood), cells[1]);
+    Play.Tap(cells[0].GetFind());
     SpriteRenderer preview = (SpriteRenderer)SceneFiller.Get(SceneFiller.Get(table, "craftImage"), "findImage");
     Assert.Same(FindsManager.Instance.GetFindSprite(FindKinds.StoneAxe), preview.sprite);
     table.Craft();
@@ -317,6 +318,8 @@ public class VillageTests {
     Assert.True(pages[0].gameObject.activeInHierarchy);
     Play.Drag(InVillage(FindKinds.Rope), pages[0].GetComponentInChildren<CellController>());
     Assert.Equal(FindKinds.Rope, pages[0].GetComponentInChildren<CellController>().GetFind().kind);
+    Play.Tap(pages[0].GetComponentInChildren<CellController>().GetFind());
+    Assert.True(Play.Find<FindMenu>().gameObject.activeInHierarchy, "the menu went with a crafted find");
     dialog.GetComponentInChildren<WorkshopChestTabs>().Next();
     Assert.False(pages[0].gameObject.activeInHierarchy);
     Assert.True(pages[1].gameObject.activeInHierarchy);
@@ -356,8 +359,13 @@ public class VillageTests {
     Assert.Same(wood, finder.inventory.GetFind(7));
     Assert.True(VillageCells.GetCells()[4].IsFree());
 
+    wood.gameObject.SendMessage("OnMouseDown");
+    Assert.Equal(-60f, wood.transform.localPosition.z);
+    wood.gameObject.SendMessage("OnMouseUp");
+    Assert.Equal(-10f, wood.transform.localPosition.z);
     Play.DropOnNothing(wood);
     Assert.Same(wood, bag[7].GetFind());
+    Assert.Equal(-10f, wood.transform.localPosition.z);
 
     dialog.CloseToVillage();
     Play.Frames(2);
