@@ -71,7 +71,7 @@ public class ActionView : MonoBehaviour
 
     public void ProcessTouch()
     {
-        if (!gameObject.activeInHierarchy || !GameManager.Instance.IsPlayerTurn())
+        if (!gameObject.activeInHierarchy || animation.isMove || !GameManager.Instance.IsPlayerTurn())
         {
             return;
         }

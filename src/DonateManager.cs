@@ -17,7 +17,7 @@ public class DonateManager : IManager {
 
   private IPurchaseProducer producer;
 
-  private bool isMinLevelForDonateIsAchived;
+  public bool isMinLevelForDonateIsAchived { get; private set; }
   private bool isDonated;
   private bool isBagPurchased;
   private bool isWarriorSpeed;

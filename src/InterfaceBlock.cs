@@ -158,7 +158,7 @@ public class InterfaceBlock : MonoBehaviour
         buttonMap.SetActive(screen.isAvMapButton && !isDialog);
         buttonBook.SetActive(screen.isAvBookButton && LevelManager.Instance.IsAvBookOfRecipes() && !isDialog);
         buttonSceneDialog.SetActive(screen.isAvSceneDialogButton && level != null && level.dialog != null && !isDialog);
-        buttonDonate.SetActive(screen.isAvDonateButton && !DonateManager.Instance.IsAnyDonatePurchaseOfflineCheck() && !isDialog);
+        buttonDonate.SetActive(screen.isAvDonateButton && DonateManager.Instance.isMinLevelForDonateIsAchived && !DonateManager.Instance.IsAnyDonatePurchaseOfflineCheck() && !isDialog);
         buttonCenter.SetActive(screen.isAvCenterButton && !isDialog);
 
         counter.SetActive(screen.isAvCounter && level != null && level.IsAvCounter());

@@ -57,7 +57,7 @@ public class MainMenuScreen : DialogScreen {
 		}
 		SoundManager.Instance.Play(Sounds.ButtonClick);
 		DialogScreen to = dialogFrom;
-		if (to == null || to == this || to is LoadingScreen || to is TQScreen) {
+		if (to == null || to == this || to is LoadingScreen) {
 			to = ScreenManager.Instance.villageScreen;
 		}
 		ScreenManager.Instance.OpenScreen(to, this);

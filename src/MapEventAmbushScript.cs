@@ -16,9 +16,11 @@ public class MapEventAmbushScript : IMapEventScript
 	private LocalStrings descriptionAmbush;
 	private LocalStrings descriptionSting;
 
-	public MapEventAmbushScript(EnemyKinds kind) : base()
+	public MapEventAmbushScript(EnemyKinds kind, LocalStrings description) : base()
 	{
 		kinds = new[] { kind };
+		descriptionAmbush = description;
+		descriptionSting = description;
 	}
 
 	public MapEventAmbushScript(EnemyKinds[] kinds, bool isPet) : base()

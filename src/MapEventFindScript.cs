@@ -13,9 +13,11 @@ public class MapEventFindScript : IMapEventScript
 	private LocalStrings descriptionBag;
 	private LocalStrings descriptionFull;
 
-	public MapEventFindScript(FindKinds kind) : base()
+	public MapEventFindScript(FindKinds kind, LocalStrings description) : base()
 	{
 		kinds = new[] { kind };
+		descriptionBag = description;
+		descriptionFull = description;
 	}
 
 	public MapEventFindScript(FindKinds[] kinds, LocalStrings descriptionBag, LocalStrings descriptionFull) : base()

@@ -63,6 +63,7 @@ public class MapEventTrollParametersScript : IMapEventScript
 		if (isFroze)
 		{
 			troll.parameters.Froze();
+			troll.walker.UpdateVisivilityAfterSetup();
 		}
 
 		troll.CalcMood();

@@ -60,17 +60,17 @@ public class MapEventsDictionary {
       LocalStrings.MAPEVENTS_FogWitch_h, LocalStrings.MAPEVENTS_FogWitch_d, false, LAND);
     Add(MapEventTypes.Trap, MapEventKinds.Hurricane, new MapEventTrollParametersScript(-TRAP_DAMAGE, -TRAP_POWER, 0, 0, 0, false),
       LocalStrings.MAPEVENTS_Trap_h, LocalStrings.MAPEVENTS_Trap_d, false, LAND);
-    Add(MapEventTypes.BeeAmbush, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.Bee),
+    Add(MapEventTypes.BeeAmbush, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.Bee, LocalStrings.MAPEVENTS_BeeAmbush_d),
       LocalStrings.MAPEVENTS_BeeAmbush_h, LocalStrings.MAPEVENTS_BeeAmbush_d, false,
       new[] { SurfaceTypes.Field, SurfaceTypes.Forest });
     Add(MapEventTypes.Map, MapEventKinds.Research, new MapEventFogScript(MAP_RADIUS, true),
       LocalStrings.MAPEVENTS_Map_h, LocalStrings.MAPEVENTS_Map_d, true, LAND);
     Add(MapEventTypes.EnemyTrail, MapEventKinds.Research, new MapEventEnemyTrailScript(),
       LocalStrings.MAPEVENTS_EnemyTrail_h, LocalStrings.MAPEVENTS_EnemyTrail_d, true, LAND);
-    Add(MapEventTypes.AntsAmbush, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.Ant),
+    Add(MapEventTypes.AntsAmbush, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.Ant, LocalStrings.MAPEVENTS_AntsAmbush_d),
       LocalStrings.MAPEVENTS_AntsAmbush_h, LocalStrings.MAPEVENTS_AntsAmbush_d, false,
       new[] { SurfaceTypes.Forest, SurfaceTypes.Field, SurfaceTypes.Desert });
-    Add(MapEventTypes.SpidersAmbush, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.Spider),
+    Add(MapEventTypes.SpidersAmbush, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.Spider, LocalStrings.MAPEVENTS_SpidersAmbush_d),
       LocalStrings.MAPEVENTS_SpidersAmbush_h, LocalStrings.MAPEVENTS_SpidersAmbush_d, false,
       new[] { SurfaceTypes.Forest, SurfaceTypes.Mountains });
     Add(MapEventTypes.SnowSpidersAmbush, MapEventKinds.Enemy, new MapEventSnowLittleSpiderAmbushScript(),
@@ -100,11 +100,11 @@ public class MapEventsDictionary {
       LocalStrings.MAPEVENTS_Pet_h, LocalStrings.MAPEVENTS_Pet_d, true, WARM);
 
     // Met mostly in quest sectors (QuestManager), which the levels' random events never reach.
-    Add(MapEventTypes.Stump, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.Stump),
+    Add(MapEventTypes.Stump, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.Stump, LocalStrings.MAPEVENTS_Stump_d),
       LocalStrings.MAPEVENTS_Stump_h, LocalStrings.MAPEVENTS_Stump_d, false, Join(QUEST, new[] { SurfaceTypes.Forest }));
-    Add(MapEventTypes.SnowSpider, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.SnowSpider),
+    Add(MapEventTypes.SnowSpider, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.SnowSpider, LocalStrings.MAPEVENTS_SnowSpider_d),
       LocalStrings.MAPEVENTS_SnowSpider_h, LocalStrings.MAPEVENTS_SnowSpider_d, false, Join(QUEST, SNOW));
-    Add(MapEventTypes.Slug, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.Slug),
+    Add(MapEventTypes.Slug, MapEventKinds.Enemy, new MapEventAmbushScript(EnemyKinds.Slug, LocalStrings.MAPEVENTS_Slug_d),
       LocalStrings.MAPEVENTS_Slug_h, LocalStrings.MAPEVENTS_Slug_d, false,
       Join(QUEST, new[] { SurfaceTypes.River, SurfaceTypes.Forest, SurfaceTypes.Field, SurfaceTypes.Snow, SurfaceTypes.SnowAfterCataclysm }));
     AddFind(MapEventTypes.FindMace, FindKinds.Mace, LocalStrings.MAPEVENTS_FindMace_h, LocalStrings.MAPEVENTS_FindMace_d);
@@ -120,7 +120,7 @@ public class MapEventsDictionary {
   }
 
   private void AddFind(MapEventTypes type, FindKinds find, LocalStrings name, LocalStrings description) {
-    Add(type, MapEventKinds.Treasure, new MapEventFindScript(find), name, description, true, QUEST);
+    Add(type, MapEventKinds.Treasure, new MapEventFindScript(find, description), name, description, true, QUEST);
   }
 
   private static SurfaceTypes[] Join(SurfaceTypes[] a, SurfaceTypes[] b) {

@@ -16,17 +16,23 @@ public class SetupManager : IManager {
   }
 
   /// <summary>
-  /// The map's views come first, since trolls and the level's enemies are placed on them; the
-  /// level's own setup comes before its start finds, which follow the level's tables.
+  /// The map's views come first, since trolls and the level's enemies are placed on them; every
+  /// building starts at level 0 without attention or troll-at-home marker; the level's own setup
+  /// comes before the trolls, whose power reads its weather, and before its start finds, which
+  /// follow the level's tables.
   /// </summary>
   public void StartNewGame() {
     WorldManager.Instance.ResetTime();
     QuestManager.Instance.quests.Clear();
 
     ScreenManager.Instance.mapScreen.GenerateMap();
-    TrollsManager.Instance.SetupBaseTrolls();
+    foreach (BuildingTypes type in WorldManager.Instance.village.buildings.Keys) {
+      WorldManager.Instance.village.SetupBuilding(type, 0, false);
+      WorldManager.Instance.village.GetBuilding(type).buildingView.SwitchTrollAtHomeMarker(false);
+    }
 
     LevelManager.Instance.SetupLevel(0);
+    TrollsManager.Instance.SetupBaseTrolls();
     LevelManager.Instance.GenerateFinds();
 
     ScreenManager.Instance.interfaceBlock.UpdateView();
@@ -34,8 +40,9 @@ public class SetupManager : IManager {
 
   /// <summary>
   /// Difficulty comes first, since the weather and the walkers read it while they are set up;
-  /// then the map and its views, the level, the village and time, the trolls, the enemies, the
-  /// weather, the quests, the achievements and the interface. The level checks itself last.
+  /// then the map and its views, the level, the village and time, the weather (the trolls' power
+  /// base reads it), the trolls, the enemies, the quests, the achievements and the interface. The
+  /// level checks itself last.
   /// </summary>
   public void StartLoadedGame(lGameState data) {
     DifficultManager.Instance.Setup(data.difSettings);
@@ -47,10 +54,10 @@ public class SetupManager : IManager {
 
     LevelManager.Instance.Setup(data);
     WorldManager.Instance.Setup(data);
+    WeatherManager.Instance.Setup(data.weather);
     TrollsManager.Instance.Setup(data.trolls);
     MapManager.Instance.walkersManager.GetEnemyManager().Setup(data.enemies);
 
-    WeatherManager.Instance.Setup(data.weather);
     QuestManager.Instance.quests.Setup(data.quests);
     AchivManager.Instance.Setup(data.achives);
 

@@ -86,6 +86,45 @@ public class CoreJobsTests {
     Play.NoErrors();
   }
 
+  /// <summary>The power of the finder, the warrior, the scout and the princess.</summary>
+  static int[] Powers() {
+    TrollsManager t = TrollsManager.Instance;
+    return new ITroll[] { t.finder, t.warrior, t.scout, t.princess }.Select(x => x.parameters.power).ToArray();
+  }
+
+  /// <summary>
+  /// A game saved in Sun loads with its trolls' power; a new game after a stormy one starts with every
+  /// building at level 0, without marks or markers, and the trolls at their first level's power.
+  /// </summary>
+  [Fact]
+  public void AGameLoadsWithItsWeathersPowerAndANewGameAfterItStartsAnew() {
+    string data = Play.Start();
+    Play.NewGame();
+    int[] fresh = Powers();
+    Play.ReadDialog();
+    Play.EnterLevel(27);
+    WeatherManager.Instance.weather.Setup(WeatherTypes.Sun);
+    Play.EndTurn();
+    int[] sunny = Powers();
+    Play.Start(data);
+    Assert.Equal(sunny, Powers());
+
+    WeatherManager.Instance.weather.Setup(WeatherTypes.Storm);
+    Village village = WorldManager.Instance.village;
+    village.GetBuilding(BuildingTypes.BARRACKS).SetLevel(2);
+    village.GetBuilding(BuildingTypes.WORKSHOP).SetLevel(1);
+    village.GetBuilding(BuildingTypes.TREE).SetLevel(1);
+    village.GetBuilding(BuildingTypes.TREE).SwitchAttention(true);
+    ScreenManager.Instance.interfaceBlock.OpenMenu();
+    ScreenManager.Instance.mainMenuScreen.NewGame();
+    Play.Find<ModalDialog>().Accept();
+    Play.Find<DifficultyLevelDialog>().StartGame();
+    Play.Frames(50);
+    Assert.Equal(fresh, Powers());
+    Assert.All(village.buildings.Values, b => Assert.False(b.GetLevel() > 0 || b.IsAttention() || b.buildingView.IsAvTrollAtHomeMarker(), b.name));
+    Play.NoErrors();
+  }
+
   [Theory]
   [InlineData("<GameState isActiveGame=")]
   [InlineData("<GameState isActiveGame=\"true\" />")]

@@ -43,6 +43,12 @@ public class ExtrasTests {
     Assert.IsType<TQ_Q1S0_intro>(Quest().curScene);
     NextInterlude();
     Assert.IsType<TQ_Q1S1_torture>(Quest().curScene);
+    // The menu opened from the quest continues back to it.
+    ScreenManager.Instance.currentScreen.ProcessBackButton();
+    Play.Frames(30);
+    ScreenManager.Instance.mainMenuScreen.Continue();
+    Play.Frames(30);
+    Assert.Same(ScreenManager.Instance.tqScreen, ScreenManager.Instance.currentScreen);
     Choose(TQActionKinds.Q1S1A1_LookAround);
     Assert.True(Quest().player.IsFind(TQFindKinds.HealthPotion));
     Choose(TQActionKinds.Q1S1A0_Wait);
@@ -136,6 +142,22 @@ public class ExtrasTests {
     Play.Frames(60);
     Assert.False(view.gameObject.activeSelf);
     Assert.Contains(treasures, k => scout.inventory.HasFind(k));
+
+    // A frosty paw freezes the troll and shows it in its ice at once.
+    AllowOnlyEvent(MapEventTypes.FrostyPaw);
+    ITroll finder = TrollsManager.Instance.finder;
+    Sector hill = MapManager.Instance.sectorsStructure.GetAllSectors().First(s => s != null && s.surface.surfaceType == SurfaceTypes.Mountains
+      && s.walkPlace.walker == null && s.resource.IsEmtpy() && s.position.radius > 1);
+    finder.SetupPosition(MapManager.Instance.sectorsStructure.GetNeighbours(hill, 1).First(s => s != null && s.walkPlace.walker == null && s != hill));
+    Play.Select(TrollTypes.FINDER);
+    hill.resource.SetFindKind(FindKinds.Question);
+    ShownAction<IAction>(s => s == hill).ProcessTouch();
+    Play.Frames(30);
+    view.GetComponentInChildren<MapEventCardView>().OnClick();
+    Play.Frames(60);
+    view.BGPress();
+    Play.Frames(60);
+    Assert.True(finder.walker.GetView().GetComponentInChildren<TrollWalkerViewCocoon>(true).gameObject.activeSelf, "the frozen finder shows no ice");
     Play.NoErrors();
   }
 
@@ -203,13 +225,16 @@ public class ExtrasTests {
     ITroll scout = TrollsManager.Instance.scout;
     scout.SetupPosition(academy);
     QuestSectorDialog dialog = Play.Find<QuestSectorDialog>();
+    MapQuest quest = QuestManager.Instance.quests.GetQuest(SurfaceTypes.QuestAcademy);
     for (int visit = 4; visit >= 1; visit--) {
-      // Each visit of the sector (ActionResearchQuest) shows one card a remaining event.
+      // Each visit of the sector (ActionResearchQuest) shows one card a remaining event, with that event's text.
       QuestManager.Instance.OpenQuestDialog(academy);
       Play.Frames(10);
       Assert.Equal(visit, dialog.GetComponentsInChildren<QuestSectorDialogCard>().Length);
+      string text = MapEventsManager.Instance.mapEventsDictionary.GetMapEvent(quest.GetNexEvent()).Description;
       dialog.GetComponentInChildren<QuestSectorDialogCard>().OnClick();
       Play.Frames(120);
+      Assert.Equal(text, ((UnityEngine.UI.Text)SceneFiller.Get(dialog.GetComponentInChildren<QuestSectorCardDescription>(), "description")).text);
       dialog.BGPress();
       Play.Frames(60);
     }
@@ -260,6 +285,11 @@ public class ExtrasTests {
       Play.Start();
       Play.NewGame();
       Play.ReadDialog();
+      // The button shows from the first paid level on, while nothing is bought.
+      GameObject button = (GameObject)SceneFiller.Get(ScreenManager.Instance.interfaceBlock, "buttonDonate");
+      bool shownOnTheFirstLevel = button.activeSelf;
+      Play.EnterLevel(10);
+      Assert.Equal(new[] { false, true }, new[] { shownOnTheFirstLevel, button.activeSelf });
       ScreenManager.Instance.interfaceBlock.OpenDonate();
       Play.Frames(30);
       DonateDialog dialog = Play.Find<DonateDialog>();

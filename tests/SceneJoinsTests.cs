@@ -69,6 +69,27 @@ public class SceneJoinsTests {
     Play.NoErrors();
   }
 
+  /// <summary>A second tap on the Bomb icon while it swings throws no second bomb.</summary>
+  [Fact]
+  public void ADoubleTapOnAnActionsIconRunsItOnce() {
+    Play.OnMap();
+    ITroll finder = TrollsManager.Instance.finder;
+    Sector lair = MapManager.Instance.sectorsStructure.GetNeighbours(finder.walker.sector).First(s => s.walkPlace.walker == null);
+    MapManager.Instance.walkersManager.CreateEnemy(lair, EnemyKinds.Winterella);
+    lair.UpdateView();
+    finder.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(FindKinds.QuartzBomb));
+    finder.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(FindKinds.QuartzBomb));
+    Play.Select(TrollTypes.FINDER);
+    int power = finder.parameters.power;
+    ActionView bomb = Play.Icon<ActionBomb>(lair);
+    Tap(bomb);
+    Tap(bomb);
+    Play.Frames(300);
+    Assert.True(finder.inventory.HasFind(FindKinds.QuartzBomb), "both bombs are spent");
+    Assert.Equal(power - 1, finder.parameters.power);
+    Play.NoErrors();
+  }
+
   [Fact]
   public void ATrollsMessageStaysUpForItsTime() {
     Play.OnMap();
