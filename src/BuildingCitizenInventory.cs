@@ -32,6 +32,7 @@ public class BuildingCitizenInventory : MonoBehaviour {
 
 	public void AddFind(int index, Find find) {
 		troll.inventory.AddFind(index, find);
+		LevelManager.Instance.ProcessAction(LevelTargetActions.PutFindToGriblerInventory);
 	}
 
 	public void RemoveFind(int index) {

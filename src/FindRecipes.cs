@@ -43,7 +43,6 @@ public class FindRecipes : MonoBehaviour
 		Add(FindKinds.SpyGlass, FindKinds.Glass, FindKinds.Board);
 		Add(FindKinds.Boots, FindKinds.Grass, FindKinds.Rope);
 		Add(FindKinds.StoneOfHealing, FindKinds.Stone, FindKinds.Flower);
-		Add(FindKinds.Scroll, FindKinds.Book, FindKinds.InkOfEternity);
 		// weapons
 		Add(FindKinds.Cudgel, FindKinds.Root, FindKinds.Wood);
 		Add(FindKinds.Sling, FindKinds.Rope, FindKinds.Stone);
@@ -55,12 +54,9 @@ public class FindRecipes : MonoBehaviour
 		Add(FindKinds.ShieldSapphire, FindKinds.ShieldSteel, FindKinds.Sapphire);
 		Add(FindKinds.SwordSteel, FindKinds.IronBar, FindKinds.IronBar);
 		Add(FindKinds.SwordSaphire, FindKinds.SwordSteel, FindKinds.Sapphire);
-		Add(FindKinds.Mace, FindKinds.Cudgel, FindKinds.IronBar);
-		Add(FindKinds.Armor, FindKinds.ShieldSteel, FindKinds.IronBar);
 		Add(FindKinds.PrincessArmor, FindKinds.GoldBar, FindKinds.IronBar);
 		Add(FindKinds.Trap, FindKinds.IronBar, FindKinds.Rope);
 		Add(FindKinds.QuartzBomb, FindKinds.Quartz, FindKinds.FireIce);
-		Add(FindKinds.QuartzAxe, FindKinds.StoneAxe, FindKinds.Quartz);
 		Add(FindKinds.MagicWand, FindKinds.Root, FindKinds.Quartz);
 		Add(FindKinds.SunMagigWand, FindKinds.MagicWand, FindKinds.SunStone);
 		// attires

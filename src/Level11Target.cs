@@ -8,7 +8,7 @@ public class Level11Target : ILevelTarget
 {
   private int step;
   /// <summary>
-  /// A new den would appear every 15 steps. The step counter is saved with the level.
+  /// A new den appears every 15 turn ends. The step counter is saved with the level.
   /// </summary>
   private readonly int stepsForNewDen = 15;
 
@@ -29,6 +29,7 @@ public class Level11Target : ILevelTarget
     {
       // This runs only on turn end, so a purchase counts at the next turn end.
       isReached = DonateManager.Instance.IsAnyDonatePurchaseOfflineCheck();
+      CheckCreationOfNewDen();
     }
   }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Same finds, map events and resource chance as Level14Setup, but SetupEnemies is empty, so this
-/// level places no enemies of its own.
+/// level places no enemies of its own; after the dialog the magic book lies on a free sector.
 /// </summary>
 public class Level15Setup : ILevelSetup {
     public Level15Setup() {
@@ -91,6 +91,11 @@ public class Level15Setup : ILevelSetup {
     /// Overridden with an empty body so no enemies are set up through this path.
     /// </summary>
     protected override void SetupEnemies() { }
+
+    public override void SetupEnemiesAfterDialog() {
+        LevelMapHelper.PlaceFind(FindKinds.Book, 3);
+        base.SetupEnemiesAfterDialog();
+    }
 
     protected override void SetupVillageBuildings() {
         WorldManager.Instance.village.SwitchBuilding(BuildingTypes.FARM, true);

@@ -44,7 +44,7 @@ public class Level20Target : ILevelTarget
 		{
 			countIsPoisoned++;
 			
-			ScreenManager.Instance.interfaceBlock.OpenModalDialog(LangManager.I.S(LocalStrings.MESSAGE_FirstPoisoned_d), 
+			ScreenManager.Instance.interfaceBlock.OpenModalDialog(LangManager.I.S(LocalStrings.MESSAGE_FirstPoisoned_h), 
 				LangManager.I.S(LocalStrings.MESSAGE_FirstPoisoned_d), null, false);
 		}
 	}

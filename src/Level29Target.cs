@@ -14,11 +14,12 @@ public class Level29Target : ILevelTarget {
     }
 
     /// <summary>
-    /// Only the reached flag is cleared here; the sector count survives a reset and is restored
+    /// The reached flag and the sector count are cleared here; a loaded game restores the count
     /// through SetupTargetValues.
     /// </summary>
     public override void Reset() {
         isReached = false;
+        changedSectorsNum = 0;
     }
 
     public override void CheckTarget(LevelTargetActions action) {

@@ -7,6 +7,7 @@ public class Level5Target : ILevelTarget {
 
 	public override void Reset() {
 		isReached = false;
+		attackNum = 0;
 	}
 
 

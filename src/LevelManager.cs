@@ -107,9 +107,11 @@ public class LevelManager : IManager {
   }
 
   /// <summary>
-  /// Enemies are created one second after the dialog closes, via a coroutine started by name.
+  /// Enemies are created one second after the dialog's first showing closes, via a coroutine started
+  /// by name; a replay of the dialog creates none.
   /// </summary>
   public void AfterDialogShowed() {
+    bool isNewTask = IsNewTask();
     curLevel.isDialogShowed = true;
     ScreenManager.Instance.interfaceBlock.UpdateView();
     if (curLevel.IsQuest()) {
@@ -117,7 +119,9 @@ public class LevelManager : IManager {
     } else {
       ShowTask();
     }
-    StartCoroutine("CreateEnemiesAfterDialogCor");
+    if (isNewTask) {
+      StartCoroutine("CreateEnemiesAfterDialogCor");
+    }
   }
 
   private void ShowTask() {

@@ -20,6 +20,6 @@ public class Princess : ITroll
 
 	public override string GetName_G()
 	{
-		return LSM.S(LocalStrings.GRIBLER_PRINCESS_NAME_D);
+		return LSM.S(LocalStrings.GRIBLER_PRINCESS_NAME_G);
 	}
 }

@@ -236,9 +236,13 @@ public static class MainScene {
     DonateKeysGP.warriorSpeed, DonateKeysGP.scoutView, DonateKeysGP.premium
   };
 
-  /// <summary>The goods that the market's scene offers, two more with each of its levels.</summary>
+  /// <summary>
+  /// The goods that the market's scene offers, two more with each of its levels: what the game needs
+  /// and no map or workshop yields before it (Wood for the first axe, Spice for the potions, the
+  /// wizard's Candy).
+  /// </summary>
   private static readonly FindKinds[] marketOffers = {
-    FindKinds.Board, FindKinds.Rope, FindKinds.IronBar, FindKinds.Quartz, FindKinds.GoldBar, FindKinds.Sapphire
+    FindKinds.Board, FindKinds.Wood, FindKinds.IronBar, FindKinds.Spice, FindKinds.Candy, FindKinds.Sapphire
   };
 
   /// <summary>The book's tabs: one for each type of find that the book lists.</summary>
