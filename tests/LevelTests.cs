@@ -10,23 +10,6 @@ public class LevelTests {
     ScreenManager.Instance.interfaceBlock.OpenVillage();
   }
 
-  /// <summary>Finds that the player has brought to the village, lying in its cells.</summary>
-  static void Stock(params FindKinds[] kinds) {
-    int n = 0;
-    foreach (FindKinds kind in kinds) {
-      while (ScreenManager.Instance.interfaceBlock.cells.GetCells()[n].GetFind() != null) n++;
-      ScreenManager.Instance.interfaceBlock.cells.CreateFind(kind, n);
-    }
-  }
-
-  static Find InVillage(FindKinds kind) {
-    return ScreenManager.Instance.interfaceBlock.cells.GetCells().Select(c => c.GetFind()).First(f => f != null && f.kind == kind);
-  }
-
-  static CellController FreeCell() {
-    return ScreenManager.Instance.interfaceBlock.cells.GetCells().First(c => c.IsFree());
-  }
-
   /// <summary>At the market, the goods taken from its offers and paid with the village's finds, then carried to the village.</summary>
   static void Buy(FindKinds[] goods, params FindKinds[] paid) {
     BuildingMarketPage page = Play.Open<BuildingMarketDialog>(BuildingTypes.MARKET).GetComponentInChildren<BuildingMarketPage>();
@@ -35,10 +18,10 @@ public class LevelTests {
     CellController[] market = page.GetComponentInChildren<BuildingMarketTradingCells>().GetComponentsInChildren<CellController>();
     CellController[] player = page.GetComponentInChildren<BuildingMarketPlayerCells>().GetComponentsInChildren<CellController>();
     for (int i = 0; i < goods.Length; i++) Play.Drag(offers.First(c => c.GetFind() != null && c.GetFind().kind == goods[i]).GetFind(), market[i]);
-    for (int i = 0; i < paid.Length; i++) Play.Drag(InVillage(paid[i]), player[i]);
+    for (int i = 0; i < paid.Length; i++) Play.Drag(Play.InVillage(paid[i]), player[i]);
     page.Trade();
     foreach (CellController cell in player.Where(c => c.GetFind() != null)) {
-      Play.Drag(cell.GetFind(), FreeCell());
+      Play.Drag(cell.GetFind(), Play.FreeVillageCell());
     }
   }
 
@@ -64,8 +47,8 @@ public class LevelTests {
     workshop.ShowCraft();
     BuildingWorkshopCraftTable table = workshop.GetComponentInChildren<BuildingWorkshopCraftTable>();
     CellControllerRecipe[] cells = table.GetComponentsInChildren<CellControllerRecipe>();
-    Play.Drag(InVillage(a), cells[0]);
-    Play.Drag(InVillage(b), cells[1]);
+    Play.Drag(Play.InVillage(a), cells[0]);
+    Play.Drag(Play.InVillage(b), cells[1]);
     table.Craft();
     Play.Frames(60);
     return cells;
@@ -184,21 +167,21 @@ public class LevelTests {
   public void Levels3And4AreFinishedWithWoodBoughtAtTheMarket() {
     // Level 3: the workshop upgraded with bought Board and Wood.
     Play.NewGameAt(2);
-    Stock(FindKinds.Sapphire, FindKinds.Stone);
+    Play.Stock(FindKinds.Sapphire, FindKinds.Stone);
     Buy(new[] { FindKinds.Board, FindKinds.Wood }, FindKinds.Sapphire);
     BuildingWorkshopDialog workshop = Play.Open<BuildingWorkshopDialog>(BuildingTypes.WORKSHOP);
     Play.CloseMessages();
     workshop.ShowUpgrade();
-    foreach (CellControllerUpgrade cell in workshop.GetComponentsInChildren<CellControllerUpgrade>()) Play.Drag(InVillage(cell.requFind), cell);
+    foreach (CellControllerUpgrade cell in workshop.GetComponentsInChildren<CellControllerUpgrade>()) Play.Drag(Play.InVillage(cell.requFind), cell);
     Play.Frames(60);
     Assert.Equal(3, LevelManager.Instance.curLevel.num);
     Play.ReadDialog();
 
     // Level 4: a StoneAxe crafted from Stone and bought Wood; the finder chops a Wood with it.
-    Stock(FindKinds.Stone, FindKinds.Stone, FindKinds.Stone);
+    Play.Stock(FindKinds.Stone, FindKinds.Stone, FindKinds.Stone);
     Buy(new[] { FindKinds.Wood }, FindKinds.Stone, FindKinds.Stone);
-    Play.Drag(Craft(FindKinds.Stone, FindKinds.Wood)[0].GetFind(), FreeCell());
-    Play.Drag(InVillage(FindKinds.StoneAxe), Bag(BuildingTypes.FINDERS)[0]);
+    Play.Drag(Craft(FindKinds.Stone, FindKinds.Wood)[0].GetFind(), Play.FreeVillageCell());
+    Play.Drag(Play.InVillage(FindKinds.StoneAxe), Bag(BuildingTypes.FINDERS)[0]);
     ITroll finder = Play.Select(TrollTypes.FINDER);
     Sector forest = MapManager.Instance.sectorsStructure.GetNeighbours(finder.walker.sector).First(s => Play.Icon<ActionGo>(s) != null);
     Play.Tap(Play.Icon<ActionGo>(forest));
@@ -215,10 +198,10 @@ public class LevelTests {
   public void Level27IsFinishedWithACandyBoughtAtTheMarketForTheWizard() {
     Play.NewGameAt(26);
     WorldManager.Instance.village.GetBuilding(BuildingTypes.MARKET).SetLevel(2);
-    Stock(FindKinds.Stone, FindKinds.Stone);
+    Play.Stock(FindKinds.Stone, FindKinds.Stone);
     Buy(new[] { FindKinds.Candy }, FindKinds.Stone, FindKinds.Stone);
     ITroll scout = TrollsManager.Instance.scout;
-    Play.Drag(InVillage(FindKinds.Candy), Bag(BuildingTypes.SCOUTS)[0]);
+    Play.Drag(Play.InVillage(FindKinds.Candy), Bag(BuildingTypes.SCOUTS)[0]);
     Enemy wizard = MapManager.Instance.walkersManager.GetEnemyManager().GetEnemies().First(e => e.properties.kind == EnemyKinds.WizardEvil);
     scout.SetupPosition(MapManager.Instance.sectorsStructure.GetNeighbours(wizard.walker.sector).First(s => s.walkPlace.walker == null && s.surface.surfaceType != SurfaceTypes.Village));
     Play.Select(TrollTypes.SCOUT);
@@ -240,17 +223,17 @@ public class LevelTests {
 
     Play.EnterLevel(16);
     WorldManager.Instance.village.GetBuilding(BuildingTypes.WORKSHOP).SetLevel(1);
-    Stock(FindKinds.InkOfEternity);
-    Play.Drag(Bag(BuildingTypes.FINDERS).Select(c => c.GetFind()).First(f => f != null && f.kind == FindKinds.Book), FreeCell());
+    Play.Stock(FindKinds.InkOfEternity);
+    Play.Drag(Bag(BuildingTypes.FINDERS).Select(c => c.GetFind()).First(f => f != null && f.kind == FindKinds.Book), Play.FreeVillageCell());
     // No recipe eats the two quest finds.
     CellControllerRecipe[] craft = Craft(FindKinds.Book, FindKinds.InkOfEternity);
     Assert.Equal(FindKinds.Book, craft[0].GetFind().kind);
     Assert.False(craft[1].IsFree());
-    foreach (CellControllerRecipe cell in craft) Play.Drag(cell.GetFind(), FreeCell());
+    foreach (CellControllerRecipe cell in craft) Play.Drag(cell.GetFind(), Play.FreeVillageCell());
     CellControllerTrollInventory[] bag = Bag(BuildingTypes.SCOUTS);
-    Play.Drag(InVillage(FindKinds.Book), bag[0]);
+    Play.Drag(Play.InVillage(FindKinds.Book), bag[0]);
     Assert.Equal(16, LevelManager.Instance.curLevel.num);
-    Play.Drag(InVillage(FindKinds.InkOfEternity), bag[1]);
+    Play.Drag(Play.InVillage(FindKinds.InkOfEternity), bag[1]);
     Assert.Equal(17, LevelManager.Instance.curLevel.num);
     Play.NoErrors();
   }
@@ -302,10 +285,10 @@ public class LevelTests {
   [Fact]
   public void AToolThePrincessCantUseIsRefusedInHerNamesGenitive() {
     Play.NewGameAt(28);
-    Stock(FindKinds.StoneAxe);
+    Play.Stock(FindKinds.StoneAxe);
     TrollPanelTroll slot = Play.Slot(Play.Select(TrollTypes.PRINCESS));
     slot.OpenInventory();
-    Play.Drag(InVillage(FindKinds.StoneAxe), slot.GetComponentsInChildren<CellControllerTrollInventory>()[0]);
+    Play.Drag(Play.InVillage(FindKinds.StoneAxe), slot.GetComponentsInChildren<CellControllerTrollInventory>()[0]);
     Assert.EndsWith(LangManager.I.S(LocalStrings.GRIBLER_PRINCESS_NAME_G), Message());
     Play.NoErrors();
   }

@@ -101,6 +101,24 @@ public static class Play {
     Frames(1);
   }
 
+  /// <summary>Finds that the player has brought to the village, lying in its cells.</summary>
+  public static void Stock(params FindKinds[] kinds) {
+    int n = 0;
+    foreach (FindKinds kind in kinds) {
+      while (ScreenManager.Instance.interfaceBlock.cells.GetCells()[n].GetFind() != null) n++;
+      ScreenManager.Instance.interfaceBlock.cells.CreateFind(kind, n);
+    }
+  }
+
+  public static Find InVillage(FindKinds kind) {
+    CellController cell = ScreenManager.Instance.interfaceBlock.cells.GetCells().FirstOrDefault(c => c.GetFind() != null && c.GetFind().kind == kind);
+    return cell == null ? null : cell.GetFind();
+  }
+
+  public static CellController FreeVillageCell() {
+    return ScreenManager.Instance.interfaceBlock.cells.GetCells().First(c => c.IsFree());
+  }
+
   /// <summary>A short tap on the find: pressed and released at once (its menu opens).</summary>
   public static void Tap(Find find) {
     find.gameObject.SendMessage("OnMouseDown");

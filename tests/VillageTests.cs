@@ -19,24 +19,6 @@ public class VillageTests {
     get { return Play.Find<ModalDialog>(); }
   }
 
-  /// <summary>Finds that the player has brought to the village, lying in its cells.</summary>
-  static void Stock(params FindKinds[] kinds) {
-    int n = 0;
-    foreach (FindKinds kind in kinds) {
-      while (VillageCells.GetCells()[n].GetFind() != null) n++;
-      VillageCells.CreateFind(kind, n);
-    }
-  }
-
-  static Find InVillage(FindKinds kind) {
-    CellController cell = VillageCells.GetCells().FirstOrDefault(c => c.GetFind() != null && c.GetFind().kind == kind);
-    return cell == null ? null : cell.GetFind();
-  }
-
-  static CellController FreeVillageCell() {
-    return VillageCells.GetCells().First(c => c.IsFree());
-  }
-
   static int CountInVillage(FindKinds kind) {
     return VillageCells.GetCells().Count(c => c.GetFind() != null && c.GetFind().kind == kind);
   }
@@ -54,7 +36,7 @@ public class VillageTests {
   /// <summary>Drags from the village's cells the finds that the dialog's upgrade cells ask for.</summary>
   static void Upgrade(Component dialog) {
     foreach (CellControllerUpgrade cell in dialog.GetComponentsInChildren<CellControllerUpgrade>()) {
-      Play.Drag(InVillage(cell.requFind), cell);
+      Play.Drag(Play.InVillage(cell.requFind), cell);
     }
     Play.Frames(60);
   }
@@ -103,7 +85,7 @@ public class VillageTests {
     Assert.Contains(citizen.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text == troll.parameters.health + "/" + troll.parameters.healthMax);
 
     IBuildingUpgrade upgrade = Building(type).upgrade;
-    Stock(upgrade.GetRequirements(0, 0), upgrade.GetRequirements(0, 1), upgrade.GetRequirements(0, 2));
+    Play.Stock(upgrade.GetRequirements(0, 0), upgrade.GetRequirements(0, 1), upgrade.GetRequirements(0, 2));
     dialog.ShowUpgrade();
     Assert.False(citizen.gameObject.activeSelf);
     object nextLevel = SceneFiller.Get(SceneFiller.Get(dialog.GetComponentInChildren<BuildingUpgradeBlock>(), "nextLevelView"), "bonus");
@@ -122,13 +104,13 @@ public class VillageTests {
   [Fact]
   public void AnUpgradeCellTakesOnlyTheFindItAsksFor() {
     Play.NewGameAt(10);
-    Stock(FindKinds.Stone);
+    Play.Stock(FindKinds.Stone);
     BuildingWallDialog dialog = Play.Open<BuildingWallDialog>(BuildingTypes.WALL);
     Play.CloseMessages();
     CellControllerUpgrade cell = dialog.GetComponentsInChildren<CellControllerUpgrade>()[0];
     Assert.Equal(FindKinds.Wood, cell.requFind);
 
-    Play.Drag(InVillage(FindKinds.Stone), cell);
+    Play.Drag(Play.InVillage(FindKinds.Stone), cell);
 
     Assert.Equal(1, CountInVillage(FindKinds.Stone));
     Assert.Equal(CellStates.FREE, cell.state);
@@ -145,27 +127,27 @@ public class VillageTests {
     ITroll warrior = TrollsManager.Instance.warrior;
     warrior.parameters.Hurt(1, false);
     int hurt = warrior.parameters.health;
-    Stock(FindKinds.Pearl);
+    Play.Stock(FindKinds.Pearl);
 
     BuildingTreeDialog dialog = Play.Open<BuildingTreeDialog>(BuildingTypes.TREE);
     Play.CloseMessages();
     CellControllerTree[] sockets = dialog.GetComponentsInChildren<CellControllerTree>();
     Assert.Equal(3, sockets.Length);
-    Play.Drag(InVillage(FindKinds.Pearl), sockets[0]);
+    Play.Drag(Play.InVillage(FindKinds.Pearl), sockets[0]);
 
     Assert.Equal(1, Building(BuildingTypes.TREE).GetLevel());
-    Assert.Null(InVillage(FindKinds.Pearl));
+    Assert.Null(Play.InVillage(FindKinds.Pearl));
     Assert.Equal(new[] { CellStates.ACTIVE, CellStates.FREE, CellStates.FREE }, sockets.Select(s => s.state));
     Assert.True(warrior.parameters.health > hurt);
     Assert.True(Modal.IsOpened(), "the tree tells what it gives");
     Assert.True(finders.IsAvNextLevel());
 
     Play.CloseMessages();
-    Stock(FindKinds.Pearl, FindKinds.Pearl);
-    Play.Drag(InVillage(FindKinds.Pearl), sockets[1]);
+    Play.Stock(FindKinds.Pearl, FindKinds.Pearl);
+    Play.Drag(Play.InVillage(FindKinds.Pearl), sockets[1]);
     Assert.Equal(new[] { LangManager.I.S(LocalStrings.MESSAGE_TreeUpgrade2Level_h), LangManager.I.S(LocalStrings.MESSAGE_TreeUpgrade2Level_d) }, Said());
     Play.CloseMessages();
-    Play.Drag(InVillage(FindKinds.Pearl), sockets[2]);
+    Play.Drag(Play.InVillage(FindKinds.Pearl), sockets[2]);
     Assert.Equal(new[] { LangManager.I.S(LocalStrings.MESSAGE_TreeUpgrade3Level_h), LangManager.I.S(LocalStrings.MESSAGE_TreeUpgrade3Level_d) }, Said());
     Play.NoErrors();
   }
@@ -189,13 +171,13 @@ public class VillageTests {
   public void AFarmPlantsASeedGrowsItOverTurnsAndTheHarvestIsTaken() {
     Play.NewGameAt(10);
     Building(BuildingTypes.FARM).SetLevel(1);
-    Stock(FindKinds.Acorn);
+    Play.Stock(FindKinds.Acorn);
     BuildingFarmDialog dialog = Play.Open<BuildingFarmDialog>(BuildingTypes.FARM);
     Play.CloseMessages();
     dialog.ShowFarm();
     BuildingFarmGarden[] gardens = dialog.GetComponentsInChildren<BuildingFarmGarden>(true);
     Assert.Equal(1, gardens.Count(g => g.GetComponentInChildren<CellControllerFarmSeed>() != null));
-    Play.Drag(InVillage(FindKinds.Acorn), gardens[0].GetComponentInChildren<CellControllerFarmSeed>());
+    Play.Drag(Play.InVillage(FindKinds.Acorn), gardens[0].GetComponentInChildren<CellControllerFarmSeed>());
     Assert.Equal(0, CountInVillage(FindKinds.Acorn));
     Assert.Null(gardens[0].GetComponentInChildren<CellControllerFarmSeed>());
 
@@ -209,7 +191,7 @@ public class VillageTests {
     CellControllerFarmProduce produce = gardens[0].GetComponentInChildren<CellControllerFarmProduce>();
     Assert.Equal(FindKinds.Acorn, produce.GetFind().kind);
     Assert.Equal(FindKinds.Acorn, gardens[0].GetComponentInChildren<CellControllerFarmSeed>().GetFind().kind);
-    Play.Drag(produce.GetFind(), FreeVillageCell());
+    Play.Drag(produce.GetFind(), Play.FreeVillageCell());
     Assert.True(produce.IsFree());
     Assert.Equal(1, CountInVillage(FindKinds.Acorn));
     Play.NoErrors();
@@ -219,12 +201,12 @@ public class VillageTests {
   public void AFarmSeedCellTakesSeedsOnly() {
     Play.NewGameAt(10);
     Building(BuildingTypes.FARM).SetLevel(1);
-    Stock(FindKinds.Board);
+    Play.Stock(FindKinds.Board);
     BuildingFarmDialog dialog = Play.Open<BuildingFarmDialog>(BuildingTypes.FARM);
     Play.CloseMessages();
     CellControllerFarmSeed seed = dialog.GetComponentInChildren<CellControllerFarmSeed>();
 
-    Play.Drag(InVillage(FindKinds.Board), seed);
+    Play.Drag(Play.InVillage(FindKinds.Board), seed);
 
     Assert.True(seed.IsFree());
     Assert.Equal(1, CountInVillage(FindKinds.Board));
@@ -234,7 +216,7 @@ public class VillageTests {
   [Fact]
   public void AMarketTradesWhenThePlayersSideOfTheScalesWeighsEnough() {
     Play.NewGameAt(10);
-    Stock(FindKinds.Wood, FindKinds.Sapphire);
+    Play.Stock(FindKinds.Wood, FindKinds.Sapphire);
     BuildingMarketDialog dialog = Play.Open<BuildingMarketDialog>(BuildingTypes.MARKET);
     Play.CloseMessages();
     BuildingMarketPage page = dialog.GetComponentInChildren<BuildingMarketPage>();
@@ -246,25 +228,25 @@ public class VillageTests {
     Assert.Equal(BuildingMarketScaleStates.NoGoods, scales.state);
 
     Find goods = offers[0].GetFind();
-    Play.Drag(goods, FreeVillageCell());
+    Play.Drag(goods, Play.FreeVillageCell());
     Assert.Same(goods, offers[0].GetFind());
     Play.Drag(goods, market[0]);
-    Play.Drag(InVillage(FindKinds.Wood), player[0]);
+    Play.Drag(Play.InVillage(FindKinds.Wood), player[0]);
     Assert.Equal(BuildingMarketScaleStates.MarketWin, scales.state);
     page.Trade();
     Assert.Same(goods, market[0].GetFind());
 
-    Play.Drag(player[0].GetFind(), FreeVillageCell());
-    Play.Drag(InVillage(FindKinds.Sapphire), player[0]);
+    Play.Drag(player[0].GetFind(), Play.FreeVillageCell());
+    Play.Drag(Play.InVillage(FindKinds.Sapphire), player[0]);
     Play.Frames(1);
     Assert.Equal(BuildingMarketScaleStates.PlayerWin, scales.state);
     page.Trade();
 
     Assert.Same(goods, player[0].GetFind());
     Assert.Equal(FindKinds.Sapphire, market[0].GetFind().kind);
-    Play.Drag(goods, FreeVillageCell());
+    Play.Drag(goods, Play.FreeVillageCell());
     Assert.True(player[0].IsFree());
-    Assert.Same(goods, InVillage(goods.kind));
+    Assert.Same(goods, Play.InVillage(goods.kind));
     Play.NoErrors();
   }
 
@@ -282,7 +264,7 @@ public class VillageTests {
     Assert.Equal(new[] { 1, 1, 0, 0, 0, 0 }, FindsIn(offers));
 
     IBuildingUpgrade upgrade = Building(BuildingTypes.MARKET).upgrade;
-    Stock(upgrade.GetRequirements(0, 0), upgrade.GetRequirements(0, 1), upgrade.GetRequirements(0, 2));
+    Play.Stock(upgrade.GetRequirements(0, 0), upgrade.GetRequirements(0, 1), upgrade.GetRequirements(0, 2));
     Play.Open<BuildingMarketDialog>(BuildingTypes.MARKET).ShowUpgrade();
     Upgrade(dialog);
     Assert.Equal(1, Building(BuildingTypes.MARKET).GetLevel());
@@ -294,18 +276,18 @@ public class VillageTests {
   public void AWorkshopCraftsARecipeFromItsComponentsAndKeepsFindsInItsChest() {
     Play.NewGameAt(10);
     Building(BuildingTypes.WORKSHOP).SetLevel(1);
-    Stock(FindKinds.Stone, FindKinds.Wood, FindKinds.Rope);
+    Play.Stock(FindKinds.Stone, FindKinds.Wood, FindKinds.Rope);
     BuildingWorkshopDialog dialog = Play.Open<BuildingWorkshopDialog>(BuildingTypes.WORKSHOP);
     Play.CloseMessages();
     dialog.ShowCraft();
     BuildingWorkshopCraftTable table = dialog.GetComponentInChildren<BuildingWorkshopCraftTable>();
     CellControllerRecipe[] cells = table.GetComponentsInChildren<CellControllerRecipe>();
-    Play.Drag(InVillage(FindKinds.Stone), cells[0]);
+    Play.Drag(Play.InVillage(FindKinds.Stone), cells[0]);
     table.Craft();
     Play.Frames(60);
     Assert.Equal(FindKinds.Stone, cells[0].GetFind().kind);
 
-    Play.Drag(InVillage(FindKinds.Wood), cells[1]);
+    Play.Drag(Play.InVillage(FindKinds.Wood), cells[1]);
     Play.Tap(cells[0].GetFind());
     SpriteRenderer preview = (SpriteRenderer)SceneFiller.Get(SceneFiller.Get(table, "craftImage"), "findImage");
     Assert.Same(FindsManager.Instance.GetFindSprite(FindKinds.StoneAxe), preview.sprite);
@@ -316,7 +298,7 @@ public class VillageTests {
 
     BuildingWorkshopChestPage[] pages = dialog.GetComponentsInChildren<BuildingWorkshopChestPage>(true);
     Assert.True(pages[0].gameObject.activeInHierarchy);
-    Play.Drag(InVillage(FindKinds.Rope), pages[0].GetComponentInChildren<CellController>());
+    Play.Drag(Play.InVillage(FindKinds.Rope), pages[0].GetComponentInChildren<CellController>());
     Assert.Equal(FindKinds.Rope, pages[0].GetComponentInChildren<CellController>().GetFind().kind);
     Play.Tap(pages[0].GetComponentInChildren<CellController>().GetFind());
     Assert.True(Play.Find<FindMenu>().gameObject.activeInHierarchy, "the menu went with a crafted find");
@@ -376,9 +358,9 @@ public class VillageTests {
   [Fact]
   public void FindsInTheVillageSwapPlaces() {
     Play.NewGameAt(0);
-    Stock(FindKinds.Wood, FindKinds.Stone);
-    Find wood = InVillage(FindKinds.Wood);
-    Find stone = InVillage(FindKinds.Stone);
+    Play.Stock(FindKinds.Wood, FindKinds.Stone);
+    Find wood = Play.InVillage(FindKinds.Wood);
+    Find stone = Play.InVillage(FindKinds.Stone);
     Play.Drag(wood, stone.cell);
     Assert.Same(wood, VillageCells.GetCells()[1].GetFind());
     Assert.Same(stone, VillageCells.GetCells()[0].GetFind());
@@ -391,22 +373,22 @@ public class VillageTests {
     ITroll warrior = TrollsManager.Instance.warrior;
     warrior.parameters.DecreasePower(warrior.parameters.power);
     int attack = warrior.parameters.attack;
-    Stock(FindKinds.PotionAttack, FindKinds.Wood, FindKinds.Cowberry);
+    Play.Stock(FindKinds.PotionAttack, FindKinds.Wood, FindKinds.Cowberry);
     BuildingLiveHouseDialog dialog = Play.Open<BuildingLiveHouseDialog>(BuildingTypes.BARRACKS);
     Play.CloseMessages();
     CellControllerTroll portrait = dialog.GetComponentInChildren<CellControllerTroll>();
     RectTransform hunger = (RectTransform)((Component)SceneFiller.Get(dialog.GetComponentInChildren<BuildingCitizenHunger>(), "line")).transform;
     float hungry = hunger.anchoredPosition.x;
 
-    Play.Drag(InVillage(FindKinds.Wood), portrait);
+    Play.Drag(Play.InVillage(FindKinds.Wood), portrait);
     Assert.Equal(1, CountInVillage(FindKinds.Wood));
 
-    Play.Drag(InVillage(FindKinds.Cowberry), portrait);
-    Assert.Null(InVillage(FindKinds.Cowberry));
+    Play.Drag(Play.InVillage(FindKinds.Cowberry), portrait);
+    Assert.Null(Play.InVillage(FindKinds.Cowberry));
     Assert.Equal(1, warrior.parameters.power);
     Assert.True(hunger.anchoredPosition.x > hungry);
 
-    Play.Drag(InVillage(FindKinds.PotionAttack), portrait);
+    Play.Drag(Play.InVillage(FindKinds.PotionAttack), portrait);
     Assert.True(warrior.parameters.attack > attack);
     Play.NoErrors();
   }
@@ -414,8 +396,8 @@ public class VillageTests {
   [Fact]
   public void AFindDroppedFromItsMenuIsGoneAfterTheConfirmation() {
     Play.NewGameAt(0);
-    Stock(FindKinds.Wood);
-    Find wood = InVillage(FindKinds.Wood);
+    Play.Stock(FindKinds.Wood);
+    Find wood = Play.InVillage(FindKinds.Wood);
     Play.Tap(wood);
     FindMenu menu = Play.Find<FindMenu>();
     Assert.True(menu.gameObject.activeInHierarchy);
@@ -424,11 +406,11 @@ public class VillageTests {
     FindMenuItemDrop drop = menu.GetComponentInChildren<FindMenuItemDrop>();
     drop.OnMouseDown();
     drop.OnMouseUp();
-    Assert.NotNull(InVillage(FindKinds.Wood));
+    Assert.NotNull(Play.InVillage(FindKinds.Wood));
     Modal.Accept();
     Play.Frames(2);
 
-    Assert.Null(InVillage(FindKinds.Wood));
+    Assert.Null(Play.InVillage(FindKinds.Wood));
     Assert.False(menu.gameObject.activeInHierarchy);
     Play.NoErrors();
   }
@@ -472,10 +454,10 @@ public class VillageTests {
   [Fact]
   public void TheBookOpensOnAFindsPageFromTheFindsMenuAndGoesBackToTheBuilding() {
     Play.NewGameAt(10);
-    Stock(FindKinds.Bow);
+    Play.Stock(FindKinds.Bow);
     BuildingWallDialog wall = Play.Open<BuildingWallDialog>(BuildingTypes.WALL);
     Play.CloseMessages();
-    Play.Tap(InVillage(FindKinds.Bow));
+    Play.Tap(Play.InVillage(FindKinds.Bow));
     FindMenuItemOpenBook open = Play.Find<FindMenu>().GetComponentInChildren<FindMenuItemOpenBook>();
     open.OnMouseDown();
     open.OnMouseUp();
@@ -503,8 +485,8 @@ public class VillageTests {
   public void ABookNotYetOpenToThePlayerOnlyTellsAboutTheFind() {
     Play.NewGameAt(0);
     Assert.False(LevelManager.Instance.IsAvBookOfRecipes());
-    Stock(FindKinds.Wood);
-    Play.Tap(InVillage(FindKinds.Wood));
+    Play.Stock(FindKinds.Wood);
+    Play.Tap(Play.InVillage(FindKinds.Wood));
     FindMenuItemOpenBook open = Play.Find<FindMenu>().GetComponentInChildren<FindMenuItemOpenBook>();
     open.OnMouseDown();
     open.OnMouseUp();
