@@ -14,12 +14,6 @@ public class ActionsTests {
     return MapManager.Instance.sectorsStructure.GetAllSectors().SelectMany(s => s.view.GetComponentsInChildren<ActionView>(false));
   }
 
-  static Enemy PutEnemy(Sector sector, EnemyKinds kind) {
-    MapManager.Instance.walkersManager.CreateEnemy(sector, kind);
-    sector.UpdateView();
-    return sector.walkPlace.GetEnemy();
-  }
-
   /// <summary>The first sector around the troll that matches.</summary>
   static Sector Near(ITroll troll, System.Func<Sector, bool> which) {
     return MapManager.Instance.sectorsStructure.GetNeighbours(troll.walker.sector).FirstOrDefault(which);
@@ -66,7 +60,7 @@ public class ActionsTests {
   public void BlowsShotsAndBombsHurtByTheParametersAndAKilledEnemyLeavesTheMap() {
     Play.OnMap();
     Sector lair = Near(TrollsManager.Instance.warrior, s => s.walkPlace.walker == null);
-    Enemy spider = PutEnemy(lair, EnemyKinds.Spider);
+    Enemy spider = Play.PutEnemy(lair, EnemyKinds.Spider);
     int health = spider.properties.health;
 
     ITroll warrior = Play.Select(TrollTypes.WARRIOR);
@@ -101,7 +95,7 @@ public class ActionsTests {
     Play.OnMap(9);
     ITroll finder = Play.Select(TrollTypes.FINDER);
     Sector lair = Near(finder, s => s.walkPlace.walker == null);
-    PutEnemy(lair, EnemyKinds.SnowSpider);
+    Play.PutEnemy(lair, EnemyKinds.SnowSpider);
     Give(finder, FindKinds.QuartzBomb);
     Play.Select(TrollTypes.FINDER);
     Play.Tap(Play.Icon<ActionBomb>(lair), 300);
@@ -157,7 +151,7 @@ public class ActionsTests {
     Play.Frames(60);
 
     Sector home = Near(scout, s => s != next && s.walkPlace.walker == null && !s.walkPlace.IsFog());
-    Enemy peasant = PutEnemy(home, EnemyKinds.PeasantMale);
+    Enemy peasant = Play.PutEnemy(home, EnemyKinds.PeasantMale);
     Play.Select(TrollTypes.SCOUT);
     Play.Tap(Play.Icon<ActionTalk>(home));
     Assert.True(peasant.properties.isSlave);
@@ -284,7 +278,7 @@ public class ActionsTests {
   public void ATrollKilledInAFightComesBackAtTheWeekTurn() {
     Play.OnMap(2);
     Sector lair = Near(TrollsManager.Instance.warrior, s => s.walkPlace.walker == null);
-    PutEnemy(lair, EnemyKinds.Scorpion);
+    Play.PutEnemy(lair, EnemyKinds.Scorpion);
     ITroll warrior = Play.Select(TrollTypes.WARRIOR);
     Play.Tap(Play.Icon<ActionAttack>(lair), 200);
     Assert.True(warrior.parameters.isDead);
@@ -300,7 +294,7 @@ public class ActionsTests {
     WorldManager.Instance.village.SwitchBuilding(BuildingTypes.PRINCESS, true);
     ITroll princess = TrollsManager.Instance.princess;
     Sector lair = Near(princess, s => s.walkPlace.walker == null);
-    Enemy spider = PutEnemy(lair, EnemyKinds.Spider);
+    Enemy spider = Play.PutEnemy(lair, EnemyKinds.Spider);
     int health = spider.properties.health;
     Give(princess, FindKinds.MagicWand);
     ScreenManager.Instance.mapScreen.UpdateView();
@@ -316,7 +310,7 @@ public class ActionsTests {
     Play.OnMap();
     ITroll scout = TrollsManager.Instance.scout;
     Sector lair = Near(scout, s => s.walkPlace.walker == null);
-    Enemy winterella = PutEnemy(lair, EnemyKinds.Winterella);
+    Enemy winterella = Play.PutEnemy(lair, EnemyKinds.Winterella);
     int health = winterella.properties.health;
     Give(scout, FindKinds.Bow);
     Play.Select(TrollTypes.SCOUT);

@@ -241,8 +241,7 @@ public class LevelTests {
   /// <summary>The warrior attacks a spider beside him; the message that opens.</summary>
   static string Fight() {
     Sector lair = MapManager.Instance.sectorsStructure.GetNeighbours(TrollsManager.Instance.warrior.walker.sector).First(s => s.walkPlace.walker == null);
-    MapManager.Instance.walkersManager.CreateEnemy(lair, EnemyKinds.Spider);
-    lair.UpdateView();
+    Play.PutEnemy(lair, EnemyKinds.Spider);
     Play.Select(TrollTypes.WARRIOR);
     Play.Tap(Play.Icon<ActionAttack>(lair), 200);
     return Message();

@@ -190,6 +190,13 @@ public static class Play {
     return (T)ScreenManager.Instance.currentScreen;
   }
 
+  /// <summary>An enemy put on the sector by the walkers manager, and the sector's view updated.</summary>
+  public static Enemy PutEnemy(Sector sector, EnemyKinds kind) {
+    MapManager.Instance.walkersManager.CreateEnemy(sector, kind);
+    sector.UpdateView();
+    return sector.walkPlace.GetEnemy();
+  }
+
   /// <summary>The icon of that action shown on the sector, or null.</summary>
   public static ActionView Icon<T>(Sector sector) where T : IAction {
     return sector.view.GetComponentsInChildren<ActionView>(false).FirstOrDefault(v => v.action is T);

@@ -75,8 +75,7 @@ public class SceneJoinsTests {
     Play.OnMap();
     ITroll finder = TrollsManager.Instance.finder;
     Sector lair = MapManager.Instance.sectorsStructure.GetNeighbours(finder.walker.sector).First(s => s.walkPlace.walker == null);
-    MapManager.Instance.walkersManager.CreateEnemy(lair, EnemyKinds.Winterella);
-    lair.UpdateView();
+    Play.PutEnemy(lair, EnemyKinds.Winterella);
     finder.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(FindKinds.QuartzBomb));
     finder.inventory.AddFindAtFreeCell(FindsManager.Instance.CreateFind(FindKinds.QuartzBomb));
     Play.Select(TrollTypes.FINDER);
