@@ -135,7 +135,7 @@ public class Building : MonoBehaviour, IAttentionChecker
     /// </summary>
     public lSavedBuilding GetSaveStructure()
     {
-        lSavedBuilding.Setup(level,isOn,buildingView.IsAvTrollAtHomeMarker(),isAttention,isLearnOpened,upgrade.GetUpgradeState());
+        lSavedBuilding.Setup(level,isOn,buildingView.IsAvTrollAtHomeMarker(),isAttention,isLearnOpened,upgrade!=null ? upgrade.GetUpgradeState() : null);
         return lSavedBuilding;
     }
     /// <summary>
@@ -149,7 +149,7 @@ public class Building : MonoBehaviour, IAttentionChecker
         isAttention = lSavedBuilding.isAttention;
         buildingView.SwitchTrollAtHomeMarker(lSavedBuilding.isAvTrollAtHomeMarker);
         SetLevel(lSavedBuilding.level);
-        upgrade.Setup(lSavedBuilding);
+        if (upgrade != null) upgrade.Setup(lSavedBuilding);
     }
 
     public bool IsTrollAtHome()
